@@ -1,0 +1,97 @@
+/*
+ * Wraps a native allocator object held by raw pointer and forwards page allocation, page release
+ * and initialisation to the native library, with a Type argument choosing MAIN or GPU. The
+ * instance owns the native object: Dispose or the finalizer deletes it once and then zeroes
+ * NativePtr.
+ */
+using System;
+using System.Runtime.InteropServices;
+
+namespace CyvaLor;
+
+public class LDAllocator : IDisposable
+{
+    public IntPtr NativePtr;
+
+    public enum Type
+    {
+        MAIN,
+        GPU,
+    }
+
+    public static LDAllocator __CreateInstance(IntPtr nativePtr) =>
+        new LDAllocator(nativePtr);
+
+    public LDAllocator(IntPtr nativePtr)
+    {
+        NativePtr = nativePtr;
+    }
+
+    ~LDAllocator()
+    {
+        Dispose(false);
+    }
+
+    public void Dispose()
+    {
+        Dispose(true);
+        GC.SuppressFinalize(this);
+    }
+    
+    /// <summary>
+    /// Runs from both Dispose and the finalizer. Zeroing NativePtr after the native delete turns
+    /// any second call into a no-op, so the native object is deleted at most once.
+    /// </summary>
+    private void Dispose(bool disposing)
+    {
+        if(NativePtr != IntPtr.Zero)
+        {
+            CLDAllocator_delete_(NativePtr);
+            NativePtr = IntPtr.Zero;
+        }
+    }
+
+    /// <summary>
+    /// Returns the native result as an untyped pointer. The size is unsigned, so a negative count
+    /// cannot be passed through this call.
+    /// </summary>
+    public virtual unsafe void* PageAlloc_danger(uint size, Type allocType)
+    {
+        var __arg0 = size;
+        var __arg1 = allocType;
+        var __ret = CLDAllocator_pageAlloc_(NativePtr, (__arg0), (__arg1));
+        return __ret.ToPointer();
+    }
+
+    /// <summary>
+    /// The byte array stays pinned only while the native call runs, and its pinned address is what
+    /// the native side receives as the block to free.
+    /// </summary>
+    public virtual void PageFree(byte[] ptr, Type allocType)
+    {
+        using (AutoPinner __ptrPinned = new AutoPinner(ptr))
+        {
+            var __arg0 = __ptrPinned.Address;
+            var __arg1 = allocType;
+            CLDAllocator_pageFree_(NativePtr, __arg0, __arg1);
+        }
+    }
+
+    public virtual void Init()
+    {
+        CLDAllocator_init_(NativePtr);
+    }
+
+    // GENERATED ONLY TO BE USED INTERNALLY BY THE PARENT CLASS
+    [DllImport ("live2d_opengl_c.dll", CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="CLDAllocator_delete")]
+
+    private static extern void CLDAllocator_delete_(global::System.IntPtr self);
+    [DllImport ("live2d_opengl_c.dll", CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="CLDAllocator_pageAlloc")]
+    private static extern global::System.IntPtr CLDAllocator_pageAlloc_(global::System.IntPtr self, uint size, CyvaLor.LDAllocator.Type allocType);
+    [DllImport ("live2d_opengl_c.dll", CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="CLDAllocator_pageFree")]
+    private static extern void CLDAllocator_pageFree_(global::System.IntPtr self, global::System.IntPtr ptr, CyvaLor.LDAllocator.Type allocType);
+    [DllImport ("live2d_opengl_c.dll", CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="CLDAllocator_init")]
+    private static extern void CLDAllocator_init_(global::System.IntPtr self);
+    [DllImport ("live2d_opengl_c.dll", CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint="CLDAllocator_dispose")]
+    private static extern void CLDAllocator_dispose_(global::System.IntPtr self);
+}

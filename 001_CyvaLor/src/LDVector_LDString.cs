@@ -1,0 +1,120 @@
+using System;
+using System.Runtime.InteropServices;
+
+
+namespace CyvaLor
+{
+public class LDVector_LDString : LDObject
+{
+  public static LDVector_LDString __CreateInstance(IntPtr nativePtr)
+  {
+    return new LDVector_LDString(nativePtr);
+  }
+  public LDVector_LDString (IntPtr nativePtr) : base(nativePtr)
+  {
+  }
+  public LDString Ptr {
+    get {
+      return (LDString.__CreateInstance(CLDVector_CLDString_getPtr_(NativePtr)));
+    }
+  }
+   
+  private static IntPtr __CreateNativePtr0() {
+    return CLDVector_CLDString_new0_();
+  }
+  public LDVector_LDString() : base(__CreateNativePtr0())
+  {
+  }
+  
+  private static IntPtr __CreateNativePtr1(CyvaLor.MemoryParam memParam) {
+    return CLDVector_CLDString_new1_((memParam != null) ? memParam.NativePtr : System.IntPtr.Zero);
+  }
+  public LDVector_LDString(CyvaLor.MemoryParam memParam) : base(__CreateNativePtr1(memParam))
+  {
+  }
+  
+  private static IntPtr __CreateNativePtr2(CyvaLor.MemoryParam memParam, int initialCapacity, int initialSize, bool zeroClear) {
+    var native_memParam = (memParam != null) ? memParam.NativePtr : System.IntPtr.Zero;
+    var native_initialCapacity = (initialCapacity);
+    var native_initialSize = (initialSize);
+    var native_zeroClear = (zeroClear);
+    return CLDVector_CLDString_new2_(native_memParam, native_initialCapacity, native_initialSize, native_zeroClear);
+  }
+  public LDVector_LDString(CyvaLor.MemoryParam memParam, int initialCapacity, int initialSize, bool zeroClear) : base(__CreateNativePtr2(memParam, initialCapacity, initialSize, zeroClear))
+  {
+  }
+  public LDString At(int index) {
+    var native_index = (index);
+    return (LDString.__CreateInstance(CLDVector_CLDString_at_(NativePtr, native_index)));
+  }
+  public void PushBack(CyvaLor.LDString value, bool callPlacementNew) {
+    var native_value = (value != null) ? value.NativePtr : System.IntPtr.Zero;
+    var native_callPlacementNew = (callPlacementNew);
+    CLDVector_CLDString_push_back_(NativePtr, native_value, native_callPlacementNew);
+  }
+  public void Clear() {
+    CLDVector_CLDString_clear_(NativePtr);
+  }
+  public UInt32 Size() {
+    return CLDVector_CLDString_size_(NativePtr);
+  }
+  public void Resize(int size, CyvaLor.LDString value) {
+    var native_size = (size);
+    var native_value = (value != null) ? value.NativePtr : System.IntPtr.Zero;
+    CLDVector_CLDString_resize_(NativePtr, native_size, native_value);
+  }
+  public void UpdateSize(int size, CyvaLor.LDString value, bool callPlacementNew) {
+    var native_size = (size);
+    var native_value = (value != null) ? value.NativePtr : System.IntPtr.Zero;
+    var native_callPlacementNew = (callPlacementNew);
+    CLDVector_CLDString_updateSize_(NativePtr, native_size, native_value, native_callPlacementNew);
+  }
+  public void PrepareCapacity(int newsize) {
+    var native_newsize = (newsize);
+    CLDVector_CLDString_prepare_capacity_(NativePtr, native_newsize);
+  }
+  public void Assign(int size, CyvaLor.LDString value, bool callPlacementNew) {
+    var native_size = (size);
+    var native_value = (value != null) ? value.NativePtr : System.IntPtr.Zero;
+    var native_callPlacementNew = (callPlacementNew);
+    CLDVector_CLDString_assign_(NativePtr, native_size, native_value, native_callPlacementNew);
+  }
+  public bool Remove(int index) {
+    var native_index = (index);
+    return CLDVector_CLDString_remove_(NativePtr, native_index);
+  }
+  public void DumpAsInt() {
+    CLDVector_CLDString_dumpAsInt_(NativePtr);
+  }
+  [DllImport("live2d_opengl_c.dll", EntryPoint = "CLDVector_CLDString_getPtr", CallingConvention = CallingConvention.Cdecl)]
+  private static extern System.IntPtr CLDVector_CLDString_getPtr_(System.IntPtr self);
+  [DllImport("live2d_opengl_c.dll", EntryPoint = "CLDVector_CLDString_new0", CallingConvention = CallingConvention.Cdecl)]
+  private static extern System.IntPtr CLDVector_CLDString_new0_();
+  [DllImport("live2d_opengl_c.dll", EntryPoint = "CLDVector_CLDString_new1", CallingConvention = CallingConvention.Cdecl)]
+  private static extern System.IntPtr CLDVector_CLDString_new1_(System.IntPtr memParam);
+  [DllImport("live2d_opengl_c.dll", EntryPoint = "CLDVector_CLDString_new2", CallingConvention = CallingConvention.Cdecl)]
+  private static extern System.IntPtr CLDVector_CLDString_new2_(System.IntPtr memParam, int initialCapacity, int initialSize, bool zeroClear);
+  [DllImport("live2d_opengl_c.dll", EntryPoint = "CLDVector_CLDString_delete", CallingConvention = CallingConvention.Cdecl)]
+  private static extern void CLDVector_CLDString_delete_(System.IntPtr self);
+  [DllImport("live2d_opengl_c.dll", EntryPoint = "CLDVector_CLDString_at", CallingConvention = CallingConvention.Cdecl)]
+  private static extern System.IntPtr CLDVector_CLDString_at_(System.IntPtr self, int index);
+  [DllImport("live2d_opengl_c.dll", EntryPoint = "CLDVector_CLDString_push_back", CallingConvention = CallingConvention.Cdecl)]
+  private static extern void CLDVector_CLDString_push_back_(System.IntPtr self, System.IntPtr value, bool callPlacementNew);
+  [DllImport("live2d_opengl_c.dll", EntryPoint = "CLDVector_CLDString_clear", CallingConvention = CallingConvention.Cdecl)]
+  private static extern void CLDVector_CLDString_clear_(System.IntPtr self);
+  [DllImport("live2d_opengl_c.dll", EntryPoint = "CLDVector_CLDString_size", CallingConvention = CallingConvention.Cdecl)]
+  private static extern UInt32 CLDVector_CLDString_size_(System.IntPtr self);
+  [DllImport("live2d_opengl_c.dll", EntryPoint = "CLDVector_CLDString_resize", CallingConvention = CallingConvention.Cdecl)]
+  private static extern void CLDVector_CLDString_resize_(System.IntPtr self, int size, System.IntPtr value);
+  [DllImport("live2d_opengl_c.dll", EntryPoint = "CLDVector_CLDString_updateSize", CallingConvention = CallingConvention.Cdecl)]
+  private static extern void CLDVector_CLDString_updateSize_(System.IntPtr self, int size, System.IntPtr value, bool callPlacementNew);
+  [DllImport("live2d_opengl_c.dll", EntryPoint = "CLDVector_CLDString_prepare_capacity", CallingConvention = CallingConvention.Cdecl)]
+  private static extern void CLDVector_CLDString_prepare_capacity_(System.IntPtr self, int newsize);
+  [DllImport("live2d_opengl_c.dll", EntryPoint = "CLDVector_CLDString_assign", CallingConvention = CallingConvention.Cdecl)]
+  private static extern void CLDVector_CLDString_assign_(System.IntPtr self, int size, System.IntPtr value, bool callPlacementNew);
+  [DllImport("live2d_opengl_c.dll", EntryPoint = "CLDVector_CLDString_remove", CallingConvention = CallingConvention.Cdecl)]
+  private static extern bool CLDVector_CLDString_remove_(System.IntPtr self, int index);
+  [DllImport("live2d_opengl_c.dll", EntryPoint = "CLDVector_CLDString_dumpAsInt", CallingConvention = CallingConvention.Cdecl)]
+  private static extern void CLDVector_CLDString_dumpAsInt_(System.IntPtr self);
+}
+}

@@ -1,0 +1,125 @@
+using System;
+using System.Runtime.InteropServices.ComTypes;
+using System.Runtime.InteropServices;
+
+namespace CyvaLor
+{
+    public class LDVector_ParamPivotsP : LDObject
+    {
+        [DllImport("live2d_opengl_c.dll", EntryPoint = "CLDVector_CParamPivotsP_getPtr", CallingConvention = CallingConvention.Cdecl)]private static extern IntPtr CLDVector_CParamPivotsP_getPtr_(IntPtr self);
+        [DllImport("live2d_opengl_c.dll", EntryPoint = "CLDVector_CParamPivotsP_new0", CallingConvention = CallingConvention.Cdecl)]private static extern IntPtr CLDVector_CParamPivotsP_new0_();
+        [DllImport("live2d_opengl_c.dll", EntryPoint = "CLDVector_CParamPivotsP_new1", CallingConvention = CallingConvention.Cdecl)]private static extern IntPtr CLDVector_CParamPivotsP_new1_(IntPtr memParam);
+        [DllImport("live2d_opengl_c.dll", EntryPoint = "CLDVector_CParamPivotsP_new2", CallingConvention = CallingConvention.Cdecl)]private static extern IntPtr CLDVector_CParamPivotsP_new2_(IntPtr memParam, int initialCapacity, int initialSize, bool zeroClear);
+        [DllImport("live2d_opengl_c.dll", EntryPoint = "CLDVector_CParamPivotsP_delete", CallingConvention = CallingConvention.Cdecl)]private static extern void CLDVector_CParamPivotsP_delete_(IntPtr self);
+        [DllImport("live2d_opengl_c.dll", EntryPoint = "CLDVector_CParamPivotsP_at", CallingConvention = CallingConvention.Cdecl)]private static extern IntPtr CLDVector_CParamPivotsP_at_(IntPtr self, int index);
+        [DllImport("live2d_opengl_c.dll", EntryPoint = "CLDVector_CParamPivotsP_push_back", CallingConvention = CallingConvention.Cdecl)]private static extern void CLDVector_CParamPivotsP_push_back_(IntPtr self, IntPtr value, bool callPlacementNew);
+        [DllImport("live2d_opengl_c.dll", EntryPoint = "CLDVector_CParamPivotsP_clear", CallingConvention = CallingConvention.Cdecl)]private static extern void CLDVector_CParamPivotsP_clear_(IntPtr self);
+        [DllImport("live2d_opengl_c.dll", EntryPoint = "CLDVector_CParamPivotsP_size", CallingConvention = CallingConvention.Cdecl)]private static extern uint CLDVector_CParamPivotsP_size_(IntPtr self);
+        [DllImport("live2d_opengl_c.dll", EntryPoint = "CLDVector_CParamPivotsP_resize", CallingConvention = CallingConvention.Cdecl)]private static extern void CLDVector_CParamPivotsP_resize_(IntPtr self, int size, IntPtr value);
+        [DllImport("live2d_opengl_c.dll", EntryPoint = "CLDVector_CParamPivotsP_updateSize", CallingConvention = CallingConvention.Cdecl)]private static extern void CLDVector_CParamPivotsP_updateSize_(IntPtr self, int new_size, IntPtr value, bool callPlacementNew);
+        [DllImport("live2d_opengl_c.dll", EntryPoint = "CLDVector_CParamPivotsP_prepare_capacity", CallingConvention = CallingConvention.Cdecl)]private static extern void CLDVector_CParamPivotsP_prepare_capacity_(IntPtr self, int newsize);
+        [DllImport("live2d_opengl_c.dll", EntryPoint = "CLDVector_CParamPivotsP_assign", CallingConvention = CallingConvention.Cdecl)]private static extern void CLDVector_CParamPivotsP_assign_(IntPtr self, int new_size, IntPtr value, bool callPlacementNew);
+        [DllImport("live2d_opengl_c.dll", EntryPoint = "CLDVector_CParamPivotsP_remove", CallingConvention = CallingConvention.Cdecl)]private static extern bool CLDVector_CParamPivotsP_remove_(IntPtr self, int index);
+        [DllImport("live2d_opengl_c.dll", EntryPoint = "CLDVector_CParamPivotsP_dumpAsInt", CallingConvention = CallingConvention.Cdecl)]private static extern void CLDVector_CParamPivotsP_dumpAsInt_(IntPtr self);
+
+        public static LDVector_ParamPivotsP __CreateInstance(IntPtr nativePtr) => new LDVector_ParamPivotsP(nativePtr);
+        public LDVector_ParamPivotsP(IntPtr nativePtr) : base(nativePtr) {}
+
+        public ParamPivots Ptr => ParamPivots.__CreateInstance(CLDVector_CParamPivotsP_getPtr_(this.NativePtr));
+
+        public ParamPivots At(int index)
+        {
+            int index_ = (int)index;
+            var __ret = ParamPivots.__CreateInstance(CLDVector_CParamPivotsP_at_(this.NativePtr, index_));
+            return __ret;
+        }
+
+        public void PushBack(ParamPivots value, bool callPlacementNew)
+        {
+            nint value_ = (value is null)? System.IntPtr.Zero : value.NativePtr;
+            bool callPlacementNew_ = (bool)callPlacementNew;
+            CLDVector_CParamPivotsP_push_back_(this.NativePtr, value_, callPlacementNew_);
+        }
+
+        public void Clear()
+        {
+            CLDVector_CParamPivotsP_clear_(this.NativePtr);
+        }
+
+        public uint Size()
+        {
+            var __ret = CLDVector_CParamPivotsP_size_(this.NativePtr);
+            return __ret;
+        }
+
+        public void Resize(int size, ParamPivots value)
+        {
+            int size_ = (int)size;
+            nint value_ = (value is null)? System.IntPtr.Zero : value.NativePtr;
+            CLDVector_CParamPivotsP_resize_(this.NativePtr, size_, value_);
+        }
+
+        public void UpdateSize(int new_size, ParamPivots value, bool callPlacementNew)
+        {
+            int new_size_ = (int)new_size;
+            nint value_ = (value is null)? System.IntPtr.Zero : value.NativePtr;
+            bool callPlacementNew_ = (bool)callPlacementNew;
+            CLDVector_CParamPivotsP_updateSize_(this.NativePtr, new_size_, value_, callPlacementNew_);
+        }
+
+        public void PrepareCapacity(int newsize)
+        {
+            int newsize_ = (int)newsize;
+            CLDVector_CParamPivotsP_prepare_capacity_(this.NativePtr, newsize_);
+        }
+
+        public void Assign(int new_size, ParamPivots value, bool callPlacementNew)
+        {
+            int new_size_ = (int)new_size;
+            nint value_ = (value is null)? System.IntPtr.Zero : value.NativePtr;
+            bool callPlacementNew_ = (bool)callPlacementNew;
+            CLDVector_CParamPivotsP_assign_(this.NativePtr, new_size_, value_, callPlacementNew_);
+        }
+
+        public bool Remove(int index)
+        {
+            int index_ = (int)index;
+            var __ret = CLDVector_CParamPivotsP_remove_(this.NativePtr, index_);
+            return __ret;
+        }
+
+        public void DumpAsInt()
+        {
+            CLDVector_CParamPivotsP_dumpAsInt_(this.NativePtr);
+        }
+
+        private static IntPtr __CreateNativePtr0() => CLDVector_CParamPivotsP_new0_();
+
+        public LDVector_ParamPivotsP() : this(__CreateNativePtr0())
+        {
+        }
+
+        private static IntPtr __CreateNativePtr1(MemoryParam memParam)
+        {
+            nint memParam_ = (memParam is null)? System.IntPtr.Zero : memParam.NativePtr;
+            return CLDVector_CParamPivotsP_new1_(memParam_);
+        }
+
+        public LDVector_ParamPivotsP(MemoryParam memParam) : this(__CreateNativePtr1(memParam))
+        {
+        }
+
+        private static IntPtr __CreateNativePtr2(MemoryParam memParam, int initialCapacity, int initialSize, bool zeroClear)
+        {
+            nint memParam_ = (memParam is null)? System.IntPtr.Zero : memParam.NativePtr;
+            int initialCapacity_ = (int)initialCapacity;
+            int initialSize_ = (int)initialSize;
+            bool zeroClear_ = (bool)zeroClear;
+            return CLDVector_CParamPivotsP_new2_(memParam_, initialCapacity_, initialSize_, zeroClear_);
+        }
+
+        public LDVector_ParamPivotsP(MemoryParam memParam, int initialCapacity, int initialSize, bool zeroClear) : this(__CreateNativePtr2(memParam, initialCapacity, initialSize, zeroClear))
+        {
+        }
+    }
+}

@@ -1,0 +1,354 @@
+using System;
+
+namespace CyvaLor
+{
+	public class ModelContext : LDObject
+	{
+		[System.Runtime.InteropServices.DllImportAttribute("live2d_opengl_c.dll", EntryPoint = "CModelContext__getNOT_USED_ORDER", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+		private static extern System.UInt16 CModelContext__getNOT_USED_ORDER_();
+
+		[System.Runtime.InteropServices.DllImportAttribute("live2d_opengl_c.dll", EntryPoint = "CModelContext__getNO_NEXT", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+		private static extern System.UInt16 CModelContext__getNO_NEXT_();
+
+		[System.Runtime.InteropServices.DllImportAttribute("live2d_opengl_c.dll", EntryPoint = "CModelContext_getMemoryParam", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+		private static extern System.IntPtr CModelContext_getMemoryParam_(System.IntPtr self);
+
+		[System.Runtime.InteropServices.DllImportAttribute("live2d_opengl_c.dll", EntryPoint = "CModelContext_getInitVersion", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+		private static extern System.Int32 CModelContext_getInitVersion_(System.IntPtr self);
+
+		[System.Runtime.InteropServices.DllImportAttribute("live2d_opengl_c.dll", EntryPoint = "CModelContext_getTmpPivotTableIndicesRef", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+		private static extern System.IntPtr CModelContext_getTmpPivotTableIndicesRef_(System.IntPtr self);
+
+		[System.Runtime.InteropServices.DllImportAttribute("live2d_opengl_c.dll", EntryPoint = "CModelContext_getTmpT_ArrayRef", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+		private static extern System.IntPtr CModelContext_getTmpT_ArrayRef_(System.IntPtr self);
+
+		[System.Runtime.InteropServices.DllImportAttribute("live2d_opengl_c.dll", EntryPoint = "CModelContext_getBaseDataCount", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+		private static extern System.Int32 CModelContext_getBaseDataCount_(System.IntPtr self);
+
+		[System.Runtime.InteropServices.DllImportAttribute("live2d_opengl_c.dll", EntryPoint = "CModelContext_getDrawDataCount", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+		private static extern System.Int32 CModelContext_getDrawDataCount_(System.IntPtr self);
+
+		[System.Runtime.InteropServices.DllImportAttribute("live2d_opengl_c.dll", EntryPoint = "CModelContext_getPartsDataCount", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+		private static extern System.Int32 CModelContext_getPartsDataCount_(System.IntPtr self);
+
+		[System.Runtime.InteropServices.DllImportAttribute("live2d_opengl_c.dll", EntryPoint = "CModelContext_new", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+		private static extern System.IntPtr CModelContext_new_(System.IntPtr model);
+
+		[System.Runtime.InteropServices.DllImportAttribute("live2d_opengl_c.dll", EntryPoint = "CModelContext_delete", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+		private static extern void CModelContext_delete_(System.IntPtr self);
+
+		[System.Runtime.InteropServices.DllImportAttribute("live2d_opengl_c.dll", EntryPoint = "CModelContext_release", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+		private static extern void CModelContext_release_(System.IntPtr self);
+
+		[System.Runtime.InteropServices.DllImportAttribute("live2d_opengl_c.dll", EntryPoint = "CModelContext_init", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+		private static extern void CModelContext_init_(System.IntPtr self);
+
+		[System.Runtime.InteropServices.DllImportAttribute("live2d_opengl_c.dll", EntryPoint = "CModelContext_requireSetup", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+		private static extern System.Boolean CModelContext_requireSetup_(System.IntPtr self);
+
+		[System.Runtime.InteropServices.DllImportAttribute("live2d_opengl_c.dll", EntryPoint = "CModelContext_update", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+		private static extern System.Boolean CModelContext_update_(System.IntPtr self);
+
+		[System.Runtime.InteropServices.DllImportAttribute("live2d_opengl_c.dll", EntryPoint = "CModelContext_preDraw", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+		private static extern void CModelContext_preDraw_(System.IntPtr self, System.IntPtr dp);
+
+		[System.Runtime.InteropServices.DllImportAttribute("live2d_opengl_c.dll", EntryPoint = "CModelContext_draw", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+		private static extern void CModelContext_draw_(System.IntPtr self, System.IntPtr dp);
+
+		[System.Runtime.InteropServices.DllImportAttribute("live2d_opengl_c.dll", EntryPoint = "CModelContext_isParamUpdated", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+		private static extern System.Boolean CModelContext_isParamUpdated_(System.IntPtr self, System.Int32 paramIndex);
+
+		[System.Runtime.InteropServices.DllImportAttribute("live2d_opengl_c.dll", EntryPoint = "CModelContext_getParamIndex", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+		private static extern System.Int32 CModelContext_getParamIndex_(System.IntPtr self, System.IntPtr paramID);
+
+		[System.Runtime.InteropServices.DllImportAttribute("live2d_opengl_c.dll", EntryPoint = "CModelContext_getBaseDataIndex", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+		private static extern System.Int32 CModelContext_getBaseDataIndex_(System.IntPtr self, System.IntPtr baseID);
+
+		[System.Runtime.InteropServices.DllImportAttribute("live2d_opengl_c.dll", EntryPoint = "CModelContext_getPartsDataIndex", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+		private static extern System.Int32 CModelContext_getPartsDataIndex_(System.IntPtr self, System.IntPtr partsID);
+
+		[System.Runtime.InteropServices.DllImportAttribute("live2d_opengl_c.dll", EntryPoint = "CModelContext_getDrawDataIndex", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+		private static extern System.Int32 CModelContext_getDrawDataIndex_(System.IntPtr self, System.IntPtr drawDataID);
+
+		[System.Runtime.InteropServices.DllImportAttribute("live2d_opengl_c.dll", EntryPoint = "CModelContext_addFloatParam", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+		private static extern System.Int32 CModelContext_addFloatParam_(System.IntPtr self, System.IntPtr id, System.Single value, System.Single min, System.Single max);
+
+		[System.Runtime.InteropServices.DllImportAttribute("live2d_opengl_c.dll", EntryPoint = "CModelContext_setBaseData", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+		private static extern void CModelContext_setBaseData_(System.IntPtr self, System.UInt32 baseDataIndex, System.IntPtr baseData);
+
+		[System.Runtime.InteropServices.DllImportAttribute("live2d_opengl_c.dll", EntryPoint = "CModelContext_setParamFloat", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+		private static extern void CModelContext_setParamFloat_(System.IntPtr self, System.UInt32 paramIndex, System.Single value);
+
+		[System.Runtime.InteropServices.DllImportAttribute("live2d_opengl_c.dll", EntryPoint = "CModelContext_getParamMax", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+		private static extern System.Single CModelContext_getParamMax_(System.IntPtr self, System.UInt32 paramIndex);
+
+		[System.Runtime.InteropServices.DllImportAttribute("live2d_opengl_c.dll", EntryPoint = "CModelContext_getParamMin", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+		private static extern System.Single CModelContext_getParamMin_(System.IntPtr self, System.UInt32 paramIndex);
+
+		[System.Runtime.InteropServices.DllImportAttribute("live2d_opengl_c.dll", EntryPoint = "CModelContext_loadParam", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+		private static extern void CModelContext_loadParam_(System.IntPtr self);
+
+		[System.Runtime.InteropServices.DllImportAttribute("live2d_opengl_c.dll", EntryPoint = "CModelContext_saveParam", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+		private static extern void CModelContext_saveParam_(System.IntPtr self);
+
+		[System.Runtime.InteropServices.DllImportAttribute("live2d_opengl_c.dll", EntryPoint = "CModelContext_setPartsOpacity", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+		private static extern void CModelContext_setPartsOpacity_(System.IntPtr self, System.Int32 partIndex, System.Single opacity);
+
+		[System.Runtime.InteropServices.DllImportAttribute("live2d_opengl_c.dll", EntryPoint = "CModelContext_getPartsOpacity", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+		private static extern System.Single CModelContext_getPartsOpacity_(System.IntPtr self, System.Int32 partIndex);
+
+		[System.Runtime.InteropServices.DllImportAttribute("live2d_opengl_c.dll", EntryPoint = "CModelContext_getBaseData", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+		private static extern System.IntPtr CModelContext_getBaseData_(System.IntPtr self, System.UInt32 baseDataIndex);
+
+		[System.Runtime.InteropServices.DllImportAttribute("live2d_opengl_c.dll", EntryPoint = "CModelContext_getDrawData", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+		private static extern System.IntPtr CModelContext_getDrawData_(System.IntPtr self, System.UInt32 drawDataIndex);
+
+		[System.Runtime.InteropServices.DllImportAttribute("live2d_opengl_c.dll", EntryPoint = "CModelContext_getBaseContext", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+		private static extern System.IntPtr CModelContext_getBaseContext_(System.IntPtr self, System.UInt32 baseDataIndex);
+
+		[System.Runtime.InteropServices.DllImportAttribute("live2d_opengl_c.dll", EntryPoint = "CModelContext_getDrawContext", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+		private static extern System.IntPtr CModelContext_getDrawContext_(System.IntPtr self, System.UInt32 drawDataIndex);
+
+		[System.Runtime.InteropServices.DllImportAttribute("live2d_opengl_c.dll", EntryPoint = "CModelContext_getPartsContext", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+		private static extern System.IntPtr CModelContext_getPartsContext_(System.IntPtr self, System.UInt32 partsDataIndex);
+
+		[System.Runtime.InteropServices.DllImportAttribute("live2d_opengl_c.dll", EntryPoint = "CModelContext_getParamFloat", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+		private static extern System.Single CModelContext_getParamFloat_(System.IntPtr self, System.UInt32 paramIndex);
+
+		[System.Runtime.InteropServices.DllImportAttribute("live2d_opengl_c.dll", EntryPoint = "CModelContext_deviceLost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+		private static extern void CModelContext_deviceLost_(System.IntPtr self);
+
+		[System.Runtime.InteropServices.DllImportAttribute("live2d_opengl_c.dll", EntryPoint = "CModelContext_updateZBuffer_TestImpl", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+		private static extern void CModelContext_updateZBuffer_TestImpl_(System.IntPtr self, System.Single startZ, System.Single stepZ);
+
+		public static ModelContext __CreateInstance(System.IntPtr nativePtr) {
+			return new ModelContext(nativePtr);
+		}
+
+		public ModelContext(System.IntPtr nativePtr) : base(nativePtr) {
+		}
+
+		public static System.UInt16 NOT_USED_ORDER {
+			get {
+				return CModelContext__getNOT_USED_ORDER_();
+			}
+		}
+		public static System.UInt16 NO_NEXT {
+			get {
+				return CModelContext__getNO_NEXT_();
+			}
+		}
+		public MemoryParam MemoryParam {
+			get {
+				return MemoryParam.__CreateInstance(CModelContext_getMemoryParam_(NativePtr));
+			}
+		}
+		public System.Int32 InitVersion {
+			get {
+				return CModelContext_getInitVersion_(NativePtr);
+			}
+		}
+		/** Danger! This object might be destructed by the framework.
+		 * It's better to make a copy. (Danger!) */
+		public unsafe System.UInt16* TmpPivotTableIndicesRef_danger {
+			get {
+				return (System.UInt16*)CModelContext_getTmpPivotTableIndicesRef_(NativePtr);
+			}
+		}
+		/** Danger! This object might be destructed by the framework.
+		 * It's better to make a copy. (Danger!) */
+		public unsafe System.Single* TmpTArrayRef_danger {
+			get {
+				return (System.Single*)CModelContext_getTmpT_ArrayRef_(NativePtr);
+			}
+		}
+		public System.Int32 BaseDataCount {
+			get {
+				return CModelContext_getBaseDataCount_(NativePtr);
+			}
+		}
+		public System.Int32 DrawDataCount {
+			get {
+				return CModelContext_getDrawDataCount_(NativePtr);
+			}
+		}
+		public System.Int32 PartsDataCount {
+			get {
+				return CModelContext_getPartsDataCount_(NativePtr);
+			}
+		}
+		private static System.IntPtr __CreateNativePtr(ALive2DModel model) {
+			return CModelContext_new_(model != null ? model.NativePtr : System.IntPtr.Zero);
+		}
+		public ModelContext(ALive2DModel model) : this(__CreateNativePtr(model)) {
+		}
+		public void Release() {
+			System.IntPtr a_ptr = NativePtr;
+
+			CModelContext_release_(a_ptr);
+		}
+		public void Init() {
+			System.IntPtr a_ptr = NativePtr;
+
+			CModelContext_init_(a_ptr);
+		}
+		public System.Boolean RequireSetup() {
+			System.IntPtr a_ptr = NativePtr;
+
+			return CModelContext_requireSetup_(a_ptr);
+		}
+		public System.Boolean Update() {
+			System.IntPtr a_ptr = NativePtr;
+
+			return CModelContext_update_(a_ptr);
+		}
+		public void PreDraw(DrawParam dp) {
+			System.IntPtr a_ptr = NativePtr;
+			System.IntPtr dp_ptr = dp != null ? dp.NativePtr : System.IntPtr.Zero;
+
+			CModelContext_preDraw_(a_ptr, dp_ptr);
+		}
+		public void Draw(DrawParam dp) {
+			System.IntPtr a_ptr = NativePtr;
+			System.IntPtr dp_ptr = dp != null ? dp.NativePtr : System.IntPtr.Zero;
+
+			CModelContext_draw_(a_ptr, dp_ptr);
+		}
+		public System.Boolean IsParamUpdated(System.Int32 paramIndex) {
+			System.IntPtr a_ptr = NativePtr;
+			System.Int32 paramIndex_1 = paramIndex;
+
+			return CModelContext_isParamUpdated_(a_ptr, paramIndex_1);
+		}
+		public System.Int32 GetParamIndex(ParamID paramID) {
+			System.IntPtr a_ptr = NativePtr;
+			System.IntPtr paramID_ptr = paramID != null ? paramID.NativePtr : System.IntPtr.Zero;
+
+			return CModelContext_getParamIndex_(a_ptr, paramID_ptr);
+		}
+		public System.Int32 GetBaseDataIndex(BaseDataID baseID) {
+			System.IntPtr a_ptr = NativePtr;
+			System.IntPtr baseID_ptr = baseID != null ? baseID.NativePtr : System.IntPtr.Zero;
+
+			return CModelContext_getBaseDataIndex_(a_ptr, baseID_ptr);
+		}
+		public System.Int32 GetPartsDataIndex(PartsDataID partsID) {
+			System.IntPtr a_ptr = NativePtr;
+			System.IntPtr partsID_ptr = partsID != null ? partsID.NativePtr : System.IntPtr.Zero;
+
+			return CModelContext_getPartsDataIndex_(a_ptr, partsID_ptr);
+		}
+		public System.Int32 GetDrawDataIndex(DrawDataID drawDataID) {
+			System.IntPtr a_ptr = NativePtr;
+			System.IntPtr drawDataID_ptr = drawDataID != null ? drawDataID.NativePtr : System.IntPtr.Zero;
+
+			return CModelContext_getDrawDataIndex_(a_ptr, drawDataID_ptr);
+		}
+		public System.Int32 AddFloatParam(ParamID id, System.Single value, System.Single min, System.Single max) {
+			System.IntPtr a_ptr = NativePtr;
+			System.IntPtr id_ptr = id != null ? id.NativePtr : System.IntPtr.Zero;
+			System.Single value_1 = value;
+			System.Single min_1 = min;
+			System.Single max_1 = max;
+
+			return CModelContext_addFloatParam_(a_ptr, id_ptr, value_1, min_1, max_1);
+		}
+		public void SetBaseData(System.UInt32 baseDataIndex, IBaseData baseData) {
+			System.IntPtr a_ptr = NativePtr;
+			System.UInt32 baseDataIndex_1 = baseDataIndex;
+			System.IntPtr baseData_ptr = baseData != null ? baseData.NativePtr : System.IntPtr.Zero;
+
+			CModelContext_setBaseData_(a_ptr, baseDataIndex_1, baseData_ptr);
+		}
+		public void SetParamFloat(System.UInt32 paramIndex, System.Single value) {
+			System.IntPtr a_ptr = NativePtr;
+			System.UInt32 paramIndex_1 = paramIndex;
+			System.Single value_1 = value;
+
+			CModelContext_setParamFloat_(a_ptr, paramIndex_1, value_1);
+		}
+		public System.Single GetParamMax(System.UInt32 paramIndex) {
+			System.IntPtr a_ptr = NativePtr;
+			System.UInt32 paramIndex_1 = paramIndex;
+
+			return CModelContext_getParamMax_(a_ptr, paramIndex_1);
+		}
+		public System.Single GetParamMin(System.UInt32 paramIndex) {
+			System.IntPtr a_ptr = NativePtr;
+			System.UInt32 paramIndex_1 = paramIndex;
+
+			return CModelContext_getParamMin_(a_ptr, paramIndex_1);
+		}
+		public void LoadParam() {
+			System.IntPtr a_ptr = NativePtr;
+
+			CModelContext_loadParam_(a_ptr);
+		}
+		public void SaveParam() {
+			System.IntPtr a_ptr = NativePtr;
+
+			CModelContext_saveParam_(a_ptr);
+		}
+		public void SetPartsOpacity(System.Int32 partIndex, System.Single opacity) {
+			System.IntPtr a_ptr = NativePtr;
+			System.Int32 partIndex_1 = partIndex;
+			System.Single opacity_1 = opacity;
+
+			CModelContext_setPartsOpacity_(a_ptr, partIndex_1, opacity_1);
+		}
+		public System.Single GetPartsOpacity(System.Int32 partIndex) {
+			System.IntPtr a_ptr = NativePtr;
+			System.Int32 partIndex_1 = partIndex;
+
+			return CModelContext_getPartsOpacity_(a_ptr, partIndex_1);
+		}
+		public IBaseData GetBaseData(System.UInt32 baseDataIndex) {
+			System.IntPtr a_ptr = NativePtr;
+			System.UInt32 baseDataIndex_1 = baseDataIndex;
+
+			return IBaseData.__CreateInstance(CModelContext_getBaseData_(a_ptr, baseDataIndex_1));
+		}
+		public IDrawData GetDrawData(System.UInt32 drawDataIndex) {
+			System.IntPtr a_ptr = NativePtr;
+			System.UInt32 drawDataIndex_1 = drawDataIndex;
+
+			return IDrawData.__CreateInstance(CModelContext_getDrawData_(a_ptr, drawDataIndex_1));
+		}
+		public IBaseContext GetBaseContext(System.UInt32 baseDataIndex) {
+			System.IntPtr a_ptr = NativePtr;
+			System.UInt32 baseDataIndex_1 = baseDataIndex;
+
+			return IBaseContext.__CreateInstance(CModelContext_getBaseContext_(a_ptr, baseDataIndex_1));
+		}
+		public IDrawContext GetDrawContext(System.UInt32 drawDataIndex) {
+			System.IntPtr a_ptr = NativePtr;
+			System.UInt32 drawDataIndex_1 = drawDataIndex;
+
+			return IDrawContext.__CreateInstance(CModelContext_getDrawContext_(a_ptr, drawDataIndex_1));
+		}
+		public PartsDataContext GetPartsContext(System.UInt32 partsDataIndex) {
+			System.IntPtr a_ptr = NativePtr;
+			System.UInt32 partsDataIndex_1 = partsDataIndex;
+
+			return PartsDataContext.__CreateInstance(CModelContext_getPartsContext_(a_ptr, partsDataIndex_1));
+		}
+		public System.Single GetParamFloat(System.UInt32 paramIndex) {
+			System.IntPtr a_ptr = NativePtr;
+			System.UInt32 paramIndex_1 = paramIndex;
+
+			return CModelContext_getParamFloat_(a_ptr, paramIndex_1);
+		}
+		public void DeviceLost() {
+			System.IntPtr a_ptr = NativePtr;
+
+			CModelContext_deviceLost_(a_ptr);
+		}
+		public void UpdateZBufferTestImpl(System.Single startZ, System.Single stepZ) {
+			System.IntPtr a_ptr = NativePtr;
+			System.Single startZ_1 = startZ;
+			System.Single stepZ_1 = stepZ;
+
+			CModelContext_updateZBuffer_TestImpl_(a_ptr, startZ_1, stepZ_1);
+		}
+	}
+}
