@@ -121,7 +121,7 @@ namespace CyvaLor
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CALive2DModel_getParamFloat0", CallingConvention = CallingConvention.Cdecl)]
         private static extern float CALive2DModel_getParamFloat0_(
         /* self */ IntPtr self,
-        /* paramID */ String paramID);
+        /* paramID */ string paramID);
         /// <summary> パラメータ値の設定 </summary>
         /// <param name="paramID"> パラメータID </param>
         /// <param name="value"> パラメータ値 </param>
@@ -129,7 +129,7 @@ namespace CyvaLor
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CALive2DModel_setParamFloat0", CallingConvention = CallingConvention.Cdecl)]
         private static extern void CALive2DModel_setParamFloat0_(
             /* self */ IntPtr self,
-        /* paramID */ String paramID,
+        /* paramID */ string paramID,
         /* value */ float value,
         /* weight */ float weight);
         /// <summary> パラメータ値の加算 </summary>
@@ -139,7 +139,7 @@ namespace CyvaLor
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CALive2DModel_addToParamFloat0", CallingConvention = CallingConvention.Cdecl)]
         private static extern void CALive2DModel_addToParamFloat0_(
             /* self */ IntPtr self,
-        /* paramID */ String paramID,
+        /* paramID */ string paramID,
         /* value */ float value,
         /* weight */ float weight);
         /// <summary> パラメータ値の乗算 </summary>
@@ -149,7 +149,7 @@ namespace CyvaLor
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CALive2DModel_multParamFloat0", CallingConvention = CallingConvention.Cdecl)]
         private static extern void CALive2DModel_multParamFloat0_(
             /* self */ IntPtr self,
-        /* paramID */ String paramID,
+        /* paramID */ string paramID,
         /* mult */ float mult,
         /* weight */ float weight);
         /// <summary> パラメータのインデックスの取得 </summary>
@@ -158,7 +158,7 @@ namespace CyvaLor
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CALive2DModel_getParamIndex0", CallingConvention = CallingConvention.Cdecl)]
         private static extern Int32 CALive2DModel_getParamIndex0_(
         /* self */ IntPtr self,
-        /* paramID */ String paramID);
+        /* paramID */ string paramID);
         /// <summary> パラメータのインデックスの取得 </summary>
         /// <param name="paramID"> パラメータID </param>
         /// <returns> パラメータのインデックス </returns>
@@ -244,7 +244,7 @@ namespace CyvaLor
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CALive2DModel_setPartsOpacity0", CallingConvention = CallingConvention.Cdecl)]
         private static extern void CALive2DModel_setPartsOpacity0_(
         /* self */ IntPtr self,
-        /* partsID */ String partsID,
+        /* partsID */ string partsID,
         /* opacity */ float opacity);
         /// <summary> パーツの不透明度を設定(インデックス,不透明度) </summary>
         /// <param name="partsIndex"> パーツのインデックス </param>
@@ -260,7 +260,7 @@ namespace CyvaLor
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CALive2DModel_getPartsOpacity0", CallingConvention = CallingConvention.Cdecl)]
         private static extern float CALive2DModel_getPartsOpacity0_(
         /* self */ IntPtr self,
-        /* partsID */ String partsID);
+        /* partsID */ string partsID);
         /// <param name="partsIndex"> パーツのインデックス </param>
         /// <returns> パーツの不透明度 </returns>
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CALive2DModel_getPartsOpacity1", CallingConvention = CallingConvention.Cdecl)]
@@ -273,7 +273,7 @@ namespace CyvaLor
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CALive2DModel_setupPartsOpacityGroup_alphaImpl", CallingConvention = CallingConvention.Cdecl)]
         private static extern void CALive2DModel_setupPartsOpacityGroup_alphaImpl_(
             /* self */ IntPtr self,
-        /* paramGroup */ String paramGroup,
+        /* paramGroup */ string paramGroup,
         /* deltaTimeSec */ float deltaTimeSec);
 
         /// <returns> テクスチャ番号(0~) </returns>
@@ -290,7 +290,7 @@ namespace CyvaLor
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CALive2DModel_getDrawDataIndex", CallingConvention = CallingConvention.Cdecl)]
         private static extern Int32 CALive2DModel_getDrawDataIndex_(
             /* self */ IntPtr self,
-        /* drawDataID */ String drawDataID);
+        /* drawDataID */ string drawDataID);
         /// <summary>
         /// データの参照を返す
         /// </summary>
@@ -325,7 +325,7 @@ namespace CyvaLor
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CALive2DModel_getPartsDataIndex0", CallingConvention = CallingConvention.Cdecl)]
         private static extern Int32 CALive2DModel_getPartsDataIndex0_(
         /* self */ IntPtr self,
-        /* partsID */ String partsID);
+        /* partsID */ string partsID);
         /// <summary> パーツのインデックスを取得 </summary>
         /// <param name="partsID"> パーツのID </param>
         /// <returns> パーツのインデックス </returns>
@@ -520,7 +520,7 @@ var result = CALive2DModel_getModelContext_(NativePtr);
         /// <summary> パラメータ情報の取得（float型） </summary>
         /// <param name="paramID"> パラメータID </param>
         /// <returns> パラメータ値 </returns>
-        public float GetParamFloat(String paramID)
+        public float GetParamFloat(string paramID)
         {
             var result0 = paramID;
             var result = CALive2DModel_getParamFloat0_(NativePtr, result0);
@@ -531,7 +531,7 @@ var result = CALive2DModel_getModelContext_(NativePtr);
         /// <param name="value"> パラメータ値 </param>
         /// <param name="weight"> 重み </param>
         public void SetParamFloat(
-        String paramID,
+        string paramID,
                 float value,
         float weight)
         {
@@ -545,7 +545,7 @@ var result = CALive2DModel_getModelContext_(NativePtr);
         /// <param name="value"> パラメータ値 </param>
         /// <param name="weight"> 重み </param>
         public void AddToParamFloat(
-        String paramID,
+        string paramID,
                 float value,
         float weight)
         {
@@ -559,7 +559,7 @@ var result = CALive2DModel_getModelContext_(NativePtr);
         /// <param name="mult"> 乗算値 </param>
         /// <param name="weight"> 重み </param>
         public void MultParamFloat(
-        String paramID,
+        string paramID,
                 float mult,
         float weight)
         {
@@ -571,7 +571,7 @@ var result = CALive2DModel_getModelContext_(NativePtr);
         /// <summary> パラメータのインデックスの取得 </summary>
         /// <param name="paramID"> パラメータID </param>
         /// <returns> パラメータのインデックス </returns>
-        public int GetParamIndex(String paramID)
+        public int GetParamIndex(string paramID)
         {
             var result0 = paramID;
             var result = CALive2DModel_getParamIndex0_(NativePtr, result0);
@@ -672,7 +672,7 @@ var result = CALive2DModel_getModelContext_(NativePtr);
         /// <param name="partsID"> パーツのID </param>
         /// <param name="opacity"> 不透明度 </param>
         public void SetPartsOpacity(
-        String partsID,
+        string partsID,
         float opacity)
         {
             var result0 = partsID;
@@ -693,7 +693,7 @@ var result = CALive2DModel_getModelContext_(NativePtr);
         /// <summary> パーツの不透明度を取得 </summary>
         /// <param name="partsID"> パーツのID </param>
         /// <returns> パーツの不透明度 </returns>
-        public float GetPartsOpacity(String partsID)
+        public float GetPartsOpacity(string partsID)
         {
             var result0 = partsID;
             var result = CALive2DModel_getPartsOpacity0_(NativePtr, result0);
@@ -711,7 +711,7 @@ var result = CALive2DModel_getModelContext_(NativePtr);
         /// <summary> 不透明度の制御 </summary>
         /// <param name="paramGroup"> 見えなくしたいパーツとそうでないパーツのグループ </param>
         public void SetupPartsOpacityGroupAlphaImpl(
-        String paramGroup,
+        string paramGroup,
         float deltaTimeSec)
         {
             var result0 = paramGroup;
@@ -733,7 +733,7 @@ var result = CALive2DModel_getModelContext_(NativePtr);
             CALive2DModel_releaseModelTextureNo_(NativePtr, result0);
         }
         /// <returns> ID </returns>
-        public virtual int GetDrawDataIndex(String drawDataID)
+        public virtual int GetDrawDataIndex(string drawDataID)
         {
             var result0 = drawDataID;
             var result = CALive2DModel_getDrawDataIndex_(NativePtr, result0);
@@ -789,7 +789,7 @@ var result = CALive2DModel_getModelContext_(NativePtr);
         /// <summary> パーツのインデックスを取得 </summary>
         /// <param name="partsID"> パーツのID </param>
         /// <returns> パーツのインデックス </returns>
-        public int GetPartsDataIndex(String partsID)
+        public int GetPartsDataIndex(string partsID)
         {
             var result0 = partsID;
             var result = CALive2DModel_getPartsDataIndex0_(NativePtr, result0);

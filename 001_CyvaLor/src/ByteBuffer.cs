@@ -104,7 +104,7 @@ namespace CyvaLor {
             GC.SuppressFinalize(this);
         }
 
-    void Dispose(Boolean disposing) {
+    void Dispose(bool disposing) {
             {
                 if (NativePtr != IntPtr.Zero) {
                     CByteBuffer_delete_(NativePtr);

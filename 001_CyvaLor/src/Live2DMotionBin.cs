@@ -62,7 +62,7 @@ public class Live2DMotionBin : AMotion
     
     public static Live2DMotionBin LoadMotion(LDString filepath)
     {
-        return __CreateInstance(CLive2DMotionBin_loadMotion0_(filepath?.NativePtr ?? 0));
+        return __CreateInstance(CLive2DMotionBin_loadMotion0_(filepath?.NativePtr ?? default));
     }
     
     public static Live2DMotionBin LoadMotion(byte[] buf, int bufSize, BufType bufType)
@@ -78,7 +78,7 @@ public class Live2DMotionBin : AMotion
 
     private static nint __CreateNativePtr_1(Live2DMotionBin arg0)
     {
-        return CLive2DMotionBin_new1_(arg0?.NativePtr ?? 0);
+        return CLive2DMotionBin_new1_(arg0?.NativePtr ?? default);
     }
     
     public Live2DMotionBin(Live2DMotionBin arg0) : base(__CreateNativePtr_1(arg0))

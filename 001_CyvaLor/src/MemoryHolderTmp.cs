@@ -28,7 +28,7 @@ namespace CyvaLor
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CMemoryHolderTmp_new1", CallingConvention = CallingConvention.Cdecl)]
         private static extern IntPtr CMemoryHolderTmp_new1_(
         /* allocType */ LDAllocator.Type allocType,
-        /* holderName */ String holderName);
+        /* holderName */ string holderName);
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CMemoryHolderTmp_delete", CallingConvention = CallingConvention.Cdecl)]
         private static extern void CMemoryHolderTmp_delete_(
             /* self */ IntPtr self);
@@ -116,7 +116,7 @@ namespace CyvaLor
 
         private static IntPtr __CreateNativePtr1(
         LDAllocator.Type allocType,
-        String holderName)
+        string holderName)
         {
             var result0 = allocType;
             var result1 = holderName;
@@ -125,7 +125,7 @@ namespace CyvaLor
         }
         public MemoryHolderTmp(
         LDAllocator.Type allocType,
-        String holderName) : base(__CreateNativePtr1(allocType, holderName))
+        string holderName) : base(__CreateNativePtr1(allocType, holderName))
         {
         }
 

@@ -114,13 +114,13 @@ public class Motion : LDObject
     public LDString ParamIDStr
     {
         get => LDString.__CreateInstance(CMotion__getParamIDStr_(this.NativePtr));
-        set => CMotion__setParamIDStr_(this.NativePtr, value?.NativePtr ?? 0);
+        set => CMotion__setParamIDStr_(this.NativePtr, value?.NativePtr ?? default);
     }
 
     public ParamID CachedParamID
     {
         get => ParamID.__CreateInstance(CMotion__getCached_paramID_(this.NativePtr));
-        set => CMotion__setCached_paramID_(this.NativePtr, value?.NativePtr ?? 0);
+        set => CMotion__setCached_paramID_(this.NativePtr, value?.NativePtr ?? default);
     }
 
     public int CachedParamIndex
@@ -132,7 +132,7 @@ public class Motion : LDObject
     public ALive2DModel CachedModelOfParamIndex
     {
         get => ALive2DModel.__CreateInstance(CMotion__getCached_model_ofParamIndex_(this.NativePtr));
-        set => CMotion__setCached_model_ofParamIndex_(this.NativePtr, value?.NativePtr ?? 0);
+        set => CMotion__setCached_model_ofParamIndex_(this.NativePtr, value?.NativePtr ?? default);
     }
 
     public int MotionType
@@ -155,7 +155,7 @@ public class Motion : LDObject
 
     private static nint __CreateNativePtr(MemoryParam memParam)
     {
-        return CMotion_new_(memParam?.NativePtr ?? 0);
+        return CMotion_new_(memParam?.NativePtr ?? default);
     }
 
     public Motion(MemoryParam memParam) : base(__CreateNativePtr(memParam))
@@ -164,6 +164,6 @@ public class Motion : LDObject
     
     public int GetParamIndex(ALive2DModel model)
     {
-        return CMotion_getParamIndex_(this.NativePtr, model?.NativePtr ?? 0);
+        return CMotion_getParamIndex_(this.NativePtr, model?.NativePtr ?? default);
     }
 }

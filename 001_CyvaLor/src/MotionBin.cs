@@ -125,13 +125,13 @@ public class MotionBin : LDObject
     public LDString ParamIDStr
     {
         get => LDString.__CreateInstance(CMotionBin__getParamIDStr_(this.NativePtr));
-        set => CMotionBin__setParamIDStr_(this.NativePtr, value?.NativePtr ?? 0);
+        set => CMotionBin__setParamIDStr_(this.NativePtr, value?.NativePtr ?? default);
     }
 
     public ParamID CachedParamID
     {
         get => ParamID.__CreateInstance(CMotionBin__getCached_paramID_(this.NativePtr));
-        set => CMotionBin__setCached_paramID_(this.NativePtr, value?.NativePtr ?? 0);
+        set => CMotionBin__setCached_paramID_(this.NativePtr, value?.NativePtr ?? default);
     }
 
     public int CachedParamIndex
@@ -143,7 +143,7 @@ public class MotionBin : LDObject
     public ALive2DModel CachedModelOfParamIndex
     {
         get => ALive2DModel.__CreateInstance(CMotionBin__getCached_model_ofParamIndex_(this.NativePtr));
-        set => CMotionBin__setCached_model_ofParamIndex_(this.NativePtr, value?.NativePtr ?? 0);
+        set => CMotionBin__setCached_model_ofParamIndex_(this.NativePtr, value?.NativePtr ?? default);
     }
 
     public bool IsShortArray
@@ -193,12 +193,12 @@ public class MotionBin : LDObject
     
     public int GetParamIndex(ALive2DModel model)
     {
-        return CMotionBin_getParamIndex_(this.NativePtr, model?.NativePtr ?? 0);
+        return CMotionBin_getParamIndex_(this.NativePtr, model?.NativePtr ?? default);
     }
 
     private static nint __CreateNativePtr_1(MotionBin arg0)
     {
-        return CMotionBin_new1_(arg0?.NativePtr ?? 0);
+        return CMotionBin_new1_(arg0?.NativePtr ?? default);
     }
     
     public MotionBin(MotionBin arg0) : base(__CreateNativePtr_1(arg0))

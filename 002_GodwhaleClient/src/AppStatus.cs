@@ -28,5 +28,8 @@ namespace GodwhaleClient
 
 		[LabelDescription(Label="探索停止中")]
 		Idle,
+
+		[LabelDescription(Label="事前探索停止中")]
+		InitialIdle,
 	}
 }

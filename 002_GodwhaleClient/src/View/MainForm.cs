@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Ragnarok.Forms.Bindings;
+using BindingsCollection = Ragnarok.Forms.Bindings.BindingsCollection;
 using Ragnarok.Forms.Input;
 using Ragnarok.Forms.Shogi.View;
 using Ragnarok.Extra.Effect;

@@ -13,11 +13,9 @@ using WhaleLibrary.Effects;
 using WhaleLibrary.Model;
 using WhaleLibrary.Usi;
 using WhaleLibrary.Usi.Engine;
-using WhaleLibrary.Usi.Property;
 using WhaleLibrary.View;
 using WhaleLibrary.View.Dialog;
 using WhaleLibrary.ViewModel;
-using WhaleLibrary.ViewModel.Dialog;
 
 namespace WhaleLibrary.Command
 {

@@ -17,6 +17,7 @@ using Ragnarok.Utility;
 using Ragnarok.Forms;
 using Ragnarok.Forms.Input;
 using Ragnarok.Forms.Bindings;
+using BindingsCollection = Ragnarok.Forms.Bindings.BindingsCollection;
 using Ragnarok.Forms.Shogi;
 using Ragnarok.Forms.Shogi.View;
 using Ragnarok.Forms.Shogi.ViewModel;

@@ -1,6 +1,7 @@
 using System.Windows.Forms;
 using Ragnarok.Forms;
 using Ragnarok.Forms.Bindings;
+using BindingsCollection = Ragnarok.Forms.Bindings.BindingsCollection;
 using Ragnarok.Shogi;
 using WhaleLibrary.Usi;
 using WhaleLibrary.View.Controls;
@@ -69,7 +70,7 @@ namespace WhaleLibrary.View
 			}
 		}
 
-		private void UpdateLayout(UsiEngine bengine, UsiEngine wengine)
+		private void UpdateLayout(IUsiEngine bengine, IUsiEngine wengine)
 		{
 			bool bIsUsi = (bengine != null) && (bengine.EngineType == UsiEngineType.Computer);
 			bool wIsUsi = (wengine != null) && (wengine.EngineType == UsiEngineType.Computer);
@@ -97,7 +98,7 @@ namespace WhaleLibrary.View
 		/// </summary>
 		/// <param name="engine"></param>
 		/// <param name="turn"></param>
-		private void UpdateEngine(UsiEngine engine, BWType turn)
+		private void UpdateEngine(IUsiEngine engine, BWType turn)
 		{
 			if(turn == BWType.Black)
 			{
@@ -145,7 +146,7 @@ namespace WhaleLibrary.View
 							addedReport.Time.ToString(@"hh\:mm\:ss"),
 							string.Format("{0}/{1}", addedReport.Depth, addedReport.SelDepth),
 							addedReport.Nodes,
-							ViewUtil.ScoreToText(addedReport.Score.Absolute),
+							Model.ThinkTextUtil.ScoreToText(addedReport.Score.Absolute),
 							addedReport.Text);
 
 						thinkControl.PVSeqColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells;

@@ -7,6 +7,7 @@
 using Ragnarok;
 using Ragnarok.Forms;
 using Ragnarok.Forms.Bindings;
+using BindingsCollection = Ragnarok.Forms.Bindings.BindingsCollection;
 using Ragnarok.Shogi;
 using System.ComponentModel;
 using System.Drawing;

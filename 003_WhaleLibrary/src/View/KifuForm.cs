@@ -9,6 +9,7 @@ using Ragnarok;
 using Ragnarok.Extra;
 using Ragnarok.Forms;
 using Ragnarok.Forms.Bindings;
+using BindingsCollection = Ragnarok.Forms.Bindings.BindingsCollection;
 using Ragnarok.Forms.Shogi;
 using Ragnarok.Shogi;
 using Ragnarok.Utility;
@@ -18,6 +19,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using WhaleLibrary.Model;
+using MoveNode = WhaleLibrary.Model.MoveNode;
 using WhaleLibrary.View.Controls;
 using WhaleLibrary.ViewModel;
 

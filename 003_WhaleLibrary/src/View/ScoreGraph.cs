@@ -5,6 +5,7 @@
 using System.Windows.Forms;
 using Ragnarok;
 using Ragnarok.Forms.Bindings;
+using BindingsCollection = Ragnarok.Forms.Bindings.BindingsCollection;
 using WhaleLibrary;
 using WhaleLibrary.View.Controls;
 using WhaleLibrary.ViewModel;

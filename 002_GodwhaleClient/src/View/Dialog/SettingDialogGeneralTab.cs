@@ -5,6 +5,7 @@ using Ragnarok.ObjectModel;
 using Ragnarok.Utility;
 using Ragnarok.Forms;
 using Ragnarok.Forms.Bindings;
+using BindingsCollection = Ragnarok.Forms.Bindings.BindingsCollection;
 using WhaleLibrary;
 using GodwhaleClient.ViewModel;
 

@@ -2,6 +2,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Ragnarok.Forms;
 using Ragnarok.Forms.Bindings;
+using BindingsCollection = Ragnarok.Forms.Bindings.BindingsCollection;
 using Ragnarok.Shogi;
 
 namespace WhaleLibrary.View.Controls
@@ -65,7 +66,7 @@ namespace WhaleLibrary.View.Controls
             }
         }
 
-        private void UpdateLayout(UsiEngine bengine, UsiEngine wengine)
+        private void UpdateLayout(IUsiEngine bengine, IUsiEngine wengine)
         {
             bool b = bengine != null && bengine.EngineType == UsiEngineType.Computer;
             bool w = wengine != null && wengine.EngineType == UsiEngineType.Computer;
@@ -91,7 +92,7 @@ namespace WhaleLibrary.View.Controls
             }
         }
 
-        private void UpdateEngine(UsiEngine engine, BWType turn)
+        private void UpdateEngine(IUsiEngine engine, BWType turn)
         {
             var ctrl = (turn == BWType.Black) ? this.blackThinkControl : this.whiteThinkControl;
             ctrl.BindEngine(engine);
@@ -121,7 +122,7 @@ namespace WhaleLibrary.View.Controls
                             report.Time.ToString("hh\\:mm\\:ss"),
                             string.Format("{0}/{1}", report.Depth, report.SelDepth),
                             report.Nodes,
-                            ViewUtil.ScoreToText(report.Score.Absolute),
+                            ThinkTextUtil.ScoreToText(report.Score.Absolute),
                             report.Text
                         });
                         thinkControl.PVSeqColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells;

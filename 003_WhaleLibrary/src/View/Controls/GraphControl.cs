@@ -18,6 +18,7 @@ using Ragnarok;
 using Ragnarok.Shogi;
 using System.Windows.Forms;
 using WhaleLibrary.Model;
+using MoveNode = WhaleLibrary.Model.MoveNode;
 
 namespace WhaleLibrary.View.Controls {
 	/// <summary>

@@ -14,6 +14,7 @@ using Ragnarok;
 using Ragnarok.Forms;
 using Ragnarok.Forms.Shogi;
 using Ragnarok.Forms.Bindings;
+using BindingsCollection = Ragnarok.Forms.Bindings.BindingsCollection;
 using WhaleLibrary.Model;
 
 namespace WhaleLibrary.View.Controls {

@@ -2,6 +2,7 @@ namespace WhaleLibrary.View.Dialog.Detail {
 	using Ragnarok;
 	using Ragnarok.Forms;
 	using Ragnarok.Forms.Bindings;
+	using BindingsCollection = Ragnarok.Forms.Bindings.BindingsCollection;
 	using Ragnarok.Forms.Converter;
 	using System.ComponentModel;
 	using System.Drawing;

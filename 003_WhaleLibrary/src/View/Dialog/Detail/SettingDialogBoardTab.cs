@@ -6,6 +6,7 @@ using Ragnarok;
 
 using Ragnarok.Forms;
 using Ragnarok.Forms.Bindings;
+using BindingsCollection = Ragnarok.Forms.Bindings.BindingsCollection;
 using Ragnarok.Forms.Shogi;
 using Ragnarok.Shogi;
 

@@ -1,0 +1,25 @@
+namespace WhaleLibrary.Usi
+{
+    /// <summary>
+    /// USIエンジンの状態です。
+    /// </summary>
+    public enum UsiEngineState
+    {
+        Null,
+        Connected,
+        UsiOk,
+        ReadyOk,
+        InTheGame,
+    }
+
+    /// <summary>
+    /// USIエンジンの種類です。
+    /// </summary>
+    public enum UsiEngineType
+    {
+        Null,
+        Player,
+        Computer,
+        Software,
+    }
+}
