@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
@@ -15,6 +16,7 @@ using GodwhaleClient.View;
 using GodwhaleClient.View.Dialog;
 using Ragnarok.Forms.Input;
 using Ragnarok.Shogi;
+using Ragnarok.Shogi.Sfen;
 using WhaleLibrary;
 using WhaleLibrary.Command;
 using Xunit;
@@ -38,6 +40,7 @@ namespace Tests
                 try
                 {
                     Form = Program.Initialize();
+                    StartBoard = Form.ShogiElement.Board.Clone();
                     Form.Shown += (_, __) => ready.Set();
                     Application.Run(Form);
                     Program.Terminate();
@@ -56,6 +59,9 @@ namespace Tests
 
         public MainForm Form { get; private set; }
 
+        /// <summary>The board the main window showed when it opened.</summary>
+        public Board StartBoard { get; private set; }
+
         public T Ui<T>(Func<T> func) => (T)Form.Invoke(func);
 
         public void Ui(Action action) => Form.Invoke(action);
@@ -66,7 +72,7 @@ namespace Tests
             var sw = Stopwatch.StartNew();
             while (!Ui(condition))
             {
-                Assert.True(sw.ElapsedMilliseconds < timeoutMs, "timed out waiting for: " + what);
+                Assert.True(sw.ElapsedMilliseconds < timeoutMs, "timed out waiting for: " + what + " (status: " + Ui(() => Form.StatusBar.Text) + ", evaluation: " + Ui(() => Form.EvaluationElement1.Text) + ")");
                 Thread.Sleep(50);
             }
         }
@@ -100,7 +106,7 @@ namespace Tests
             this.app = app;
         }
 
-        static string OutDir => Path.GetDirectoryName(typeof(GodwhaleClientTests).Assembly.Location);
+        static string OutDir => AppDomain.CurrentDomain.BaseDirectory;
 
         static int FreePort()
         {
@@ -116,7 +122,7 @@ namespace Tests
         {
             app.Ui(() => AppMode.NextMode(null));
             Assert.True(app.Ui(() => app.Form.Visible && LibGlobal.MainWindow == app.Form));
-            Assert.True(app.Ui(() => app.Form.ShogiElement.Board.BoardEquals(new Board())));
+            Assert.True(app.StartBoard.BoardEquals(new Board()));
             Assert.Contains("GodwhaleClient", app.Ui(() => app.Form.Text));
 
             app.Ui(() => { Global.MainViewModel.TotalClientCount = 7; Global.MainViewModel.GodwhaleRank = 2; Global.ConnectViewModel.LoginName = "status_test"; });
@@ -160,6 +166,15 @@ namespace Tests
                 }
                 Global.Settings.SD_SelectedTabIndex = 0;
                 Global.Settings.SD_RenderingQuality = RenderingQuality.Normal;
+
+                // Starting at login is registered in the user's Run key (Mono keeps its own registry).
+                const string run = @"Software\Microsoft\Windows\CurrentVersion\Run";
+                Global.SettingDialogViewModel.IsAutoStartup = true;
+                using (var key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(run))
+                    Assert.Contains("GodwhaleClient.exe", (string)key.GetValue("GodwhaleClient"));
+                Global.SettingDialogViewModel.IsAutoStartup = false;
+                using (var key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(run))
+                    Assert.Null(key.GetValue("GodwhaleClient"));
             });
             Assert.Equal(30, app.Ui(() => LibGlobal.FrameTimer.TargetFPS));
         }
@@ -199,7 +214,7 @@ namespace Tests
                 "xmove 7g7f 3000 599",
                 "xmove 3c3d 2000 598",
                 "info depth 10 nodes 100000 nps 50000 score cp 80 pv 2g2f",
-                "xinfo depth 12 nodes 500000 nps 250000 score cp 150 pv 2g2f 8c8d count 12 rank 3",
+                "xinfo depth 12 nodes 500000 nps 250000 count 12 rank 3 score cp 150 pv 2g2f 8c8d",
                 "wait 500",
                 "gameover win",
             });
@@ -253,7 +268,7 @@ namespace Tests
             }
             finally
             {
-                app.Ui(() => AppMode.NextMode(null));
+                app.Ui(() => { AppMode.NextMode(null); Global.SettingDialogViewModel.IsAutoShowGameInfo = true; });
                 if (!server.HasExited) server.Kill();
             }
         }
@@ -262,7 +277,12 @@ namespace Tests
         public void EngineAbortCarriesTheReason()
         {
             var lines = new List<string>();
-            var aborted = new BlockingCollectionSlim();
+            var aborted = new BlockingCollection<AbortReason>();
+            Func<AbortReason> take = () =>
+            {
+                Assert.True(aborted.TryTake(out var r, TimeSpan.FromSeconds(30)), "no Aborted event");
+                return r;
+            };
             using (var engine = new ClientEngine(0))
             {
                 engine.CommandReceived += (_, e) => { lock (lines) lines.Add(e.Command); };
@@ -271,7 +291,7 @@ namespace Tests
                 // Nobody listens on the port: the engine process ends after the handshake.
                 var port = FreePort().ToString();
                 engine.Start(Global.EngineFileName, "127.0.0.1", port, "tester", 1, false);
-                Assert.Equal(AbortReason.Error, aborted.Take());
+                Assert.Equal(AbortReason.Error, take());
                 lock (lines)
                 {
                     Assert.Contains("usiok", lines);
@@ -280,18 +300,7 @@ namespace Tests
 
                 // The same instance starts again; a missing program fails at once.
                 engine.Start(Path.Combine(OutDir, "no-such-engine.exe"), "127.0.0.1", port, "tester", 1, false);
-                Assert.Equal(AbortReason.Error, aborted.Take());
-            }
-        }
-
-        sealed class BlockingCollectionSlim
-        {
-            readonly System.Collections.Concurrent.BlockingCollection<AbortReason> items = new System.Collections.Concurrent.BlockingCollection<AbortReason>();
-            public void Add(AbortReason r) => items.Add(r);
-            public AbortReason Take()
-            {
-                Assert.True(items.TryTake(out var r, TimeSpan.FromSeconds(30)), "no Aborted event");
-                return r;
+                Assert.Equal(AbortReason.Error, take());
             }
         }
     }

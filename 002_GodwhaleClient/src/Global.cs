@@ -61,7 +61,7 @@ namespace GodwhaleClient
 		/// <summary>
 		/// エンジンの実行ファイルのパスです。相対パスはプログラムのフォルダから探します。
 		/// </summary>
-		public static string EngineFileName => Path.Combine(Path.GetDirectoryName(typeof(Global).Assembly.Location), AppSetting("EngineFileName", "WhaleEngine.exe"));
+		public static string EngineFileName => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, AppSetting("EngineFileName", "WhaleEngine.exe"));
 
 		static string AppSetting(string key, string defaultValue) => ConfigurationManager.AppSettings[key] ?? defaultValue;
 

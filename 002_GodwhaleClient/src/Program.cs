@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Windows.Forms;
 using Ragnarok.Forms;
 using Ragnarok.Forms.Shogi;
@@ -36,7 +35,7 @@ namespace GodwhaleClient
 
 			Global.Settings = new Settings();
 			LibGlobal.Settings = Global.Settings;
-			LibGlobal.AsmDir = new Uri(Path.GetDirectoryName(typeof(Program).Assembly.Location) + "/");
+			LibGlobal.AsmDir = new Uri(AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\') + "/");
 			LibGlobal.DataDir = new Uri(LibGlobal.AsmDir, "Data/");
 			LibGlobal.AppIcon = Properties.Resources.Icon;
 
