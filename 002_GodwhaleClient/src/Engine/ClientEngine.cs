@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using System.Reflection;
 using Ragnarok;
 using WhaleLibrary;
 using WhaleLibrary.Model;
@@ -27,7 +26,6 @@ namespace GodwhaleClient.Engine
     /// </summary>
     public sealed class ClientEngine : IUsiEngine, IDisposable
     {
-        static readonly MethodInfo sendCommand = typeof(UsiComputerEngine).GetMethod("SendCommand", BindingFlags.Instance | BindingFlags.NonPublic);
         readonly object syncRoot = new object();
         UsiComputerEngine engine;
         bool aborted, disposed;
@@ -83,7 +81,7 @@ namespace GodwhaleClient.Engine
                     e.GoState(UsiEngineState.ReadyOk, (__, b) =>
                     {
                         if (OnStateError(e, b)) return;
-                        sendCommand.Invoke(e, new object[] { $"connect {address} {port} {loginName} {threadNum}", true });
+                        e.SendCommand($"connect {address} {port} {loginName} {threadNum}");
                     });
                 });
             }

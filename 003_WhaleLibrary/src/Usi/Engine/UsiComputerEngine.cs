@@ -296,7 +296,7 @@ namespace WhaleLibrary.Usi.Engine
             SendCommand(command);
         }
 
-        private void SendCommand(string command, bool addDelim = true)
+        public void SendCommand(string command, bool addDelim = true)
         {
             if (string.IsNullOrEmpty(command))
                 return;
