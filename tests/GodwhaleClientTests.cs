@@ -199,45 +199,66 @@ namespace Tests
             }
         }
 
+        /// <summary>Starts the server stand-in with a script and waits until it listens.</summary>
+        static Process StartServer(int port, List<string> received, params string[] script)
+        {
+            var file = Path.Combine(OutDir, "godwhale-test-script.txt");
+            File.WriteAllLines(file, script);
+            var listening = new ManualResetEventSlim();
+            var server = Process.Start(new ProcessStartInfo(Path.Combine(OutDir, "WhaleServer.exe"), $"{port} \"{file}\"")
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+            });
+            server.OutputDataReceived += (_, e) => { if (e.Data != null) lock (received) received.Add(e.Data); listening.Set(); };
+            server.BeginOutputReadLine();
+            Assert.True(listening.Wait(TimeSpan.FromSeconds(60)), "the server stand-in did not start");
+            return server;
+        }
+
         [Fact]
         public void JoinedModeFollowsTheServerScript()
         {
             var port = FreePort();
-            var script = Path.Combine(OutDir, "godwhale-test-script.txt");
-            File.WriteAllLines(script, new[]
-            {
+            var received = new List<string>();
+            var server = StartServer(port, received,
                 "# the engine logs in first",
                 "expect login",
                 "xgameinfo black_player white_player b 600000 0 10000",
                 "usinewgame",
                 "xposition 1 sfen lnsgkgsnl/1r5b1/ppppppppp/9/9/9/PPPPPPPPP/1B5R1/LNSGKGSNL b - 1 moves 7g7f",
+                "xgo initial",
+                "bestmove 7g7f",
                 "xmove 7g7f 3000 599",
                 "xmove 3c3d 2000 598",
+                "xgo normal",
                 "info depth 10 nodes 100000 nps 50000 score cp 80 pv 2g2f",
                 "xinfo depth 12 nodes 500000 nps 250000 count 12 rank 3 score cp 150 pv 2g2f 8c8d",
+                "stop",
                 "wait 500",
-                "gameover win",
-            });
-            var received = new List<string>();
-            var server = Process.Start(new ProcessStartInfo(Path.Combine(OutDir, "WhaleServer.exe"), $"{port} \"{script}\"")
-            {
-                UseShellExecute = false,
-                RedirectStandardOutput = true,
-            });
-            server.OutputDataReceived += (_, e) => { if (e.Data != null) lock (received) received.Add(e.Data); };
-            server.BeginOutputReadLine();
+                "gameover win");
+            Process server2 = null;
+            // Each line from the server with the status it leaves.
+            var statuses = new List<string>();
             try
             {
-                Thread.Sleep(1000);
                 app.Ui(() =>
                 {
                     AppMode.NextMode(null);
+                    LibGlobal.NodeTree.ResetBoard(new Board());
+                    LibGlobal.InfoForm?.Close();
+                    LibGlobal.KifuForm?.Close();
+                    LibGlobal.ScoreGraph?.Close();
                     Global.SettingDialogViewModel.IsAutoShowGameInfo = false;
+                    Global.SettingDialogViewModel.IsAutoShowKifuInfo = true;
+                    Global.SettingDialogViewModel.IsAutoShowScoreGraph = false;
                     Global.ConnectViewModel.ServerAddress = "127.0.0.1";
                     Global.ConnectViewModel.ServerPort = port.ToString();
                     Global.ConnectViewModel.LoginName = "tester";
                     Global.ConnectViewModel.ThreadNum = 1;
                     AppGodwhaleMode.GotoGodwhaleMode(Global.ConnectViewModel);
+                    ((AppGodwhaleMode)AppMode.Current).EngineList[0].CommandReceived += (_, e) => { lock (statuses) statuses.Add(e.Command + " -> " + Global.AppStatus); };
+                    Assert.Equal(AppStatus.EngineBooting, Global.AppStatus);
                 });
                 Assert.Equal(AppModeType.Godwhale, app.Ui(() => AppMode.CurrentType));
                 var connect = app.FindItem("Connect");
@@ -245,7 +266,7 @@ namespace Tests
                 app.WaitFor(() => !connect.Enabled && !undo.Enabled, "Connect and MoveUndo disabled when joined");
 
                 app.WaitFor(() => LibGlobal.NodeTree.NodeList.Any(_ => _.Move != null && _.Move.IsSpecialMove), "gameover", 30000);
-                lock (received) Assert.Contains("login tester 1", received);
+                app.WaitFor(() => { lock (received) return received.Contains("login tester 1"); }, "login");
 
                 var expected = new Board();
                 expected.DoMove(expected.SfenToMove("7g7f"));
@@ -257,10 +278,26 @@ namespace Tests
                 Assert.Contains("７六歩", kif);
                 Assert.Contains("３四歩", kif);
 
+                // A new game opens the windows that the settings ask for.
+                Assert.True(app.Ui(() => LibGlobal.KifuForm != null && LibGlobal.InfoForm == null && LibGlobal.ScoreGraph == null));
+
+                lock (statuses)
+                    Assert.Equal(new[] { "xgo initial -> InitialSearching", "bestmove 7g7f -> InitialIdle", "xgo normal -> Searching", "stop -> Idle" },
+                                 statuses.Where(_ => _.StartsWith("xgo") || _.StartsWith("bestmove") || _.StartsWith("stop")));
+
                 app.WaitFor(() => app.Form.StatusBar.ClientCount == 12 && app.Form.StatusBar.GodwhaleRank == 3 &&
                                   app.Form.StatusBar.TotalNps == 250000 && app.Form.StatusBar.Nps == 50000 &&
                                   app.Form.StatusBar.LoginName == "tester", "status bar follows info/xinfo");
                 app.WaitFor(() => app.Form.EvaluationElement1.CurrentValue == 150, "evaluation follows xinfo");
+
+                // The server goes away and the engine with it: ten seconds later the mode starts it again and it logs in anew.
+                server.Kill();
+                server.WaitForExit();
+                var received2 = new List<string>();
+                server2 = StartServer(port, received2, "expect login", "xgo initial");
+                app.WaitFor(() => { lock (received2) return received2.Contains("login tester 1"); }, "login after the restart", 40000);
+                app.WaitFor(() => Global.AppStatus == AppStatus.InitialSearching, "status after the restart");
+                lock (statuses) Assert.Contains($"connect 127.0.0.1 {port} tester 1 -> ServerConnecting", statuses);
 
                 app.Ui(() => CommandUtil.ExecuteCommand(Commands.Interrupt));
                 Assert.Equal(AppModeType.None, app.Ui(() => AppMode.CurrentType));
@@ -268,8 +305,15 @@ namespace Tests
             }
             finally
             {
-                app.Ui(() => { AppMode.NextMode(null); Global.SettingDialogViewModel.IsAutoShowGameInfo = true; });
-                if (!server.HasExited) server.Kill();
+                app.Ui(() =>
+                {
+                    AppMode.NextMode(null);
+                    LibGlobal.KifuForm?.Close();
+                    Global.SettingDialogViewModel.IsAutoShowGameInfo = true;
+                    Global.SettingDialogViewModel.IsAutoShowKifuInfo = false;
+                });
+                foreach (var s in new[] { server, server2 })
+                    if (s != null && !s.HasExited) s.Kill();
             }
         }
 

@@ -1,3 +1,4 @@
+// Wrapper of the native binary reader (CBReader) that ReadV2 takes, written like the other wrappers.
 using System;
 using System.Runtime.InteropServices;
 

@@ -1,3 +1,4 @@
+// Wrapper of the native base data (CIBaseData), the base of BDAffine and BDBoxGrid, written like the other wrappers.
 using System;
 using System.Runtime.InteropServices;
 

@@ -1,3 +1,4 @@
+// Wrapper of the native parts data (CPartsData), written like the other wrappers.
 using System;
 using System.Runtime.InteropServices;
 

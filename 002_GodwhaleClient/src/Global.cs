@@ -1,3 +1,4 @@
+// The program's settings, view models and App.config values, shared by its windows and modes.
 using System;
 using System.Configuration;
 using System.IO;
@@ -44,7 +45,7 @@ namespace GodwhaleClient
 		/// <summary>
 		/// 真ならスレッド数分のエンジンを1スレッドずつで起動します。
 		/// </summary>
-		public static bool TestMode { get; set; } = AppSetting("TestMode", "False") == "True";
+		public static bool TestMode { get; } = AppSetting("TestMode", "False") == "True";
 
 #if DEBUG
 		public static bool IsPublished => false;

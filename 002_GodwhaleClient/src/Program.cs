@@ -1,3 +1,4 @@
+// The program's start: joins the models, the main window and the first mode, then runs the window.
 using System;
 using System.Windows.Forms;
 using Ragnarok.Forms;
@@ -34,7 +35,6 @@ namespace GodwhaleClient
 			FormsUtil.Initialize();
 
 			Global.Settings = new Settings();
-			LibGlobal.Settings = Global.Settings;
 			LibGlobal.AsmDir = new Uri(AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\') + "/");
 			LibGlobal.DataDir = new Uri(LibGlobal.AsmDir, "Data/");
 			LibGlobal.AppIcon = Properties.Resources.Icon;

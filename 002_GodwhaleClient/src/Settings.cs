@@ -1,3 +1,4 @@
+// The program's saved settings (AS_/SD_) and its rendering quality.
 using System.ComponentModel;
 using System.Configuration;
 using System.Drawing;

@@ -1,3 +1,4 @@
+// The library's shared models and windows, set at the program's start, and its error display.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -22,8 +23,6 @@ namespace WhaleLibrary
     /// </summary>
     public static class LibGlobal
     {
-        public static SettingsBase Settings { get; set; }
-
         /// <summary>データフォルダ(末尾は"/")です。</summary>
         public static Uri DataDir { get; set; }
 

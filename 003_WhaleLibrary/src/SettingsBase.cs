@@ -1,3 +1,4 @@
+// The library's saved settings (AP_/IM_/AS_) and the saved engine list.
 using System.Collections.Generic;
 using System.Configuration;
 using System.Drawing;

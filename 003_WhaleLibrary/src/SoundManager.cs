@@ -1,3 +1,4 @@
+// Picks the move and countdown sounds and hands them to the sound player.
 using System;
 using System.IO;
 using Ragnarok.Forms.Sound;

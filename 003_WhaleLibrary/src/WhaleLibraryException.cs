@@ -1,3 +1,4 @@
+// The library's exceptions.
 using System;
 
 namespace WhaleLibrary
@@ -7,11 +8,7 @@ namespace WhaleLibrary
     /// </summary>
     public class WhaleLibraryException : Exception
     {
-        public WhaleLibraryException() { }
-
         public WhaleLibraryException(string message) : base(message) { }
-
-        public WhaleLibraryException(string message, Exception innerException) : base(message, innerException) { }
     }
 
     /// <summary>
@@ -19,10 +16,6 @@ namespace WhaleLibrary
     /// </summary>
     public class FatalException : WhaleLibraryException
     {
-        public FatalException() { }
-
         public FatalException(string message) : base(message) { }
-
-        public FatalException(string message, Exception innerException) : base(message, innerException) { }
     }
 }

@@ -1,7 +1,7 @@
 // Stand-in for the distributed-search engine that the client starts: it speaks the USI handshake
 // and, on "connect <address> <port> <loginName> <threadNum>", connects to the server over TCP,
 // sends "login <loginName> <threadNum>" and writes each line the server sends to its standard
-// output unchanged. Other input lines go to the server once connected. It searches nothing.
+// output unchanged. It searches nothing.
 using System;
 using System.IO;
 using System.Net.Sockets;
@@ -53,9 +53,6 @@ namespace WhaleEngine
                             WriteLine("info string usage: connect <address> <port> <loginName> <threadNum>");
                         else
                             Connect(tokens[1], port, tokens[3], tokens[4]);
-                        break;
-                    default:
-                        if (server != null) Send(line);
                         break;
                 }
             }

@@ -1,3 +1,4 @@
+// The program's commands, bound to menu and tool strip items by their Tag.
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

@@ -1,3 +1,4 @@
+// The engine that joins the distributed search: starts the engine program, does the USI handshake and sends connect.
 using System;
 using System.ComponentModel;
 using Ragnarok;

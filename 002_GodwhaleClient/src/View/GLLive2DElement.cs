@@ -1,3 +1,4 @@
+// The element of "live2d" evaluation image sets: a Live2D model moved by the evaluation value.
 using System;
 using System.IO;
 using System.Linq;

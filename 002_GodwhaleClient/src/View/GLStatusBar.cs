@@ -1,3 +1,4 @@
+// The status bar element: login name, threads, participants, rank and NPS in one line.
 using Ragnarok.Forms.Shogi.View;
 
 namespace GodwhaleClient.View

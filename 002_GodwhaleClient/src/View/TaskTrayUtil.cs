@@ -1,3 +1,4 @@
+// The task tray icon and its context menu.
 using System.Linq;
 using System.Windows.Forms;
 using Ragnarok.Forms.Input;

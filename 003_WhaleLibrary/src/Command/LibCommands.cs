@@ -749,7 +749,7 @@ namespace WhaleLibrary.Command
         /// <param name="e"></param>
         private static void ExecutePasteKifu(object sender, ExecutedRelayEventArgs e)
         {
-            using (var reader = new StringReader(Clipboard.GetText(TextDataFormat.Text)))
+            using (var reader = new StringReader(Clipboard.GetText(TextDataFormat.UnicodeText)))
                 LoadKifu(reader);
         }
         #endregion

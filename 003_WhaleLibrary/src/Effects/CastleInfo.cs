@@ -1,3 +1,4 @@
+// The castles that the castle effect looks for.
 using System.Collections.Generic;
 using System.Linq;
 using Ragnarok.Shogi;

@@ -1,3 +1,4 @@
+// The effect flags and the manager of the board's and the background's effects.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -18,7 +19,6 @@ namespace WhaleLibrary.Effects
     [Flags]
     public enum EffectFlag
     {
-        None = 0,
         PrevMovedSquare = 1,
         MovableSquare = 2,
         Teban = 4,

@@ -1,3 +1,4 @@
+// The library's resources (blank placeholder images).
 namespace WhaleLibrary.Properties {
     /// <summary>
     ///   ローカライズされた文字列などを検索するための、厳密に型指定されたリソース クラスです。

@@ -1,3 +1,4 @@
+// What a thinking engine shows (name, kind, think reports) and the priority of a report.
 using System;
 
 namespace WhaleLibrary.Usi

@@ -1,3 +1,4 @@
+// Sends and receives line commands over a read stream and a write stream.
 using System;
 using System.IO;
 using System.Text;

@@ -1,3 +1,4 @@
+// Base of the USI engines: connection, state changes with a timeout, options and think reports.
 using System;
 using System.Collections.Generic;
 using System.Threading;
@@ -105,12 +106,6 @@ namespace WhaleLibrary.Usi
             private set { SetValue(nameof(MyTurn), value); }
         }
 
-        public bool IsThinking
-        {
-            get { return GetValue<bool>(nameof(IsThinking)); }
-            private set { SetValue(nameof(IsThinking), value); }
-        }
-
         public void Dispose()
         {
             if (disposed)
@@ -146,7 +141,6 @@ namespace WhaleLibrary.Usi
         protected virtual void OnDisconnect(bool clearCallback)
         {
             State = UsiEngineState.Null;
-            IsThinking = false;
             var callback = TakeCallback();
             if (callback != null && !clearCallback)
             {
@@ -226,41 +220,11 @@ namespace WhaleLibrary.Usi
             }
         }
 
-        public void StartThink(UsiStartThinkData data)
-        {
-            if (data == null || data.Board == null)
-                throw new ArgumentNullException(nameof(data));
-
-            CurrBoard = data.Board.Clone(true);
-            MyTurn = data.Board.Turn;
-            IsThinking = true;
-            AddThinkReport(null);
-            OnStartThink(data);
-        }
-
-        public void PonderHit()
-        {
-            OnPonderHit();
-        }
-
-        public void MoveImmediate()
-        {
-            OnMoveImmediate();
-        }
-
-        public void GameOver(GameResult result)
-        {
-            OnGameOver(result);
-            if (State == UsiEngineState.InTheGame)
-                State = UsiEngineState.ReadyOk;
-        }
-
         /// <summary>
         /// 思考を終了し、<see cref="ThinkEnded"/>を発生させます。
         /// </summary>
         protected void EndThink(UsiThinkEventArgs e)
         {
-            IsThinking = false;
             ThinkEnded.SafeRaiseEvent(this, e);
         }
 

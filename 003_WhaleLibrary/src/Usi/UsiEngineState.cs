@@ -1,3 +1,4 @@
+// The USI engine's states and kinds.
 namespace WhaleLibrary.Usi
 {
     /// <summary>

@@ -1,3 +1,4 @@
+// USI engine options: read from "option name ... type ..." lines and sent as setoption.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -38,7 +39,6 @@ namespace WhaleLibrary.Usi
         {
             Name = name;
             OptionType = type;
-            DefaultValue = defaultValue;
             Value = defaultValue;
             ComboList = new List<string>();
             Description = name;
@@ -49,8 +49,6 @@ namespace WhaleLibrary.Usi
         public string Description { get; set; }
 
         public UsiOptionType OptionType { get; private set; }
-
-        public string DefaultValue { get; private set; }
 
         public string Value { get; private set; }
 
@@ -131,7 +129,7 @@ namespace WhaleLibrary.Usi
                 var value = string.Join(" ", values);
                 switch (key)
                 {
-                    case "default": option.DefaultValue = option.Value = value == "<empty>" ? string.Empty : value; break;
+                    case "default": option.Value = value == "<empty>" ? string.Empty : value; break;
                     case "min": option.MinValue = int.Parse(value); break;
                     case "max": option.MaxValue = int.Parse(value); break;
                     case "var": option.ComboList.Add(value); break;

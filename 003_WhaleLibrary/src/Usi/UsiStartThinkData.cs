@@ -1,3 +1,4 @@
+// Data of a search: its start, the time settings and its end.
 using System;
 using Ragnarok.Shogi;
 

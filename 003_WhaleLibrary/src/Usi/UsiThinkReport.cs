@@ -1,3 +1,4 @@
+// A think report read from a USI "info" line (with the server's count and rank).
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -24,10 +24,7 @@ namespace Ragnarok.Utility
 
             public string Title => Attr<AssemblyTitleAttribute>();
             public string Description => Attr<AssemblyDescriptionAttribute>();
-            public string Company => Attr<AssemblyCompanyAttribute>();
-            public string Product => Attr<AssemblyProductAttribute>();
             public string Copyright => Attr<AssemblyCopyrightAttribute>();
-            public string Trademark => Attr<AssemblyTrademarkAttribute>();
             public string Version => assembly.GetName().Version.ToString();
         }
     }

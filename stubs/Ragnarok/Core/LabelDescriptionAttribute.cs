@@ -1,4 +1,4 @@
-// Stand-in for the maker's library (Ragnarok): label and description of an enum member or property.
+// Stand-in for the maker's library (Ragnarok): the label of an enum member or property.
 using System;
 
 namespace Ragnarok.Utility
@@ -7,6 +7,5 @@ namespace Ragnarok.Utility
     public sealed class LabelDescriptionAttribute : Attribute
     {
         public string Label { get; set; }
-        public string Description { get; set; }
     }
 }

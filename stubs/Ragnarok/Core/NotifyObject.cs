@@ -74,13 +74,6 @@ namespace Ragnarok.ObjectModel
             model.PropertyChanged += DependModel_PropertyChanged;
         }
 
-        public void RemoveDependModel(INotifyPropertyChanged model)
-        {
-            if (model == null) return;
-            lock (dependModels) if (!dependModels.Remove(model)) return;
-            model.PropertyChanged -= DependModel_PropertyChanged;
-        }
-
         private void DependModel_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
             foreach (var p in GetDepends().Where(p => p.Key.DependType != null && p.Key.DependType.IsInstanceOfType(sender)

@@ -15,13 +15,11 @@ namespace Ragnarok.Forms.Input
 
     public class ExecutedRelayEventArgs : EventArgs
     {
-        public ExecutedRelayEventArgs(ICommand command, object parameter)
+        public ExecutedRelayEventArgs(object parameter)
         {
-            Command = command;
             Parameter = parameter;
         }
 
-        public ICommand Command { get; private set; }
         public object Parameter { get; private set; }
     }
 
@@ -61,7 +59,7 @@ namespace Ragnarok.Forms.Input
 
         public void Execute(object parameter)
         {
-            execute(this, new ExecutedRelayEventArgs(this, parameter));
+            execute(this, new ExecutedRelayEventArgs(parameter));
         }
     }
 

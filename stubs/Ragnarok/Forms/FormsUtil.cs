@@ -46,10 +46,14 @@ namespace Ragnarok.Forms
             UIProcess(() => { if (!control.IsDisposed) action(); }, wait);
         }
 
-        /// <summary>Re-evaluates the Enabled state of every item bound to a command.</summary>
+        /// <summary>
+        /// Re-evaluates the Enabled state of every item bound to a command, later on the UI thread's
+        /// queue, so that the caller's change (e.g. the board shown after a move) is complete first.
+        /// </summary>
         public static void InvalidateCommand()
         {
-            UIProcess(CommandManager.Refresh, false);
+            if (marshal == null) CommandManager.Refresh();
+            else marshal.BeginInvoke((Action)CommandManager.Refresh);
         }
     }
 

@@ -39,14 +39,12 @@ namespace Ragnarok.Shogi
             Header = header ?? new KifuHeader();
             StartBoard = startBoard;
             RootNode = rootNode;
-            Error = error;
         }
 
         public KifuHeader Header { get; }
         public Board StartBoard { get; }
         /// <summary>The node before the first move; its next nodes are the main line first, then variations.</summary>
         public MoveNode RootNode { get; }
-        public Exception Error { get; }
     }
 
     /// <summary>A node of the kifu tree: the move that leads to it and what was recorded with it.</summary>

@@ -128,7 +128,6 @@ namespace Ragnarok.Shogi
             if (!CanMove(move, flags)) return false;
             Annotate(move);
             var took = move.IsSpecialMove ? null : Apply(move);
-            if (!move.IsSpecialMove && !move.IsDrop) move.TookPiece = took;
             history.Add((move, took, Turn));
             if (redoList.Count > 0 && redoList[redoList.Count - 1] == move) redoList.RemoveAt(redoList.Count - 1);
             else redoList.Clear();
@@ -189,7 +188,6 @@ namespace Ragnarok.Shogi
                 SameAsOld = move.SameAsPrev,
                 Piece = move.IsSpecialMove ? null : move.IsDrop ? new Ragnarok.Piece(move.DropPieceType) : new Ragnarok.Piece(move.MovePiece.PieceType, move.MovePiece.IsPromoted),
                 IsPromote = move.IsPromote,
-                IsUnpromote = move.IsUnpromote,
                 IsDrop = move.IsDrop,
             };
         }
@@ -279,7 +277,7 @@ namespace Ragnarok.Shogi
 
         IEnumerable<Move> Candidates(BWType bw) => AllSquares.SelectMany(dst =>
             AllSquares.Where(src => this[src] != null && this[src].BWType == bw)
-                .SelectMany(src => new[] { false, true }.Select(promote => Move.CreateMove(bw, src, dst, this[src], promote, this[dst])))
+                .SelectMany(src => new[] { false, true }.Select(promote => Move.CreateMove(bw, src, dst, this[src], promote)))
                 .Concat(HandTypes.Select(type => Move.CreateDrop(bw, dst, type))));
 
         BoardPiece Apply(Move m)

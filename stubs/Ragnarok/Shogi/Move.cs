@@ -16,7 +16,6 @@ namespace Ragnarok.Shogi
         public BoardPiece MovePiece { get; set; }
         public PieceType DropPieceType { get; set; }
         public bool IsPromote { get; set; }
-        public BoardPiece TookPiece { get; set; }
         public SpecialMoveType SpecialMoveType { get; set; }
         public bool IsSpecialMove => SpecialMoveType != SpecialMoveType.None;
         public bool IsDrop => !IsSpecialMove && DropPieceType != PieceType.None;
@@ -27,8 +26,8 @@ namespace Ragnarok.Shogi
         /// <summary>Promotion was possible but not taken (不成).</summary>
         internal bool IsUnpromote => !IsDrop && !IsSpecialMove && !IsPromote && Board.CanPromote(MovePiece, SrcSquare, DstSquare);
 
-        public static Move CreateMove(BWType bw, Square src, Square dst, BoardPiece movePiece, bool isPromote, BoardPiece tookPiece = null) =>
-            new Move { BWType = bw, SrcSquare = src, DstSquare = dst, MovePiece = movePiece, IsPromote = isPromote, TookPiece = tookPiece };
+        public static Move CreateMove(BWType bw, Square src, Square dst, BoardPiece movePiece, bool isPromote) =>
+            new Move { BWType = bw, SrcSquare = src, DstSquare = dst, MovePiece = movePiece, IsPromote = isPromote };
 
         public static Move CreateDrop(BWType bw, Square dst, PieceType pieceType) => new Move { BWType = bw, DstSquare = dst, DropPieceType = pieceType };
 
@@ -65,7 +64,6 @@ namespace Ragnarok.Shogi
         public bool SameAsOld { get; set; }
         public Ragnarok.Piece Piece { get; set; }
         public bool IsPromote { get; set; }
-        public bool IsUnpromote { get; set; }
         public bool IsDrop { get; set; }
         public SpecialMoveType SpecialMoveType { get; set; }
         public bool IsSpecialMove => SpecialMoveType != SpecialMoveType.None;

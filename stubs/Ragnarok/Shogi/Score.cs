@@ -22,11 +22,7 @@ namespace Ragnarok.Shogi
         public bool IsMateWin { get; set; }
 
         /// <summary>The points, or ±(32000 − Mate) for a mate.</summary>
-        public int Value
-        {
-            get => ScoreType == ScoreType.Checkmate ? (IsMateWin ? 1 : -1) * (MateValue - Mate) : points;
-            set => points = value;
-        }
+        public int Value => ScoreType == ScoreType.Checkmate ? (IsMateWin ? 1 : -1) * (MateValue - Mate) : points;
 
         /// <summary>The same score seen from the other side.</summary>
         public void FlipTurn()

@@ -96,7 +96,7 @@ namespace Ragnarok.Shogi.Sfen
             {
                 var src = ParseSquare(sfen, 0);
                 if (src == null || sfen.Length == 5 && sfen[4] != '+') return null;
-                move = Move.CreateMove(board.Turn, src, dst, board[src], sfen.Length == 5, dst == null ? null : board[dst]);
+                move = Move.CreateMove(board.Turn, src, dst, board[src], sfen.Length == 5);
             }
             if (!board.CanMove(move, 0)) return null;
             board.Annotate(move);

@@ -44,7 +44,7 @@ namespace Ragnarok.Shogi
 
     public enum ScoreBound { Exact, Upper, Lower }
 
-    public enum EditMode { None, Normal, GameEditOnly }
+    public enum EditMode { None, GameEditOnly }
 
     public enum BoardType { NoHandicap }
 

@@ -26,7 +26,6 @@ namespace Ragnarok.Shogi
 
     public class SquareCollection : List<Square>
     {
-        public SquareCollection() { }
         public SquareCollection(IEnumerable<Square> squares) : base(squares) { }
     }
 }

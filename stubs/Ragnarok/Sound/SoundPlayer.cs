@@ -1,5 +1,5 @@
 // Stand-in for the maker's library (Ragnarok): the sound player. There is no sound device here,
-// so a played sound is only written to the log (and kept as the last played, for a reader).
+// so a played sound is only written to the log.
 using System;
 using System.IO;
 
@@ -49,7 +49,6 @@ namespace Ragnarok.Forms.Sound
         /// <summary>Volume from 0 to 1 applied to every sound.</summary>
         public double Volume { get; set; }
         public bool IsEnabled { get; set; }
-        public SoundObject LastPlayed { get; private set; }
 
         /// <summary>Plays a file; null when the player is off.</summary>
         public SoundObject PlaySE(string filePath, double volume = 1.0)
@@ -57,7 +56,7 @@ namespace Ragnarok.Forms.Sound
             if (!IsEnabled || string.IsNullOrEmpty(filePath)) return null;
             var sound = new SoundObject(filePath, Math.Max(0.0, Math.Min(1.0, volume * Volume)));
             sound.Play();
-            return LastPlayed = sound;
+            return sound;
         }
     }
 }

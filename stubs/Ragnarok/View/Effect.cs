@@ -49,10 +49,7 @@ namespace Ragnarok.Extra.Effect
     {
         public EffectArgumentAttribute(object defaultValue)
         {
-            DefaultValue = defaultValue;
         }
-
-        public object DefaultValue { get; private set; }
     }
 
     /// <summary>An effect object: shows its name and terminates when its duration is over.</summary>

@@ -17,11 +17,9 @@ namespace Ragnarok.Forms.Shogi.View
         public MoveArrowInfo(Move move, Color color)
         {
             Move = move;
-            Color = color;
         }
 
         public Move Move { get; private set; }
-        public Color Color { get; private set; }
     }
 
     /// <summary>The background; background effects run as its children.</summary>

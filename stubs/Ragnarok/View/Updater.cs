@@ -47,17 +47,15 @@ namespace Ragnarok.Update
     {
         public Updater(string appCastUri)
         {
-            AppCastUri = appCastUri;
             ApplicationConfig = new ApplicationConfig();
             Downloader = new Downloader();
         }
 
-        public string AppCastUri { get; private set; }
         public ApplicationConfig ApplicationConfig { get; private set; }
         public Downloader Downloader { get; private set; }
         public event EventHandler<UpdateDetectedEventArgs> UpdateDetected;
 
-        /// <summary>Would check AppCastUri for a newer version; with no server there is none.</summary>
+        /// <summary>Would check the app cast for a newer version; with no server there is none.</summary>
         public void Start()
         {
         }

@@ -1,3 +1,4 @@
+// Controls and layout of ConnectDialog.
 namespace GodwhaleClient.View.Dialog
 {
 	partial class ConnectDialog

@@ -1,3 +1,4 @@
+// The dialog to join the distributed search: server address and port, login name and threads.
 using System.Windows.Forms;
 using Ragnarok.Forms.Bindings;
 using GodwhaleClient.ViewModel;

@@ -1,3 +1,4 @@
+// Controls and layout of SettingDialog.
 namespace GodwhaleClient.View.Dialog
 {
 	partial class SettingDialog

@@ -1,3 +1,4 @@
+// The settings dialog: the general tab and the library's auto-play, effect and board tabs.
 using System.Windows.Forms;
 using Ragnarok.Forms.Bindings;
 using WhaleLibrary;

@@ -1,3 +1,4 @@
+// Controls and layout of ThinkControl.
 namespace WhaleLibrary.View.Controls
 {
     partial class ThinkControl

@@ -1,3 +1,4 @@
+// The control that shows an engine's think reports.
 using System;
 using System.Windows.Forms;
 using Ragnarok;

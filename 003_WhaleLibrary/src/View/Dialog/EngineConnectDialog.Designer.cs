@@ -1,3 +1,4 @@
+// Controls and layout of EngineConnectDialog.
 namespace WhaleLibrary.View.Dialog
 {
     partial class EngineConnectDialog

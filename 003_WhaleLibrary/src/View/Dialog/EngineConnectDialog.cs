@@ -1,3 +1,4 @@
+// The dialog that edits how an engine is started (program, working folder, arguments).
 using System.Windows.Forms;
 using WhaleLibrary.Usi;
 

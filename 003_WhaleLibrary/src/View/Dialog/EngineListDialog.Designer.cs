@@ -1,3 +1,4 @@
+// Controls and layout of EngineListDialog.
 namespace WhaleLibrary.View.Dialog
 {
     partial class EngineListDialog

@@ -1,3 +1,4 @@
+// The dialog that edits the list of registered engines.
 using System;
 using System.Windows.Forms;
 using WhaleLibrary.Model;

@@ -1,3 +1,4 @@
+// Controls and layout of EngineSettingDialog.
 namespace WhaleLibrary.View.Dialog
 {
     partial class EngineSettingDialog

@@ -1,3 +1,4 @@
+// The dialog that edits an engine's options and sends them to it.
 using System;
 using System.Linq;
 using System.Windows.Forms;
