@@ -168,7 +168,9 @@ namespace Tests
                 Global.Settings.SD_RenderingQuality = RenderingQuality.Normal;
 
                 // Starting at login is registered in the user's Run key (Mono keeps its own registry).
+                // Cleared first: the setting may have been saved as set by an earlier run.
                 const string run = @"Software\Microsoft\Windows\CurrentVersion\Run";
+                Global.SettingDialogViewModel.IsAutoStartup = false;
                 Global.SettingDialogViewModel.IsAutoStartup = true;
                 using (var key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(run))
                     Assert.Contains("GodwhaleClient.exe", (string)key.GetValue("GodwhaleClient"));

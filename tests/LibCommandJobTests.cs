@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using GodwhaleClient.AppModes;
@@ -95,8 +96,15 @@ namespace Tests
         public void CopiedKifuPastesBack()
         {
             string Moves() => app.Ui(() => string.Join(" ", LibGlobal.NodeTree.NodeList.Skip(1).Select(n => n.Move.ToString())));
+            // The clipboard is read as PasteKifu reads it first, so a text it cannot read fails here rather than in the error dialog.
+            void Paste() => app.Ui(() =>
+            {
+                KifuReader.Load(new StringReader(Clipboard.GetText(TextDataFormat.UnicodeText)));
+                CommandUtil.ExecuteCommand(LibCommands.PasteKifu);
+            });
             const string moves = "▲７六歩 △３四歩 ▲２二角成 △同　銀";
-            app.Ui(() => { AppMode.NextMode(null); Clipboard.SetText(Kif); CommandUtil.ExecuteCommand(LibCommands.PasteKifu); });
+            app.Ui(() => { AppMode.NextMode(null); Clipboard.SetText(Kif); });
+            Paste();
             Assert.Equal(moves, Moves());
             Assert.Equal("Alice", app.Ui(() => LibGlobal.MainBoardModel.BlackPlayerName));
 
@@ -105,7 +113,7 @@ namespace Tests
                 app.Ui(() => CommandUtil.ExecuteCommand(command));
                 Assert.Contains(text, app.Ui(() => Clipboard.GetText()));
                 app.Ui(() => { LibGlobal.NodeTree.ResetBoard(new Board()); LibGlobal.MainBoardModel.WhitePlayerName = null; });
-                app.Ui(() => CommandUtil.ExecuteCommand(LibCommands.PasteKifu));
+                Paste();
                 Assert.Equal(moves, Moves());
                 Assert.Equal("Bob", app.Ui(() => LibGlobal.MainBoardModel.WhitePlayerName));
             }

@@ -220,6 +220,34 @@ namespace WhaleLibrary.Usi
             }
         }
 
+        public void StartThink(UsiStartThinkData data)
+        {
+            if (data == null || data.Board == null)
+                throw new ArgumentNullException(nameof(data));
+
+            CurrBoard = data.Board.Clone(true);
+            MyTurn = data.Board.Turn;
+            AddThinkReport(null);
+            OnStartThink(data);
+        }
+
+        public void PonderHit()
+        {
+            OnPonderHit();
+        }
+
+        public void MoveImmediate()
+        {
+            OnMoveImmediate();
+        }
+
+        public void GameOver(GameResult result)
+        {
+            OnGameOver(result);
+            if (State == UsiEngineState.InTheGame)
+                State = UsiEngineState.ReadyOk;
+        }
+
         /// <summary>
         /// 思考を終了し、<see cref="ThinkEnded"/>を発生させます。
         /// </summary>

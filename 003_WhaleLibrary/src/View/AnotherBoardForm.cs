@@ -67,6 +67,7 @@ namespace WhaleLibrary.View
 			this.Width += 480 - this.glContainer.Width;
 			this.Height += 270 - this.glContainer.Height;
 
+			model.Board = this.shogiElement.Board;
 			this.bindings.Add(this.shogiElement, "Board", model, "Board", null);
 
 			// Without a frame timer, nothing in this class calls DoEnterFrame or DoRender.

@@ -90,6 +90,7 @@ namespace Ragnarok.Forms.Shogi
         {
             RaisePropertyChanged(nameof(Board));
             BoardChanged?.Invoke(this, new BoardChangedEventArgs(board, move, isUndo, false));
+            FormsUtil.InvalidateCommand();
         }
     }
 

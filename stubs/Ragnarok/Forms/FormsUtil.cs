@@ -23,10 +23,10 @@ namespace Ragnarok.Forms
             var handle = marshal.Handle;
         }
 
-        /// <summary>True on a thread other than the UI thread (false before Initialize).</summary>
+        /// <summary>True on a thread other than the UI thread (false before Initialize and once that thread has ended).</summary>
         public static bool InvokeRequired()
         {
-            return uiThread != null && Thread.CurrentThread != uiThread;
+            return uiThread != null && uiThread.IsAlive && Thread.CurrentThread != uiThread;
         }
 
         /// <summary>
@@ -46,14 +46,10 @@ namespace Ragnarok.Forms
             UIProcess(() => { if (!control.IsDisposed) action(); }, wait);
         }
 
-        /// <summary>
-        /// Re-evaluates the Enabled state of every item bound to a command, later on the UI thread's
-        /// queue, so that the caller's change (e.g. the board shown after a move) is complete first.
-        /// </summary>
+        /// <summary>Re-evaluates the Enabled state of every item bound to a command.</summary>
         public static void InvalidateCommand()
         {
-            if (marshal == null) CommandManager.Refresh();
-            else marshal.BeginInvoke((Action)CommandManager.Refresh);
+            UIProcess(CommandManager.Refresh, false);
         }
     }
 
