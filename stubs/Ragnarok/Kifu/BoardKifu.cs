@@ -50,7 +50,7 @@ namespace Ragnarok.Shogi
             foreach (var bw in new[] { BWType.Black, BWType.White })
             {
                 sb.Append(bw == BWType.Black ? "P+" : "P-");
-                foreach (var t in KifuText.HandTypes)
+                foreach (var t in HandTypes)
                     sb.Append(string.Concat(Enumerable.Repeat("00" + KifuText.CsaName(t, false), GetHand(t, bw))));
                 sb.AppendLine();
             }
@@ -64,8 +64,6 @@ namespace Ragnarok.Shogi
     {
         public const string Kanji = "〇一二三四五六七八九十";
         public const string Zenkaku = "０１２３４５６７８９";
-        public static readonly PieceType[] HandTypes =
-            { PieceType.Hisya, PieceType.Kaku, PieceType.Kin, PieceType.Gin, PieceType.Kei, PieceType.Kyo, PieceType.Hu };
         static readonly PieceType[] Types =
             { PieceType.Gyoku, PieceType.Hisya, PieceType.Kaku, PieceType.Kin, PieceType.Gin, PieceType.Kei, PieceType.Kyo, PieceType.Hu };
         const string Names = "玉飛角金銀桂香歩", PromNames = "　龍馬　全圭杏と";
@@ -122,7 +120,7 @@ namespace Ragnarok.Shogi
 
         public static string HandText(Board board, BWType bw)
         {
-            var items = HandTypes.Where(t => board.GetHand(t, bw) > 0)
+            var items = Board.HandTypes.Where(t => board.GetHand(t, bw) > 0)
                 .Select(t => BodName(t, false) + (board.GetHand(t, bw) > 1 ? Number(board.GetHand(t, bw)) : ""));
             return items.Any() ? string.Join("　", items) : "なし";
         }

@@ -8,7 +8,7 @@ namespace Ragnarok.Shogi
 {
     public partial class Board
     {
-        static readonly PieceType[] HandTypes = { PieceType.Hisya, PieceType.Kaku, PieceType.Kin, PieceType.Gin, PieceType.Kei, PieceType.Kyo, PieceType.Hu };
+        internal static readonly PieceType[] HandTypes = { PieceType.Hisya, PieceType.Kaku, PieceType.Kin, PieceType.Gin, PieceType.Kei, PieceType.Kyo, PieceType.Hu };
         static readonly int[] MaxCounts = { 0, 2, 2, 2, 4, 4, 4, 4, 18 };
         static readonly Square[] AllSquares = Enumerable.Range(0, 81).Select(i => new Square(i / 9 + 1, i % 9 + 1)).ToArray();
 
