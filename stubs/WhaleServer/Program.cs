@@ -26,11 +26,11 @@ namespace WhaleServer
             var listener = new TcpListener(IPAddress.Loopback, port);
             listener.Start();
             Console.WriteLine("listening on 127.0.0.1:" + port);
-            // Each client in turn gets the whole script (an engine that restarts connects again).
+            // Each client is served at once on its own thread and gets the whole script (an engine that restarts connects again).
             while (true)
             {
-                using (var client = listener.AcceptTcpClient())
-                    Serve(client, script);
+                var client = listener.AcceptTcpClient();
+                new Thread(() => { using (client) Serve(client, script); }) { IsBackground = true }.Start();
             }
         }
 

@@ -15,12 +15,29 @@ namespace Ragnarok.Shogi
         static readonly Regex KifMoveRe = new Regex("^" + DstRe + PieceRe + @"(不成|成|打)?(?:\(([1-9])([1-9])\))?$");
         static readonly Regex Ki2MoveRe = new Regex("[▲△☗☖]" + DstRe + PieceRe + "([右左直上引寄]*)(不成|成|打)?");
         static readonly Regex CsaLineRe = new Regex(@"^(V2|PI|P[1-9+-]|N[+-]|[+-][0-9]{4}[A-Z]{2}|%[A-Z])");
+        /// <summary>KIF endings that have no special move: the line ends there.</summary>
+        static readonly string[] KifEndings = { "入玉勝ち", "反則勝ち", "不戦勝", "不戦敗" };
+        /// <summary>The squares (file and rank) of 上手's pieces that each handicap takes off the even position.</summary>
+        static readonly Dictionary<string, string> Handicaps = new Dictionary<string, string>
+        {
+            { "香落ち", "11" }, { "右香落ち", "91" }, { "角落ち", "22" }, { "飛車落ち", "82" }, { "飛香落ち", "82 11" },
+            { "二枚落ち", "82 22" }, { "四枚落ち", "82 22 11 91" }, { "六枚落ち", "82 22 11 91 21 81" },
+            { "八枚落ち", "82 22 11 91 21 81 31 71" }, { "十枚落ち", "82 22 11 91 21 81 31 71 41 61" },
+        };
 
         /// <summary>Reads a kifu in KIF, KI2 or CSA form.</summary>
         public static KifuObject Load(TextReader reader)
         {
             var lines = reader.ReadToEnd().Replace("\r", "").Split('\n');
             return new Loader().Load(lines, lines.Any(l => CsaLineRe.IsMatch(l)));
+        }
+
+        /// <summary>The even position less the pieces on the squares.</summary>
+        static Board Without(IEnumerable<string> squares)
+        {
+            var board = new Board();
+            foreach (var sq in squares) board[sq[0] - '0', sq[1] - '0'] = null;
+            return board;
         }
 
         static KifuHeaderType? HeaderType(string key, bool csa)
@@ -36,8 +53,9 @@ namespace Ragnarok.Shogi
             readonly MoveNode root = new MoveNode();
             readonly Dictionary<MoveNode, Board> boards = new Dictionary<MoveNode, Board>();
             readonly List<List<MoveNode>> lines = new List<List<MoveNode>>();
-            Board diagram, start;
+            Board diagram, handicap, start;
             MoveNode curr;
+            bool ended;
 
             public KifuObject Load(string[] text, bool csa)
             {
@@ -54,7 +72,7 @@ namespace Ragnarok.Shogi
             void Begin()
             {
                 if (start != null) return;
-                start = diagram ?? new Board();
+                start = diagram ?? handicap ?? new Board();
                 boards[root] = start;
                 lines.Add(new List<MoveNode> { root });
                 curr = root;
@@ -66,6 +84,7 @@ namespace Ragnarok.Shogi
 
             void Add(Move move, TimeSpan duration)
             {
+                if (ended) return;
                 var node = new MoveNode { Move = move, MoveCount = curr.MoveCount + 1, Duration = duration };
                 if (!move.IsSpecialMove)
                 {
@@ -100,6 +119,7 @@ namespace Ragnarok.Shogi
                     int n = int.Parse(m.Groups[1].Value);
                     var from = lines.AsEnumerable().Reverse().First(l => l.Skip(1).Any(e => e.MoveCount == n));
                     curr = from[from.FindIndex(1, e => e.MoveCount == n) - 1];
+                    ended = false;
                     lines.Add(new List<MoveNode> { curr });
                     return;
                 }
@@ -125,13 +145,16 @@ namespace Ragnarok.Shogi
                 {
                     var type = HeaderType(m.Groups[1].Value, false);
                     if (type != null) header[type.Value] = m.Groups[2].Value.Trim();
+                    if (m.Groups[1].Value == "手合割" && Handicaps.TryGetValue(m.Groups[2].Value.Trim(), out var squares))
+                        (handicap = Without(squares.Split(' '))).Turn = BWType.White;
                     return;
                 }
                 if ((m = KifLineRe.Match(line)).Success)
                 {
                     Begin();
                     var duration = m.Groups[3].Success ? new TimeSpan(0, int.Parse(m.Groups[3].Value), int.Parse(m.Groups[4].Value)) : TimeSpan.Zero;
-                    Add(ParseKifMove(m.Groups[2].Value), duration);
+                    if (KifEndings.Contains(m.Groups[2].Value)) ended = true;
+                    else Add(ParseKifMove(m.Groups[2].Value), duration);
                     return;
                 }
                 if ((m = Regex.Match(line, @"^まで([0-9]+)手で(.*)$")).Success)
@@ -199,7 +222,11 @@ namespace Ragnarok.Shogi
                     if (type != null) header[type.Value] = m.Groups[2].Value;
                     return;
                 }
-                if (line == "PI") { diagram = new Board(); return; }
+                if ((m = Regex.Match(line, "^PI((?:[0-9]{2}[A-Z]{2})*)$")).Success)
+                {
+                    diagram = Without(Enumerable.Range(0, m.Groups[1].Length / 4).Select(i => m.Groups[1].Value.Substring(i * 4, 2)));
+                    return;
+                }
                 if ((m = Regex.Match(line, "^P([1-9])(.*)$")).Success)
                 {
                     int rank = int.Parse(m.Groups[1].Value);
@@ -218,7 +245,9 @@ namespace Ragnarok.Shogi
                     {
                         var item = m.Groups[2].Value.Substring(i, 4);
                         var p = KifuText.ParseCsaPiece(item.Substring(2));
-                        if (item.StartsWith("00")) Diagram.SetHand(p.Item1, bw, Diagram.GetHand(p.Item1, bw) + 1);
+                        if (item == "00AL")
+                            foreach (var t in Board.HandTypes) Diagram.SetHand(t, bw, Diagram.GetHand(t, bw) + Diagram.GetLeavePieceCount(t));
+                        else if (item.StartsWith("00")) Diagram.SetHand(p.Item1, bw, Diagram.GetHand(p.Item1, bw) + 1);
                         else Diagram[item[0] - '0', item[1] - '0'] = new BoardPiece(p.Item1, p.Item2, bw);
                     }
                     return;
@@ -234,6 +263,7 @@ namespace Ragnarok.Shogi
                     Begin();
                     var special = KifuText.CsaSpecial.FirstOrDefault(e => e.Value == line);
                     if (special.Value != null) Add(Move.CreateSpecialMove(boards[curr].Turn, special.Key), TimeSpan.Zero);
+                    else ended = true;
                     return;
                 }
                 if ((m = Regex.Match(line, "^[+-]([0-9])([0-9])([1-9])([1-9])([A-Z]{2})$")).Success)

@@ -5,9 +5,6 @@ namespace Ragnarok.Shogi
 {
     public sealed class Move : IEquatable<Move>
     {
-        static readonly string[] SpecialNames = { "", "投了", "中断", "千日手", "王手の千日手", "持将棋", "切れ負け", "反則負け", "詰み", "最大手数" };
-        const string Zenkaku = "０１２３４５６７８９", Kanji = "〇一二三四五六七八九";
-
         public BWType BWType { get; set; }
         /// <summary>Null for drops and special moves.</summary>
         public Square SrcSquare { get; set; }
@@ -48,8 +45,8 @@ namespace Ragnarok.Shogi
         public override string ToString()
         {
             var s = BWType == BWType.White ? "△" : "▲";
-            if (IsSpecialMove) return s + SpecialNames[(int)SpecialMoveType];
-            s += SameAsPrev ? "同　" : $"{Zenkaku[DstSquare.File]}{Kanji[DstSquare.Rank]}";
+            if (IsSpecialMove) return s + KifuText.KifSpecial[SpecialMoveType];
+            s += SameAsPrev ? "同　" : $"{KifuText.Zenkaku[DstSquare.File]}{KifuText.Kanji[DstSquare.Rank]}";
             if (IsDrop) return s + Piece.PieceName.Get(DropPieceType, false) + (ShowDrop ? "打" : "");
             return s + Piece.PieceName.Get(MovePiece.PieceType, MovePiece.IsPromoted) + (IsPromote ? "成" : IsUnpromote ? "不成" : "");
         }
