@@ -160,7 +160,15 @@ namespace Tests
                     Assert.Equal(15, LibGlobal.FrameTimer.TargetFPS);
                     combo.SelectedValue = RenderingQuality.High;
                     Assert.Equal(60, LibGlobal.FrameTimer.TargetFPS);
-                    ((TabControl)dialog.Controls.Find("tabControl", true).Single()).SelectedIndex = 2;
+                    // Each tab shows its controls whole at the platform's font.
+                    IEnumerable<Control> Descendants(Control c) => c.Controls.Cast<Control>().SelectMany(e => new[] { e }.Concat(Descendants(e)));
+                    var tabs = (TabControl)dialog.Controls.Find("tabControl", true).Single();
+                    foreach (TabPage page in tabs.TabPages)
+                    {
+                        tabs.SelectedTab = page;
+                        Assert.All(Descendants(page), c => Assert.True(page.ClientRectangle.Contains(page.RectangleToClient(c.Parent.RectangleToScreen(c.Bounds))), page.Text + ": " + c.Name));
+                    }
+                    tabs.SelectedIndex = 2;
                     Assert.Equal(2, Global.Settings.SD_SelectedTabIndex);
                     dialog.Close();
                 }

@@ -128,7 +128,6 @@ namespace GodwhaleClient.View.Dialog
 			this.okButton.Name = "okButton";
 			this.okButton.TabIndex = 5;
 			this.okButton.Text = "参加";
-			this.okButton.Click += new System.EventHandler(this.okButton_Click);
 			// 
 			// ConnectDialog
 			// 
@@ -143,6 +142,7 @@ namespace GodwhaleClient.View.Dialog
 			this.ShowInTaskbar = false;
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			this.Text = "分散探索に参加";
+			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ConnectDialog_FormClosing);
 			this.tableLayoutPanel.ResumeLayout(false);
 			this.tableLayoutPanel.PerformLayout();
 			((System.ComponentModel.ISupportInitialize)(this.threadNumUpDown)).EndInit();

@@ -30,10 +30,10 @@ namespace GodwhaleClient.View.Dialog
 		/// <summary>
 		/// ログイン名が正しくないときはダイアログを閉じません。
 		/// </summary>
-		private void okButton_Click(object sender, System.EventArgs e)
+		private void ConnectDialog_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			if (!model.ValidateLoginName())
-				DialogResult = DialogResult.None;
+			if (DialogResult == DialogResult.OK && !model.ValidateLoginName())
+				e.Cancel = true;
 		}
 	}
 }

@@ -107,6 +107,8 @@ namespace GodwhaleClient.View.Dialog
 			// SettingDialog
 			// 
 			this.AcceptButton = this.okButton;
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.CancelButton = this.okButton;
 			this.ClientSize = new System.Drawing.Size(370, 420);
 			this.Controls.Add(this.tabControl);
