@@ -21,7 +21,7 @@ public unsafe class BaseDataID : ID
     private static extern void CBaseDataID_releaseStored_notForClientCall_();
 
     [DllImport("live2d_opengl_c.dll", EntryPoint = "CBaseDataID_toChar", CallingConvention = CallingConvention.Cdecl)]
-    private static extern string CBaseDataID_toChar_(nint self);
+    private static extern nint CBaseDataID_toChar_(nint self);
     
     /// <summary>
     /// class CBaseDataID
@@ -56,7 +56,7 @@ public unsafe class BaseDataID : ID
     }
     public string ToChar()
     {
-        return CBaseDataID_toChar_(NativePtr);
+        return Marshal.PtrToStringAnsi(CBaseDataID_toChar_(NativePtr));
     }
 
 } // class BaseDataID
