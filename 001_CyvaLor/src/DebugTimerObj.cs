@@ -12,7 +12,7 @@ namespace CyvaLor
 public class DebugTimerObj : LDObject
 {
     [DllImport("live2d_opengl_c.dll", EntryPoint = "CDebugTimerObj__getKey", CallingConvention = CallingConvention.Cdecl)]
-    private static extern string CDebugTimerObj__getKey_(System.IntPtr self);
+    private static extern System.IntPtr CDebugTimerObj__getKey_(System.IntPtr self);
 
     [DllImport("live2d_opengl_c.dll", EntryPoint = "CDebugTimerObj__getStartTimeMs", CallingConvention = CallingConvention.Cdecl)]
     private static extern long CDebugTimerObj__getStartTimeMs_(System.IntPtr self);
@@ -35,8 +35,8 @@ public class DebugTimerObj : LDObject
         get
         {
             // Each read converts the returned native characters into a new managed string, using
-            // default ANSI marshalling because no CharSet is set.
-            return CDebugTimerObj__getKey_(NativePtr);
+            // ANSI conversion; the native buffer stays owned by native code.
+            return Marshal.PtrToStringAnsi(CDebugTimerObj__getKey_(NativePtr));
         }
     }
 
