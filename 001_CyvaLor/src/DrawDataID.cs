@@ -17,7 +17,7 @@ namespace CyvaLor
         private static extern void CDrawDataID_releaseStored_notForClientCall_();
 
         [System.Runtime.InteropServices.DllImport("live2d_opengl_c.dll", EntryPoint = "CDrawDataID_toChar", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
-        private static extern System.String CDrawDataID_toChar_(System.IntPtr self);
+        private static extern System.IntPtr CDrawDataID_toChar_(System.IntPtr self);
 
         public static DrawDataID __CreateInstance(System.IntPtr nativePtr) => new DrawDataID(nativePtr);
 
@@ -58,7 +58,7 @@ namespace CyvaLor
         public string ToChar()
         {
             
-            var result = CDrawDataID_toChar_(NativePtr);
+            var result = System.Runtime.InteropServices.Marshal.PtrToStringAnsi(CDrawDataID_toChar_(NativePtr));
             return result;
         }
     }
