@@ -1,7 +1,7 @@
 /*
  * Wraps two native objects. One is a single expression parameter holding an id string, a combine
  * type and a float value. The other is an expression motion that holds a list of such parameters.
- * ExpressionParam owns its native object and deletes it on Dispose or finalization, while
+ * ExpressionParam deletes a native object it owns on Dispose or finalization, while
  * ExpressionMotion builds on AMotion and only forwards list operations. Values go from managed
  * setters straight into native fields, AddParam hands a parameter's pointer to the motion's list,
  * and ParamList returns a new wrapper over the native list on each read.
@@ -18,6 +18,8 @@ namespace CyvaLor;
 public class ExpressionParam : IDisposable
 {
     public global::System.IntPtr NativePtr;
+
+    private bool __ownsNativeInstance = true;
 
     /// <summary>
     /// Marshalled to and from native code by its integer value, so member order fixes the numbers
@@ -52,7 +54,7 @@ public class ExpressionParam : IDisposable
 
     public static ExpressionParam __CreateInstance(global::System.IntPtr nativePtr)
     {
-        return new ExpressionParam(nativePtr);
+        return new ExpressionParam(nativePtr) { __ownsNativeInstance = false };
     }
 
     public ExpressionParam(global::System.IntPtr nativePtr)
@@ -131,7 +133,8 @@ public class ExpressionParam : IDisposable
     {
         if(NativePtr != IntPtr.Zero)
         {
-            CExpressionParam_delete_(NativePtr);
+            if(__ownsNativeInstance)
+                CExpressionParam_delete_(NativePtr);
             NativePtr = IntPtr.Zero;
         }
     }
