@@ -22,7 +22,7 @@ namespace CyvaLor
 
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1707:IdentifiersShouldNotContainUnderscores", Justification = "Auto generated.")]
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CJson_getError", CallingConvention = CallingConvention.Cdecl)]
-        private static extern string CJson_getError_(IntPtr self);
+        private static extern IntPtr CJson_getError_(IntPtr self);
 
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1707:IdentifiersShouldNotContainUnderscores", Justification = "Auto generated.")]
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CJson_new0", CallingConvention = CallingConvention.Cdecl)]
@@ -108,7 +108,7 @@ namespace CyvaLor
         {
             get
             {
-                var _result = CJson_getError_((IntPtr)NativePtr);
+                var _result = Marshal.PtrToStringAnsi(CJson_getError_((IntPtr)NativePtr));
 
                 return _result;
             }
