@@ -111,6 +111,8 @@ namespace CyvaLor
             var arg1 = dst != null ? dst.NativePtr : IntPtr.Zero;
             var arg2 = omit4thRow;
             var ret = CLDMatrix44_mult_(NativePtr, arg0, arg1, arg2);
+            if (dst != null && ret == arg1)
+                return dst;
             return __CreateInstance(ret);
         }
         public void Translate(float x, float y, float z)
