@@ -79,7 +79,7 @@ namespace CyvaLor
         /// string from the native text on each call.
         /// </summary>
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CLDString_c_str", CallingConvention = CallingConvention.Cdecl)]
-        private static extern string CLDString_c_str_(IntPtr self);
+        private static extern IntPtr CLDString_c_str_(IntPtr self);
         
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CLDString_clear", CallingConvention = CallingConvention.Cdecl)]
         private static extern void CLDString_clear_(IntPtr self);
@@ -246,7 +246,7 @@ namespace CyvaLor
         {
             // Each call yields a new managed copy, so later changes to the native string do not
             // show in a string already returned.
-            var __ret = CLDString_c_str_(this.NativePtr);
+            var __ret = Marshal.PtrToStringAnsi(CLDString_c_str_(this.NativePtr));
             return __ret;
         }
         public void @Clear()
