@@ -46,7 +46,7 @@ public static class Live2D
     private static extern void CLive2D_setClippingMaskBufferSize_(int value);
 
     [DllImport("live2d_opengl_c.dll", EntryPoint = "CLive2D_getVersionStr", CallingConvention = CallingConvention.Cdecl)]
-    private static extern string CLive2D_getVersionStr_();
+    private static extern System.IntPtr CLive2D_getVersionStr_();
 
     [DllImport("live2d_opengl_c.dll", EntryPoint = "CLive2D_getVersionNo", CallingConvention = CallingConvention.Cdecl)]
     private static extern uint CLive2D_getVersionNo_();
@@ -182,7 +182,7 @@ public static class Live2D
     {
         get
         {
-            return CLive2D_getVersionStr_();
+            return Marshal.PtrToStringAnsi(CLive2D_getVersionStr_());
         }
     }
 
