@@ -68,7 +68,7 @@ public class Live2DMotionBin : AMotion
     public static Live2DMotionBin LoadMotion(byte[] buf, int bufSize, BufType bufType)
     {
         using var bufPin = new AutoPinner(buf);
-        return __CreateInstance(CLive2DMotionBin_loadMotion1_(bufPin.Address, bufSize, bufType));
+        return __CreateInstance(CLive2DMotionBin_loadMotion1_(bufPin.Address, bufSize, BufType.DUPLICATE_AND_DESTRUCT));
     }
     
     public void Dump()
