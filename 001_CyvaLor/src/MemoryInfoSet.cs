@@ -13,6 +13,7 @@ namespace CyvaLor
     public class MemoryInfoSet : System.IDisposable
     {
         public IntPtr NativePtr;
+        private readonly System.Collections.Generic.Dictionary<byte[], GCHandle> __pins__ = new System.Collections.Generic.Dictionary<byte[], GCHandle>();
         public static MemoryInfoSet __CreateInstance(IntPtr nativePtr)
         {
             return new MemoryInfoSet(nativePtr);
@@ -121,6 +122,8 @@ namespace CyvaLor
             {
                 CMemoryInfoSet_delete_(NativePtr);
                 NativePtr = System.IntPtr.Zero;
+                foreach (var __pin__ in __pins__.Values) __pin__.Free();
+                __pins__.Clear();
             }
         }
 
@@ -133,6 +136,7 @@ namespace CyvaLor
         /// </summary>
         public void AddMemoryInfo(byte[] ptr, MemoryParam  owner, uint  size, string filename, int  lineno)
         {
+            if (ptr != null && !__pins__.ContainsKey(ptr)) __pins__[ptr] = GCHandle.Alloc(ptr, GCHandleType.Pinned);
             using (var __ptr__ = new AutoPinner(ptr))
             {
                 var __1__ = __ptr__.Address;
@@ -154,6 +158,8 @@ namespace CyvaLor
                 var __1__ = __ptr__.Address;
                 CMemoryInfoSet_removeMemoryInfo_(NativePtr, __1__);
             }
+            GCHandle __pin__;
+            if (ptr != null && __pins__.TryGetValue(ptr, out __pin__)) { __pin__.Free(); __pins__.Remove(ptr); }
         }
 
         [DllImport("live2d_opengl_c.dll", EntryPoint="CMemoryInfoSet_new1", CallingConvention=CallingConvention.Cdecl)]
