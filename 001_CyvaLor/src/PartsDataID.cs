@@ -19,7 +19,7 @@ public unsafe class PartsDataID : ID
     private static extern void CPartsDataID_releaseStored_notForClientCall_();
     
     [DllImport("live2d_opengl_c.dll", EntryPoint = "CPartsDataID_toChar", CallingConvention = CallingConvention.Cdecl)]
-    private static extern string CPartsDataID_toChar_(nint self);
+    private static extern nint CPartsDataID_toChar_(nint self);
     
     /// <summary>
     /// class CPartsDataID
@@ -50,7 +50,7 @@ public unsafe class PartsDataID : ID
     }
     public string ToChar()
     {
-        return CPartsDataID_toChar_(NativePtr);
+        return Marshal.PtrToStringAnsi(CPartsDataID_toChar_(NativePtr));
     }
 
 } // class PartsDataID
