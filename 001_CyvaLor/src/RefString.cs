@@ -28,13 +28,15 @@ namespace CyvaLor
         /// the reference to actual data ptr in pimpl format
         /// </summary>
         public IntPtr NativePtr;
+
+        private IntPtr __buffer;
         
         /// <summary>
         /// Every read produces a fresh managed string from the native getter.
         /// </summary>
         public string PtrNotZeroEnd { get {
             var __ret = CRefString__getPtr_not_zero_end_(this.NativePtr);
-            return __ret;
+            return __ret == IntPtr.Zero ? null : Marshal.PtrToStringAnsi(__ret, CRefString__getLength_(this.NativePtr));
         
         } }
         
@@ -55,7 +57,7 @@ namespace CyvaLor
         } }
         
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CRefString__getPtr_not_zero_end", CallingConvention = CallingConvention.Cdecl)]
-        private static extern string CRefString__getPtr_not_zero_end_(IntPtr self);
+        private static extern IntPtr CRefString__getPtr_not_zero_end_(IntPtr self);
         
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CRefString__getLength", CallingConvention = CallingConvention.Cdecl)]
         private static extern int CRefString__getLength_(IntPtr self);
@@ -67,13 +69,13 @@ namespace CyvaLor
         private static extern IntPtr CRefString_new0_();
         
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CRefString_new2", CallingConvention = CallingConvention.Cdecl)]
-        private static extern IntPtr CRefString_new2_(string ptr, int length);
+        private static extern IntPtr CRefString_new2_(IntPtr ptr, int length);
         
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CRefString_delete", CallingConvention = CallingConvention.Cdecl)]
         private static extern void CRefString_delete_(IntPtr self);
         
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CRefString_set", CallingConvention = CallingConvention.Cdecl)]
-        private static extern void CRefString_set_(IntPtr self, string ptr, int length);
+        private static extern void CRefString_set_(IntPtr self, IntPtr ptr, int length);
         
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CRefString_new1", CallingConvention = CallingConvention.Cdecl)]
         private static extern IntPtr CRefString_new1_(IntPtr arg0);
@@ -106,7 +108,7 @@ namespace CyvaLor
         /// ptr and length are forwarded unchanged, and new2 creates a new native object that this
         /// wrapper then owns.
         /// </summary>
-        static IntPtr __CreateNativePtr2(string ptr, int length)
+        static IntPtr __CreateNativePtr2(IntPtr ptr, int length)
         {
             var __arg0 = ptr;
             var __arg1 = length;
@@ -115,7 +117,8 @@ namespace CyvaLor
         }
         public RefString (string ptr, int length) 
         {
-            this.NativePtr = __CreateNativePtr2(ptr, length);
+            this.__buffer = Marshal.StringToHGlobalAnsi(ptr);
+            this.NativePtr = __CreateNativePtr2(this.__buffer, length);
         }
 
         /// <summary>
@@ -142,6 +145,8 @@ namespace CyvaLor
             {
                 CRefString_delete_(this.NativePtr);
                 this.NativePtr = IntPtr.Zero;
+                Marshal.FreeHGlobal(this.__buffer);
+                this.__buffer = IntPtr.Zero;
             }
         }
         
@@ -155,9 +160,11 @@ namespace CyvaLor
         public void @Set(string ptr, int length)
         {
             // Only the native object's referenced text changes; NativePtr stays the same.
-            var __arg0 = ptr;
+            var __arg0 = Marshal.StringToHGlobalAnsi(ptr);
             var __arg1 = length;
             CRefString_set_(this.NativePtr, __arg0, __arg1);
+            Marshal.FreeHGlobal(this.__buffer);
+            this.__buffer = __arg0;
         }
         
         /// <summary>
