@@ -29,7 +29,7 @@ namespace CyvaLor
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CUtMemory_setDebugInfo", CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
         private static extern void CUtMemory_setDebugInfo_(string filename, int lineno);
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CUtMemory_getDebugInfo", CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
-        private static extern string CUtMemory_getDebugInfo_(ref int retLineno);
+        private static extern IntPtr CUtMemory_getDebugInfo_(ref int retLineno);
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CUtMemory_alignPtr", CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
         private static extern IntPtr CUtMemory_alignPtr_(IntPtr ptr, int align, int signatureSize);
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CUtMemory_staticInit_notForClientCall", CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl)]
@@ -102,7 +102,7 @@ namespace CyvaLor
 
         public static string GetDebugInfo(ref int retLineno)
         {
-            return UtMemory.CUtMemory_getDebugInfo_(ref retLineno);
+            return Marshal.PtrToStringAnsi(UtMemory.CUtMemory_getDebugInfo_(ref retLineno));
         }
 
         public unsafe static char* AlignPtr_danger(byte[] ptr, int align, int signatureSize)
