@@ -76,6 +76,7 @@ namespace WhaleLibrary.Model
                     if ( this.autoPlayTimer != null )
                     {
                         this.autoPlayTimer.Change( -1 , -1 );
+                        this.autoPlayTimer.Dispose();
                     }
                 }
                 this.disposed = true;
