@@ -389,8 +389,17 @@ namespace WhaleLibrary.Model
                         MoveNode node2 = node.NextNodes[j];
                         if (node1.Move == node2.Move)
                         {
+                            node2.NextNodes.ForEach(e => e.PrevNode = node1);
                             node1.NextNodes.AddRange(node2.NextNodes);
                             node.NextNodes.RemoveAt(j);
+                            if (node.NextNodeIndex == j)
+                            {
+                                node.NextNodeIndex = i;
+                            }
+                            else if (node.NextNodeIndex > j)
+                            {
+                                node.NextNodeIndex--;
+                            }
                         }
                         else
                         {
