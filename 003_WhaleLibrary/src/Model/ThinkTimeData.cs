@@ -106,7 +106,7 @@ namespace WhaleLibrary.Model
             if (this.startTick == 0)
                 return TimeSpan.Zero;
 
-            TimeSpan time = TimeSpan.FromMilliseconds(Environment.TickCount - this.startTick);
+            TimeSpan time = TimeSpan.FromMilliseconds(unchecked(Environment.TickCount - (int)this.startTick));
 
             if (!moreThanMinimum)
                 return time;
