@@ -96,7 +96,7 @@ namespace WhaleLibrary.Model
                     TimeSpan leaveTime = activeTimeData.GetLeaveTime(thisMoveThinkTime);
                     if (leaveTime <= TimeSpan.Zero)
                     {
-                        if (!this.OnTimeout(activeTimeData))
+                        if (this.OnTimeout(activeTimeData))
                             return;
 
                         leaveTime = activeTimeData.GetLeaveTime(thisMoveThinkTime);
