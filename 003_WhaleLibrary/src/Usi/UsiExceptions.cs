@@ -14,7 +14,7 @@ namespace WhaleLibrary.Usi
         public UsiException(string message, Exception innerException) : base(message, innerException) { }
     }
 
-    public class UsiEngineException : Exception
+    public class UsiEngineException : UsiException
     {
         public UsiEngineException() { }
 
