@@ -63,7 +63,7 @@ namespace WhaleLibrary.View.Controls
           return;
         }
         // 文字列をリストに分割
-        var separator = new[] { "\r", "\n", "\r\n" };
+        var separator = new[] { "\r\n", "\r", "\n" };
         var list = textbox.Text?.Split(separator, StringSplitOptions.None)?.ToList() ?? new List<string>();
 
         // 設定
