@@ -23,20 +23,27 @@ namespace WhaleLibrary.View.Controls
             this.model = LibGlobal.GameModel;
             if (this.model != null)
             {
-                this.model.AddPropertyChangedHandler("BlackEngine", delegate(object _, PropertyChangedEventArgs __)
+                PropertyChangedEventHandler blackHandler = delegate(object _, PropertyChangedEventArgs __)
                 {
                     FormsUtil.UIProcess(delegate()
                     {
                         this.OnEngineChanged(BWType.Black);
                     }, false);
-                });
-                this.model.AddPropertyChangedHandler("WhiteEngine", delegate(object _, PropertyChangedEventArgs __)
+                };
+                PropertyChangedEventHandler whiteHandler = delegate(object _, PropertyChangedEventArgs __)
                 {
                     FormsUtil.UIProcess(delegate()
                     {
                         this.OnEngineChanged(BWType.White);
                     }, false);
-                });
+                };
+                this.model.AddPropertyChangedHandler("BlackEngine", blackHandler);
+                this.model.AddPropertyChangedHandler("WhiteEngine", whiteHandler);
+                this.Disposed += delegate(object s, System.EventArgs ea)
+                {
+                    this.model.RemovePropertyChangedHandler("BlackEngine", blackHandler);
+                    this.model.RemovePropertyChangedHandler("WhiteEngine", whiteHandler);
+                };
                 this.blackThinkControl.ThinkReportChanged += delegate(object c, UsiThinkReportChangedEventArgs e)
                 {
                     this.UpdateThinkReport(c as ThinkControl, e);
