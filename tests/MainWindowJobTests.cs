@@ -126,6 +126,12 @@ namespace Tests
                 // The kifu window lists the game; the debug window shows the engine's lines.
                 app.WaitFor(() => ((ListView)LibGlobal.KifuForm.Controls.Find("kifuListView", true).Single()).Items.Count == LibGlobal.NodeTree.NodeListCount, "kifu rows");
                 app.WaitFor(() => LibGlobal.DebugForm.Controls.Find("textBox", true).Single().Text.Contains("godwhale0> usiok"), "debug line");
+                // A graph shrunk to nothing, as in a minimized window, keeps its font.
+                Assert.Null(app.Ui(() =>
+                {
+                    using (var graph = new WhaleLibrary.View.Controls.GraphControl())
+                        return Record.Exception(() => graph.Size = System.Drawing.Size.Empty);
+                }));
             }
             finally
             {

@@ -37,7 +37,8 @@ namespace WhaleLibrary.View.Controls {
 
 		/// <summary>
 		/// Subscribes only if LibGlobal.NodeTree exists at construction; OnHandleDestroyed detaches
-		/// the same three handlers, and any tree event just invalidates the whole control.
+		/// the same three handlers, OnHandleCreated attaches them again for a new handle, and any
+		/// tree event just invalidates the whole control.
 		/// </summary>
 		public GraphControl() {
 			InitializeComponent();
@@ -52,6 +53,18 @@ namespace WhaleLibrary.View.Controls {
 				LibGlobal.NodeTree.GraphUpdateRequired += GraphControl_Invalidate;
 				LibGlobal.NodeTree.ViewBoardChanged += GraphControl_Invalidate;
 				LibGlobal.NodeTree.AddPropertyChangedHandler("ScoreIsForGame", GraphControl_Invalidate);
+			}
+		}
+
+		protected override void OnHandleCreated(EventArgs e) {
+			base.OnHandleCreated(e);
+			if(moveToolTip == null) {
+				InitMoveToolTip();
+				if(LibGlobal.NodeTree != null) {
+					LibGlobal.NodeTree.GraphUpdateRequired += GraphControl_Invalidate;
+					LibGlobal.NodeTree.ViewBoardChanged += GraphControl_Invalidate;
+					LibGlobal.NodeTree.AddPropertyChangedHandler("ScoreIsForGame", GraphControl_Invalidate);
+				}
 			}
 		}
 
@@ -90,6 +103,9 @@ namespace WhaleLibrary.View.Controls {
 			// e.g. 300×140 gives min(30, 10) = 10 px. The font is recreated only when that size
 			// changes.
 			var newFontSize = Math.Min(this.Width / 10f, this.Height / 14f);
+			if(newFontSize <= 0 && GraphFont != null) {
+				return;
+			}
 			if(GraphFont == null || newFontSize != GraphFont.Size) {
 				if(GraphFont != null) {
 					GraphFont.Dispose();
@@ -259,7 +275,7 @@ namespace WhaleLibrary.View.Controls {
 			// line per engine, numbered from 1, skipping null entries and entries beyond the
 			// engine name list.
 			if(LibGlobal.NodeTree.ScoreIsForGame) {
-				if(node.PVInfoList.Any()) {
+				if(node.PVInfoList.Any() && node.PVInfoList[0] != null) {
 					var bw = EnumEx.GetLabel(node.Move.BWType);
 					var value = node.PVInfoList[0].Value;
 					message += string.Format("\n{0}評価値：{1}", bw, value);				// 最善手の評価値
@@ -461,6 +477,10 @@ namespace WhaleLibrary.View.Controls {
 		protected override void Dispose(bool disposing) {
 			if(disposing && components != null) {
 				components.Dispose();
+			}
+			if(disposing && GraphFont != null) {
+				GraphFont.Dispose();
+				GraphFont = null;
 			}
 			base.Dispose(disposing);
 		}
