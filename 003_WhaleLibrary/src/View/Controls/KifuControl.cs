@@ -29,6 +29,7 @@ namespace WhaleLibrary.View.Controls {
 		/// </summary>
 		private readonly MoveNodeTree tree;
 		private readonly ContextMenuStrip moveSelectMenu;
+		private Font boldMenuFont;
 		/// <summary>
 		/// Lock returns null while already held, and each handler then returns without acting.
 		/// </summary>
@@ -159,10 +160,14 @@ namespace WhaleLibrary.View.Controls {
 			var node = target.Items[e.Index] as MoveNode;
 			// Selected row blue, main-line rows in the list's back colour, branch rows light gray.
 			var backBrush = target.SelectedIndex == e.Index ? SelectedBrush : (node.IsMain ? new SolidBrush(target.BackColor) : Brushes.LightGray);
-			var backText = new SolidBrush(target.ForeColor);
-			e.Graphics.FillRectangle(backBrush, e.Bounds);
-			e.DrawFocusRectangle();
-			e.Graphics.DrawString(NodeToString(node), e.Font, backText, e.Bounds);
+			using(var backText = new SolidBrush(target.ForeColor)) {
+				e.Graphics.FillRectangle(backBrush, e.Bounds);
+				e.DrawFocusRectangle();
+				e.Graphics.DrawString(NodeToString(node), e.Font, backText, e.Bounds);
+			}
+			if(backBrush != SelectedBrush && backBrush != Brushes.LightGray) {
+				backBrush.Dispose();
+			}
 		}
 
 		private string NodeToString(MoveNode node) {
@@ -189,12 +194,13 @@ namespace WhaleLibrary.View.Controls {
 		/// </summary>
 		private void kifuListBox_MouseDown(object sender, MouseEventArgs e) {
 			if(e.Button == MouseButtons.Right) {
-				if(!this.tree.CanMakeMoveByGui) {
-					return;
-				}
 				// Cleared on every right-click, so the menu stays empty unless the current node's
 				// parent offers at least two moves.
+				foreach(var oldItem in moveSelectMenu.Items.Cast<ToolStripItem>().ToArray()) oldItem.Dispose();
 				moveSelectMenu.Items.Clear();
+				if(this.tree == null || !this.tree.CanMakeMoveByGui) {
+					return;
+				}
 				var parent = this.tree.CurrNode.PrevNode;
 				if(parent == null || parent.NextNodes.Count() <= 1) {
 					return;
@@ -206,7 +212,7 @@ namespace WhaleLibrary.View.Controls {
 						MoveSelectMenu_OnClick(parent, index);
 					});
 					if(index == parent.NextNodeIndex) {
-						item.Font = new Font(item.Font, FontStyle.Bold);
+						item.Font = this.boldMenuFont ?? (this.boldMenuFont = new Font(item.Font, FontStyle.Bold));
 					}
 					moveSelectMenu.Items.Add(item);
 				});
@@ -231,6 +237,7 @@ namespace WhaleLibrary.View.Controls {
 			if(disposing && components != null) {
 				components.Dispose();
 			}
+			if(disposing) this.boldMenuFont?.Dispose();
 			base.Dispose(disposing);
 		}
 
