@@ -33,6 +33,7 @@ namespace WhaleLibrary.View
         private readonly BindingsCollection bindings;
         private readonly MoveNodeTree tree;
         private readonly ContextMenuStrip moveSelectMenu;
+        private Font boldMenuFont;
 
         private IContainer components;
         private SplitContainer splitContainer;
@@ -290,9 +291,10 @@ namespace WhaleLibrary.View
         private void kifuListBox_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button != MouseButtons.Right) return;
-            if (!this.tree.CanMakeMoveByGui) return;
 
+            foreach (var oldItem in this.moveSelectMenu.Items.Cast<ToolStripItem>().ToArray()) oldItem.Dispose();
             this.moveSelectMenu.Items.Clear();
+            if (!this.tree.CanMakeMoveByGui) return;
 
             var parent = this.tree.CurrNode.PrevNode;
             // The menu was cleared first, so a current node without siblings leaves no stale
@@ -309,7 +311,7 @@ namespace WhaleLibrary.View
 					var item = new ToolStripMenuItem(text, null, (_1, _2) =>  MoveSelectMenu_OnClick(parent, _.Index));
 					if (_.Index == parent.NextNodeIndex)
 					{
-						item.Font = new Font(item.Font, FontStyle.Bold);
+						item.Font = this.boldMenuFont ?? (this.boldMenuFont = new Font(item.Font, FontStyle.Bold));
 					}
 					this.moveSelectMenu.Items.Add(item);
 				});
@@ -330,6 +332,7 @@ namespace WhaleLibrary.View
 			{
 				components.Dispose();
 			}
+			if (disposing) this.boldMenuFont?.Dispose();
 			base.Dispose(disposing);
 		}
 
