@@ -157,7 +157,12 @@ namespace WhaleLibrary.ViewModel
 			get
 			{
 				var title = PieceImageFileName;
-				var imageData = PieceImageDataList.FirstOrDefault(e => e.Title == title);
+				var imageDataList = PieceImageDataList;
+				var imageData = imageDataList.FirstOrDefault(e => e.Title == title);
+				foreach (var data in imageDataList.Where(e => e != imageData))
+				{
+					data.CloseBitmap();
+				}
 				if (imageData == null)
 				{
 					PieceImageFileName = DefaultImageTitle;
@@ -184,7 +189,12 @@ namespace WhaleLibrary.ViewModel
 			get
 			{
 				var title = BoardImageFileName;
-				var imageData = BoardImageDataList.FirstOrDefault(e => e.Title == title);
+				var imageDataList = BoardImageDataList;
+				var imageData = imageDataList.FirstOrDefault(e => e.Title == title);
+				foreach (var data in imageDataList.Where(e => e != imageData))
+				{
+					data.CloseBitmap();
+				}
 				if (imageData == null)
 				{
 					BoardImageFileName = DefaultImageTitle;
@@ -211,7 +221,12 @@ namespace WhaleLibrary.ViewModel
 			get
 			{
 				var title = PieceBoxImageFileName;
-				var imageData = PieceBoxImageDataList.FirstOrDefault(e => e.Title == title);
+				var imageDataList = PieceBoxImageDataList;
+				var imageData = imageDataList.FirstOrDefault(e => e.Title == title);
+				foreach (var data in imageDataList.Where(e => e != imageData))
+				{
+					data.CloseBitmap();
+				}
 				if (imageData == null)
 				{
 					PieceBoxImageFileName = DefaultImageTitle;
