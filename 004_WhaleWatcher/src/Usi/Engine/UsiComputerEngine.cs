@@ -131,7 +131,10 @@ namespace WhaleWatcher.Usi.Engine
                 .ToArray();
 
             var command = string.Join(string.Empty, commands);
-            this.SendCommand(command, false);
+            if (!string.IsNullOrEmpty(command))
+            {
+                this.SendCommand(command, false);
+            }
         }
 
         /// <summary>
