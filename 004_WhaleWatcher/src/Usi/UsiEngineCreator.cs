@@ -84,6 +84,10 @@ namespace WhaleWatcher.Usi
             {
                 //Do nothing.
             }
+            finally
+            {
+                process.Dispose();
+            }
         }
     }
 }
