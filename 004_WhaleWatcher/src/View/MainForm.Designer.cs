@@ -419,7 +419,7 @@ namespace WhaleWatcher.View {
             // 継ぎ盤を開くBToolStripMenuItem
             // 
             this.継ぎ盤を開くBToolStripMenuItem.Name = "継ぎ盤を開くBToolStripMenuItem";
-            this.継ぎ盤を開くBToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.B)));
+            this.継ぎ盤を開くBToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)(((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Shift) | System.Windows.Forms.Keys.B)));
             this.継ぎ盤を開くBToolStripMenuItem.Size = new System.Drawing.Size(231, 22);
             this.継ぎ盤を開くBToolStripMenuItem.Tag = "OpenAnotherBoardWindow";
             this.継ぎ盤を開くBToolStripMenuItem.Text = "継ぎ盤(&B)";
