@@ -11,11 +11,11 @@ public class ParamID : ID
 	public static int L2D_PARAM_ID_INITIAL_CAPACITY => CParamID__getL2D_PARAM_ID_INITIAL_CAPACITY_();
 
 	[DllImport("live2d_opengl_c.dll", EntryPoint = "CParamID_toChar", CallingConvention = CallingConvention.Cdecl)]
-	private static extern string CParamID_toChar_(nint self);
+	private static extern nint CParamID_toChar_(nint self);
 
 	public string ToChar()
 	{
-		return CParamID_toChar_(base.NativePtr);
+		return Marshal.PtrToStringAnsi(CParamID_toChar_(base.NativePtr));
 	}
 
 	[DllImport("live2d_opengl_c.dll", EntryPoint = "CParamID_getID0", CallingConvention = CallingConvention.Cdecl)]

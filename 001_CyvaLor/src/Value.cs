@@ -70,7 +70,7 @@ namespace CyvaLor
 
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1707:IdentifiersShouldNotContainUnderscores", Justification = "Auto generated.")]
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CValue_c_str", CallingConvention = CallingConvention.Cdecl)]
-        private static extern string CValue_c_str_(IntPtr self, IntPtr defaultV, IntPtr indent);
+        private static extern IntPtr CValue_c_str_(IntPtr self, IntPtr defaultV, IntPtr indent);
 
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1707:IdentifiersShouldNotContainUnderscores", Justification = "Auto generated.")]
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CValue_toInt", CallingConvention = CallingConvention.Cdecl)]
@@ -265,7 +265,7 @@ namespace CyvaLor
         {
             var defaultVnativePtr = defaultV == null ? IntPtr.Zero : defaultV.NativePtr;
             var indentnativePtr = indent == null ? IntPtr.Zero : indent.NativePtr;
-            var _result = CValue_c_str_((IntPtr)NativePtr,defaultVnativePtr,indentnativePtr);
+            var _result = Marshal.PtrToStringAnsi(CValue_c_str_((IntPtr)NativePtr,defaultVnativePtr,indentnativePtr));
 
             return _result;
         }

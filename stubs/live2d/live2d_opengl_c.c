@@ -21,7 +21,7 @@ enum { NO_ERROR = 0, INIT_FAILED = 1000, FILE_LOAD_FAILED = 1001 };
 static int initialized; static unsigned error; static long long user_time;
 void CLive2D_init(void *allocator) { initialized = 1; error = NO_ERROR; }
 void CLive2D_dispose(void) { initialized = 0; }
-char *CLive2D_getVersionStr(void) { return strdup("2.0.0 stand-in"); }
+const char *CLive2D_getVersionStr(void) { return "2.0.0 stand-in"; }
 unsigned CLive2D_getVersionNo(void) { return 0x02000000; }
 unsigned CLive2D_getError(void) { return error; }
 void CLive2D_setError(unsigned e) { error = e; }
@@ -40,7 +40,7 @@ static void str_dtor(Obj *o) { free(((Str *)o)->s); }
 static Str *str_new(const char *s) { Str *r = obj_new(sizeof(Str), str_dtor); r->s = strdup(s ? s : ""); return r; }
 void *CLDString_new0(void) { return str_new(""); }
 void *CLDString_new1(const char *s, void *mem) { return str_new(s); }
-char *CLDString_c_str(Str *s) { return strdup(s->s); }
+const char *CLDString_c_str(Str *s) { return s->s; }
 unsigned CLDString_length(Str *s) { return strlen(s->s); }
 int CLDString_size(Str *s) { return strlen(s->s); }
 static Str **ids; static int nids;
@@ -51,7 +51,7 @@ void *CParamID_getID1(const char *s)
     return ref(ids[nids - 1] = str_new(s));
 }
 void *CParamID_getID0(Str *s) { return CParamID_getID1(s ? s->s : ""); }
-char *CParamID_toChar(Str *id) { return strdup(id->s); }
+const char *CParamID_toChar(Str *id) { return id->s; }
 
 /* model: named float parameters with range and saved copy */
 typedef struct { char *id; float min, max, def, val, saved; } Param;
