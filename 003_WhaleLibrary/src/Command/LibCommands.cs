@@ -881,8 +881,8 @@ namespace WhaleLibrary.Command
         {
             var tree = LibGlobal.NodeTree;
             if (!tree.CanUndo) return;
-            var engine = AutoPlayEx.CreateForUndo(tree.Board, -1);
-            LibGlobal.AutoPlayManager.AddAutoPlay(engine);
+            var autoPlay = AutoPlayEx.CreateForUndo(tree.Board, -1);
+            LibGlobal.AutoPlayManager.AddAutoPlay(autoPlay);
         }
         /// <summary>
         /// リドゥ(一手進め)の自動再生を行います。
@@ -899,8 +899,8 @@ namespace WhaleLibrary.Command
             if (!tree.CanRedo) return;
             if (tree.CurrNode == null)
                 throw new WhaleLibraryException("リドゥするのに適切な局面が存在しません。");
-            var engine = AutoPlayEx.CreateForRedo(tree.Board, -1);
-            LibGlobal.AutoPlayManager.AddAutoPlay(engine);
+            var autoPlay = AutoPlayEx.CreateForRedo(tree.Board, -1);
+            LibGlobal.AutoPlayManager.AddAutoPlay(autoPlay);
         }
 
         /// <summary>

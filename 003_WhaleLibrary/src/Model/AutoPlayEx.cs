@@ -266,16 +266,16 @@ namespace WhaleLibrary.Model
             {
                 case AutoPlayType.Normal:
                     {
-                        var prevMove = ( this.moveIndex < this.moveList.Count() ) ? this.moveList[this.moveIndex++] : null;
-                        if ( ( prevMove != null ) && canMove )
+                        var nextMove = ( this.moveIndex < this.moveList.Count() ) ? this.moveList[this.moveIndex++] : null;
+                        if ( ( nextMove != null ) && canMove )
                         {
                             if ( this.IsImportant )
                             {
-                                tree.DoMove( prevMove , false , 0 );
+                                tree.DoMove( nextMove , false , 0 );
                             }
                             else
                             {
-                                LibGlobal.BoardModel.DoMove( prevMove , MoveFlags.NotHistory | MoveFlags.NoAction | MoveFlags.NoSound | MoveFlags.NotInformNotify );
+                                LibGlobal.BoardModel.DoMove( nextMove , MoveFlags.NotHistory | MoveFlags.NoAction | MoveFlags.NoSound | MoveFlags.NotInformNotify );
                             }
                             
                         }
