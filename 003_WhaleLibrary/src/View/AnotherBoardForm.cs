@@ -212,10 +212,9 @@ namespace WhaleLibrary.View
 
 		protected override void WndProc(ref Message m)
 		{
-			const int WM_SIZING = 532;
 			// Holding Shift while dragging allows a free resize. Otherwise the ratio is
 			// ScreenWidth/ScreenHeight, 640/360 ≈ 1.78.
-			if (m.Msg == WM_SIZING && !Control.ModifierKeys.HasFlag(Keys.Shift))
+			if (m.Msg == ViewUtil.WM_SIZING && !Control.ModifierKeys.HasFlag(Keys.Shift))
 			{
 				var w = this.glContainer.ScreenWidth;
 				var h = this.glContainer.ScreenHeight;

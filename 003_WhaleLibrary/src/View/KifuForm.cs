@@ -111,8 +111,8 @@ namespace WhaleLibrary.View
 
 		private string PVListToComment(PVInfo pv)
 		{
-			string pv2 = string.Join("", pv.MoveList.Select(e => e.ToString()));
-			return $"* {pv.Value} {pv2}";
+			string pvText = string.Join("", pv.MoveList.Select(e => e.ToString()));
+			return $"* {pv.Value} {pvText}";
 		}
 
 		private void kifuListBox_SelectedIndexChanged(object sender, EventArgs e)
