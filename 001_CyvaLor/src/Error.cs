@@ -37,7 +37,7 @@ namespace CyvaLor
         {
             get
             {
-                var _result = CError_isStatic_((IntPtr)NativePtr);
+                var _result = CError_isStatic_(NativePtr);
 
                 return _result;
             }
@@ -46,7 +46,7 @@ namespace CyvaLor
         public override unsafe Value SetErrorNotForClientCall(string s)
         {
             var snativePtr = s;
-            var _result = Value.__CreateInstance(CError_setError_notForClientCall_((IntPtr)NativePtr,snativePtr));
+            var _result = Value.__CreateInstance(CError_setError_notForClientCall_(NativePtr,snativePtr));
 
             return _result;
         }

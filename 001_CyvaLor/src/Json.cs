@@ -99,7 +99,7 @@ namespace CyvaLor
         {
             get
             {
-                var _result = Value.__CreateInstance(CJson_getRoot_((IntPtr)NativePtr));
+                var _result = Value.__CreateInstance(CJson_getRoot_(NativePtr));
 
                 return _result;
             }
@@ -108,7 +108,7 @@ namespace CyvaLor
         {
             get
             {
-                var _result = Marshal.PtrToStringAnsi(CJson_getError_((IntPtr)NativePtr));
+                var _result = Marshal.PtrToStringAnsi(CJson_getError_(NativePtr));
 
                 return _result;
             }
@@ -137,14 +137,14 @@ namespace CyvaLor
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1720: Identifiers should not contain type names")]
         public unsafe void Release()
         {
-            CJson_release_((IntPtr)NativePtr);
+            CJson_release_(NativePtr);
         }
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1720: Identifiers should not contain type names")]
         public unsafe bool ParseFile(string filepath, Int32 encoding)
         {
             var filepathnativePtr = filepath;
             var encodingnativePtr = encoding;
-            var _result = CJson_parseFile_((IntPtr)NativePtr,filepathnativePtr,encodingnativePtr);
+            var _result = CJson_parseFile_(NativePtr,filepathnativePtr,encodingnativePtr);
 
             return _result;
         }
@@ -154,14 +154,14 @@ namespace CyvaLor
             var bufnativePtr = buf;
             var lengthnativePtr = length;
             var encodingnativePtr = encoding;
-            var _result = CJson_parseBytes_((IntPtr)NativePtr,bufnativePtr,lengthnativePtr,encodingnativePtr);
+            var _result = CJson_parseBytes_(NativePtr,bufnativePtr,lengthnativePtr,encodingnativePtr);
 
             return _result;
         }
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1720: Identifiers should not contain type names")]
         public unsafe bool CheckEOF()
         {
-            var _result = CJson_checkEOF_((IntPtr)NativePtr);
+            var _result = CJson_checkEOF_(NativePtr);
 
             return _result;
         }

@@ -81,7 +81,7 @@ namespace CyvaLor
         {
             get
             {
-                var _result = CMemoryParam_getAllocType_((IntPtr)NativePtr);
+                var _result = CMemoryParam_getAllocType_(NativePtr);
 
                 return _result;
             }
@@ -90,7 +90,7 @@ namespace CyvaLor
         {
             get
             {
-                var _result = CMemoryParam_getAllocAlign_((IntPtr)NativePtr);
+                var _result = CMemoryParam_getAllocAlign_(NativePtr);
 
                 return _result;
             }
@@ -100,7 +100,7 @@ namespace CyvaLor
         {
             get
             {
-                var _result = AMemoryHolder.__CreateInstance(CMemoryParam_getCurMemoryHolder_((IntPtr)NativePtr));
+                var _result = AMemoryHolder.__CreateInstance(CMemoryParam_getCurMemoryHolder_(NativePtr));
 
                 return _result;
             }
@@ -111,7 +111,7 @@ namespace CyvaLor
             set
             {
                 var valuenativePtr = value == null ? IntPtr.Zero : value.NativePtr;
-                CMemoryParam_setMemoryHolderMain_((IntPtr)NativePtr, valuenativePtr);
+                CMemoryParam_setMemoryHolderMain_(NativePtr, valuenativePtr);
             }
         }
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1720: Identifiers should not contain type names")]
@@ -120,7 +120,7 @@ namespace CyvaLor
             set
             {
                 var valuenativePtr = value == null ? IntPtr.Zero : value.NativePtr;
-                CMemoryParam_setMemoryHolderGPU_((IntPtr)NativePtr, valuenativePtr);
+                CMemoryParam_setMemoryHolderGPU_(NativePtr, valuenativePtr);
             }
         }
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1720: Identifiers should not contain type names")]
@@ -138,7 +138,7 @@ namespace CyvaLor
         public unsafe LDAllocator.Type SetAllocType(LDAllocator.Type allocType)
         {
             var allocTypenativePtr = allocType;
-            var _result = CMemoryParam_setAllocType_((IntPtr)NativePtr,allocTypenativePtr);
+            var _result = CMemoryParam_setAllocType_(NativePtr,allocTypenativePtr);
 
             return _result;
         }
@@ -146,7 +146,7 @@ namespace CyvaLor
         public unsafe Int32 SetAllocAlign(Int32 align)
         {
             var alignnativePtr = align;
-            var _result = CMemoryParam_setAllocAlign_((IntPtr)NativePtr,alignnativePtr);
+            var _result = CMemoryParam_setAllocAlign_(NativePtr,alignnativePtr);
 
             return _result;
         }
@@ -154,7 +154,7 @@ namespace CyvaLor
         public unsafe void* MallocExe_danger(UInt32 size)
         {
             var sizenativePtr = size;
-            var _result = (void*)CMemoryParam_malloc_exe_((IntPtr)NativePtr,sizenativePtr);
+            var _result = (void*)CMemoryParam_malloc_exe_(NativePtr,sizenativePtr);
 
             return _result;
         }
@@ -162,19 +162,19 @@ namespace CyvaLor
         public unsafe AMemoryHolder GetMemoryHolder(LDAllocator.Type allocType)
         {
             var allocTypenativePtr = allocType;
-            var _result = AMemoryHolder.__CreateInstance(CMemoryParam_getMemoryHolder_((IntPtr)NativePtr,allocTypenativePtr));
+            var _result = AMemoryHolder.__CreateInstance(CMemoryParam_getMemoryHolder_(NativePtr,allocTypenativePtr));
 
             return _result;
         }
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1720: Identifiers should not contain type names")]
         public unsafe void Clear()
         {
-            CMemoryParam_clear_((IntPtr)NativePtr);
+            CMemoryParam_clear_(NativePtr);
         }
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1720: Identifiers should not contain type names")]
         public unsafe void CheckMemory()
         {
-            CMemoryParam_checkMemory_((IntPtr)NativePtr);
+            CMemoryParam_checkMemory_(NativePtr);
         }
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1720: Identifiers should not contain type names")]
         private static unsafe IntPtr __CreateNativePtr0(MemoryParam arg0)

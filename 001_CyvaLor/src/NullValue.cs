@@ -45,7 +45,7 @@ namespace CyvaLor
         {
             get
             {
-                var _result = CNullValue_isNull_((IntPtr)NativePtr);
+                var _result = CNullValue_isNull_(NativePtr);
 
                 return _result;
             }
@@ -55,7 +55,7 @@ namespace CyvaLor
         {
             get
             {
-                var _result = CNullValue_isStatic_((IntPtr)NativePtr);
+                var _result = CNullValue_isStatic_(NativePtr);
 
                 return _result;
             }
@@ -65,7 +65,7 @@ namespace CyvaLor
         {
             var defaultVnativePtr = defaultV == null ? IntPtr.Zero : defaultV.NativePtr;
             var indentnativePtr = indent == null ? IntPtr.Zero : indent.NativePtr;
-            var _result = LDString.__CreateInstance(CNullValue_toString_((IntPtr)NativePtr,defaultVnativePtr,indentnativePtr));
+            var _result = LDString.__CreateInstance(CNullValue_toString_(NativePtr,defaultVnativePtr,indentnativePtr));
 
             return _result;
         }

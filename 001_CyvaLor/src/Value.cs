@@ -174,7 +174,7 @@ namespace CyvaLor
         {
             get
             {
-                var _result = LDVector_LDString.__CreateInstance(CValue_getKeys_((IntPtr)NativePtr));
+                var _result = LDVector_LDString.__CreateInstance(CValue_getKeys_(NativePtr));
 
                 return _result;
             }
@@ -183,7 +183,7 @@ namespace CyvaLor
         {
             get
             {
-                var _result = CValue_isError_((IntPtr)NativePtr);
+                var _result = CValue_isError_(NativePtr);
 
                 return _result;
             }
@@ -192,7 +192,7 @@ namespace CyvaLor
         {
             get
             {
-                var _result = CValue_isNull_((IntPtr)NativePtr);
+                var _result = CValue_isNull_(NativePtr);
 
                 return _result;
             }
@@ -201,7 +201,7 @@ namespace CyvaLor
         {
             get
             {
-                var _result = CValue_isBool_((IntPtr)NativePtr);
+                var _result = CValue_isBool_(NativePtr);
 
                 return _result;
             }
@@ -210,7 +210,7 @@ namespace CyvaLor
         {
             get
             {
-                var _result = CValue_isDouble_((IntPtr)NativePtr);
+                var _result = CValue_isDouble_(NativePtr);
 
                 return _result;
             }
@@ -219,7 +219,7 @@ namespace CyvaLor
         {
             get
             {
-                var _result = CValue_isString_((IntPtr)NativePtr);
+                var _result = CValue_isString_(NativePtr);
 
                 return _result;
             }
@@ -228,7 +228,7 @@ namespace CyvaLor
         {
             get
             {
-                var _result = CValue_isArray_((IntPtr)NativePtr);
+                var _result = CValue_isArray_(NativePtr);
 
                 return _result;
             }
@@ -237,7 +237,7 @@ namespace CyvaLor
         {
             get
             {
-                var _result = CValue_isMap_((IntPtr)NativePtr);
+                var _result = CValue_isMap_(NativePtr);
 
                 return _result;
             }
@@ -246,7 +246,7 @@ namespace CyvaLor
         {
             get
             {
-                var _result = CValue_isStatic_((IntPtr)NativePtr);
+                var _result = CValue_isStatic_(NativePtr);
 
                 return _result;
             }
@@ -256,7 +256,7 @@ namespace CyvaLor
         {
             var defaultVnativePtr = defaultV == null ? IntPtr.Zero : defaultV.NativePtr;
             var indentnativePtr = indent == null ? IntPtr.Zero : indent.NativePtr;
-            var _result = LDString.__CreateInstance(CValue_toString_((IntPtr)NativePtr,defaultVnativePtr,indentnativePtr));
+            var _result = LDString.__CreateInstance(CValue_toString_(NativePtr,defaultVnativePtr,indentnativePtr));
 
             return _result;
         }
@@ -265,7 +265,7 @@ namespace CyvaLor
         {
             var defaultVnativePtr = defaultV == null ? IntPtr.Zero : defaultV.NativePtr;
             var indentnativePtr = indent == null ? IntPtr.Zero : indent.NativePtr;
-            var _result = Marshal.PtrToStringAnsi(CValue_c_str_((IntPtr)NativePtr,defaultVnativePtr,indentnativePtr));
+            var _result = Marshal.PtrToStringAnsi(CValue_c_str_(NativePtr,defaultVnativePtr,indentnativePtr));
 
             return _result;
         }
@@ -273,7 +273,7 @@ namespace CyvaLor
         public virtual unsafe Int32 ToInt(Int32 defaultV)
         {
             var defaultVnativePtr = defaultV;
-            var _result = CValue_toInt_((IntPtr)NativePtr,defaultVnativePtr);
+            var _result = CValue_toInt_(NativePtr,defaultVnativePtr);
 
             return _result;
         }
@@ -281,7 +281,7 @@ namespace CyvaLor
         public virtual unsafe double ToDouble(double defaultV)
         {
             var defaultVnativePtr = defaultV;
-            var _result = CValue_toDouble_((IntPtr)NativePtr,defaultVnativePtr);
+            var _result = CValue_toDouble_(NativePtr,defaultVnativePtr);
 
             return _result;
         }
@@ -289,14 +289,14 @@ namespace CyvaLor
         public virtual unsafe bool ToBoolean(bool defaultV)
         {
             var defaultVnativePtr = defaultV;
-            var _result = CValue_toBoolean_((IntPtr)NativePtr,defaultVnativePtr);
+            var _result = CValue_toBoolean_(NativePtr,defaultVnativePtr);
 
             return _result;
         }
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1720: Identifiers should not contain type names")]
         public virtual unsafe Int32 Size()
         {
-            var _result = CValue_size_((IntPtr)NativePtr);
+            var _result = CValue_size_(NativePtr);
 
             return _result;
         }
@@ -304,7 +304,7 @@ namespace CyvaLor
         public virtual unsafe LDVector_Value_P GetVector(LDVector_Value_P defaultV)
         {
             var defaultVnativePtr = defaultV == null ? IntPtr.Zero : defaultV.NativePtr;
-            var _result = LDVector_Value_P.__CreateInstance(CValue_getVector_((IntPtr)NativePtr,defaultVnativePtr));
+            var _result = LDVector_Value_P.__CreateInstance(CValue_getVector_(NativePtr,defaultVnativePtr));
 
             return _result;
         }
@@ -312,7 +312,7 @@ namespace CyvaLor
         public virtual unsafe LDMap_LDString__Value_P GetMap(LDMap_LDString__Value_P defaultV)
         {
             var defaultVnativePtr = defaultV == null ? IntPtr.Zero : defaultV.NativePtr;
-            var _result = LDMap_LDString__Value_P.__CreateInstance(CValue_getMap_((IntPtr)NativePtr,defaultVnativePtr));
+            var _result = LDMap_LDString__Value_P.__CreateInstance(CValue_getMap_(NativePtr,defaultVnativePtr));
 
             return _result;
         }
@@ -320,7 +320,7 @@ namespace CyvaLor
         public virtual unsafe bool Equals(LDString v)
         {
             var vnativePtr = v == null ? IntPtr.Zero : v.NativePtr;
-            var _result = CValue_equals0_((IntPtr)NativePtr,vnativePtr);
+            var _result = CValue_equals0_(NativePtr,vnativePtr);
 
             return _result;
         }
@@ -328,7 +328,7 @@ namespace CyvaLor
         public virtual unsafe bool Equals(string v)
         {
             var vnativePtr = v;
-            var _result = CValue_equals1_((IntPtr)NativePtr,vnativePtr);
+            var _result = CValue_equals1_(NativePtr,vnativePtr);
 
             return _result;
         }
@@ -336,7 +336,7 @@ namespace CyvaLor
         public virtual unsafe bool Equals(int v)
         {
             var vnativePtr = v;
-            var _result = CValue_equals2_((IntPtr)NativePtr,vnativePtr);
+            var _result = CValue_equals2_(NativePtr,vnativePtr);
 
             return _result;
         }
@@ -344,7 +344,7 @@ namespace CyvaLor
         public virtual unsafe bool Equals(double v)
         {
             var vnativePtr = v;
-            var _result = CValue_equals3_((IntPtr)NativePtr,vnativePtr);
+            var _result = CValue_equals3_(NativePtr,vnativePtr);
 
             return _result;
         }
@@ -352,7 +352,7 @@ namespace CyvaLor
         public virtual unsafe bool Equals(bool v)
         {
             var vnativePtr = v;
-            var _result = CValue_equals4_((IntPtr)NativePtr,vnativePtr);
+            var _result = CValue_equals4_(NativePtr,vnativePtr);
 
             return _result;
         }
@@ -360,7 +360,7 @@ namespace CyvaLor
         public virtual unsafe Value SetErrorNotForClientCall(string errorStr)
         {
             var errorStrnativePtr = errorStr;
-            var _result = Value.__CreateInstance(CValue_setError_notForClientCall_((IntPtr)NativePtr,errorStrnativePtr));
+            var _result = Value.__CreateInstance(CValue_setError_notForClientCall_(NativePtr,errorStrnativePtr));
 
             return _result;
         }
