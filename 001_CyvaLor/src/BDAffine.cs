@@ -95,12 +95,12 @@ public unsafe class BDAffine : IBaseData
     }
     public override void TransformPoints(ModelContext? mdc, IBaseContext? cdata, float[]? srcPoints, float[]? dstPoints, System.Int32 numPoint, System.Int32 pt_offset, System.Int32 pt_step)
     {
-        using var lock0 = new AutoPinner(srcPoints);
-        using var lock1 = new AutoPinner(dstPoints);
+        using var srcPin = new AutoPinner(srcPoints);
+        using var dstPin = new AutoPinner(dstPoints);
         var arg0 = mdc != null ? mdc.NativePtr : IntPtr.Zero;
         var arg1 = cdata != null ? cdata.NativePtr : IntPtr.Zero;
-        var arg2 = lock0.Address;
-        var arg3 = lock1.Address;
+        var arg2 = srcPin.Address;
+        var arg3 = dstPin.Address;
         var arg4 = numPoint;
         var arg5 = pt_offset;
         var arg6 = pt_step;

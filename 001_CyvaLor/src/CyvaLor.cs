@@ -270,10 +270,10 @@ namespace CyvaLor
         
         private static IntPtr __CreateNativePtr1 (string _paramID, float _scale, float _weight)
         {
-            string __utf8__paramID = _paramID;
+            string __paramID = _paramID;
             float __scale = _scale;
             float __weight = _weight;
-            var __result0 = CIPhysicsSrc_new1_ (__utf8__paramID, __scale, __weight);
+            var __result0 = CIPhysicsSrc_new1_ (__paramID, __scale, __weight);
             return __result0;
         }
         
@@ -324,10 +324,10 @@ namespace CyvaLor
         private static IntPtr __CreateNativePtr1 (CyvaLor.PhysicsHair.Src srcType, string _paramID, float _scale, float _weight)
         {
             CyvaLor.PhysicsHair.Src __srcType = srcType;
-            string __utf8__paramID = _paramID;
+            string __paramID = _paramID;
             float __scale = _scale;
             float __weight = _weight;
-            var __result0 = CPhysicsSrc_new1_ (__srcType, __utf8__paramID, __scale, __weight);
+            var __result0 = CPhysicsSrc_new1_ (__srcType, __paramID, __scale, __weight);
             return __result0;
         }
         
@@ -377,10 +377,10 @@ namespace CyvaLor
         
         private static IntPtr __CreateNativePtr1 (string _paramID, float _scale, float _weight)
         {
-            string __utf8__paramID = _paramID;
+            string __paramID = _paramID;
             float __scale = _scale;
             float __weight = _weight;
-            var __result0 = CIPhysicsTarget_new1_ (__utf8__paramID, __scale, __weight);
+            var __result0 = CIPhysicsTarget_new1_ (__paramID, __scale, __weight);
             return __result0;
         }
         
@@ -431,10 +431,10 @@ namespace CyvaLor
         private static IntPtr __CreateNativePtr1 (CyvaLor.PhysicsHair.Target targetType, string _paramID, float _scale, float _weight)
         {
             CyvaLor.PhysicsHair.Target __targetType = targetType;
-            string __utf8__paramID = _paramID;
+            string __paramID = _paramID;
             float __scale = _scale;
             float __weight = _weight;
-            var __result0 = CPhysicsTarget_new1_ (__targetType, __utf8__paramID, __scale, __weight);
+            var __result0 = CPhysicsTarget_new1_ (__targetType, __paramID, __scale, __weight);
             return __result0;
         }
         

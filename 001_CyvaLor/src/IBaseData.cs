@@ -69,11 +69,11 @@ public unsafe class IBaseData : ISerializableV2
     }
     public virtual void TransformPoints(ModelContext mdc, IBaseContext cdata, float[] srcPoints, float[] dstPoints, System.Int32 numPoint, System.Int32 pt_offset, System.Int32 pt_step)
     {
-        using var lock0 = new AutoPinner(srcPoints);
-        using var lock1 = new AutoPinner(dstPoints);
+        using var srcPin = new AutoPinner(srcPoints);
+        using var dstPin = new AutoPinner(dstPoints);
         var arg0 = mdc != null ? mdc.NativePtr : IntPtr.Zero;
         var arg1 = cdata != null ? cdata.NativePtr : IntPtr.Zero;
-        CIBaseData_transformPoints_(NativePtr, arg0, arg1, lock0.Address, lock1.Address, numPoint, pt_offset, pt_step);
+        CIBaseData_transformPoints_(NativePtr, arg0, arg1, srcPin.Address, dstPin.Address, numPoint, pt_offset, pt_step);
     }
 
 } // class IBaseData

@@ -22,9 +22,9 @@ namespace CyvaLor {
 		}
 
 		static IntPtr __CreateNativePtr0(LDMap_LDString__ValueP arg0) {
-			IntPtr native_this;
-			native_this = ((!object.ReferenceEquals(arg0, null)) ? arg0.NativePtr : System.IntPtr.Zero);
-			IntPtr ret = CLDMap_CLDString__CValueP_new0_(native_this);
+			IntPtr native_arg0;
+			native_arg0 = ((!object.ReferenceEquals(arg0, null)) ? arg0.NativePtr : System.IntPtr.Zero);
+			IntPtr ret = CLDMap_CLDString__CValueP_new0_(native_arg0);
 			return ret;
 		}
 
@@ -32,9 +32,9 @@ namespace CyvaLor {
 		}
 
 		static IntPtr __CreateNativePtr1(MemoryParam memParam) {
-			IntPtr native_this;
-			native_this = ((!object.ReferenceEquals(memParam, null)) ? memParam.NativePtr : System.IntPtr.Zero);
-			IntPtr ret = CLDMap_CLDString__CValueP_new1_(native_this);
+			IntPtr native_memParam;
+			native_memParam = ((!object.ReferenceEquals(memParam, null)) ? memParam.NativePtr : System.IntPtr.Zero);
+			IntPtr ret = CLDMap_CLDString__CValueP_new1_(native_memParam);
 			return ret;
 		}
 

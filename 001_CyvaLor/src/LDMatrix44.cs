@@ -70,9 +70,9 @@ namespace CyvaLor
 
         private static IntPtr __CreateNativePtr1(float[] f)
         {
-            using (var arg0 = new AutoPinner(f))
+            using (var pin = new AutoPinner(f))
             {
-                var ret = CLDMatrix44_new1_(arg0.Address);
+                var ret = CLDMatrix44_new1_(pin.Address);
                 return ret;
             }
         }
@@ -86,17 +86,17 @@ namespace CyvaLor
         }
         public void GetCopyMatrix(float[] matrix)
         {
-            using (var arg0 = new AutoPinner(matrix))
+            using (var pin = new AutoPinner(matrix))
             {
-                var __arg0 = arg0.Address;
+                var __arg0 = pin.Address;
                 CLDMatrix44_getCopyMatrix_(NativePtr, __arg0);
             }
         }
         public void SetMatrix(float[] tr)
         {
-            using (var arg0 = new AutoPinner(tr))
+            using (var pin = new AutoPinner(tr))
             {
-                var __arg0 = arg0.Address;
+                var __arg0 = pin.Address;
                 CLDMatrix44_setMatrix0_(NativePtr, __arg0);
             }
         }

@@ -55,9 +55,9 @@ namespace CyvaLor {
 		}
 
 		static IntPtr __CreateNativePtr1(MemoryParam memParam) {
-			IntPtr native_this;
-			native_this = ((!object.ReferenceEquals(memParam, null)) ? memParam.NativePtr : System.IntPtr.Zero);
-			IntPtr ret = CLDVector_CValueP_new1_(native_this);
+			IntPtr native_memParam;
+			native_memParam = ((!object.ReferenceEquals(memParam, null)) ? memParam.NativePtr : System.IntPtr.Zero);
+			IntPtr ret = CLDVector_CValueP_new1_(native_memParam);
 			return ret;
 		}
 
@@ -65,12 +65,12 @@ namespace CyvaLor {
 		}
 
 		static IntPtr __CreateNativePtr2(MemoryParam memParam, int initialCapacity, int initialSize, bool zeroClear) {
-			IntPtr native_this;
-			native_this = ((!object.ReferenceEquals(memParam, null)) ? memParam.NativePtr : System.IntPtr.Zero);
+			IntPtr native_memParam;
+			native_memParam = ((!object.ReferenceEquals(memParam, null)) ? memParam.NativePtr : System.IntPtr.Zero);
 			int native_initialCapacity = initialCapacity;
 			int native_initialSize = initialSize;
 			bool native_zeroClear = zeroClear;
-			IntPtr ret = CLDVector_CValueP_new2_(native_this, native_initialCapacity, native_initialSize, native_zeroClear);
+			IntPtr ret = CLDVector_CValueP_new2_(native_memParam, native_initialCapacity, native_initialSize, native_zeroClear);
 			return ret;
 		}
 
@@ -247,9 +247,9 @@ namespace CyvaLor {
 		}
 
 		static IntPtr __CreateNativePtr1(MemoryParam memParam) {
-			IntPtr native_this;
-			native_this = ((!object.ReferenceEquals(memParam, null)) ? memParam.NativePtr : System.IntPtr.Zero);
-			IntPtr ret = CLDVector_CPartsDataP_new1_(native_this);
+			IntPtr native_memParam;
+			native_memParam = ((!object.ReferenceEquals(memParam, null)) ? memParam.NativePtr : System.IntPtr.Zero);
+			IntPtr ret = CLDVector_CPartsDataP_new1_(native_memParam);
 			return ret;
 		}
 
@@ -257,12 +257,12 @@ namespace CyvaLor {
 		}
 
 		static IntPtr __CreateNativePtr2(MemoryParam memParam, int initialCapacity, int initialSize, bool zeroClear) {
-			IntPtr native_this;
-			native_this = ((!object.ReferenceEquals(memParam, null)) ? memParam.NativePtr : System.IntPtr.Zero);
+			IntPtr native_memParam;
+			native_memParam = ((!object.ReferenceEquals(memParam, null)) ? memParam.NativePtr : System.IntPtr.Zero);
 			int native_initialCapacity = initialCapacity;
 			int native_initialSize = initialSize;
 			bool native_zeroClear = zeroClear;
-			IntPtr ret = CLDVector_CPartsDataP_new2_(native_this, native_initialCapacity, native_initialSize, native_zeroClear);
+			IntPtr ret = CLDVector_CPartsDataP_new2_(native_memParam, native_initialCapacity, native_initialSize, native_zeroClear);
 			return ret;
 		}
 
