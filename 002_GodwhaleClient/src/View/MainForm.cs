@@ -346,7 +346,7 @@ namespace GodwhaleClient.View {
                 {
                     var frametime = TimeSpan.FromSeconds(10);
                     int count = (int)(cumulativeTime.TotalSeconds / frametime.TotalSeconds);
-                    for (int i = 0; i < (int)Math.Min(count, 60); i++)
+                    for (int i = 0; i < Math.Min(count, 60); i++)
                     {
                         glContainer.DoEnterFrame(frametime);
                     }
