@@ -437,8 +437,7 @@ namespace GodwhaleClient.View {
 			// WM_SIZING arrives repeatedly while the user drags a window edge; rewriting its
 			// rectangle here keeps the board's 640:376 aspect ratio unless Shift is held, which
 			// allows a free resize.
-			const int WM_SIZING = 0x214; // ドラッグ中に大きさ変更
-			if (m.Msg == WM_SIZING) {
+			if (m.Msg == ViewUtil.WM_SIZING) {
 				if (!Control.ModifierKeys.HasFlag(Keys.Shift)) {
 					int glWidth = this.glContainer.ScreenWidth;
 					int glHeight = this.glContainer.ScreenHeight;
