@@ -383,8 +383,7 @@ namespace CyvaLor
             }
             set
             {
-                var result = value;
-                CALive2DModel__setINSTANCE_COUNT_(result);
+                CALive2DModel__setINSTANCE_COUNT_(value);
             }
         }
 
@@ -488,8 +487,7 @@ var result = CALive2DModel_getModelContext_(NativePtr);
             }
             set
             {
-                var result = value;
-                CALive2DModel_setAnisotropy_(NativePtr, result);
+                CALive2DModel_setAnisotropy_(NativePtr, value);
             }
         }
         /// <summary>
@@ -499,8 +497,7 @@ var result = CALive2DModel_getModelContext_(NativePtr);
         {
             set
             {
-                var result = value;
-                CALive2DModel_setPremultipliedAlpha_(NativePtr, result);
+                CALive2DModel_setPremultipliedAlpha_(NativePtr, value);
             }
         }
 
@@ -522,8 +519,7 @@ var result = CALive2DModel_getModelContext_(NativePtr);
         /// <returns> パラメータ値 </returns>
         public float GetParamFloat(string paramID)
         {
-            var result0 = paramID;
-            var result = CALive2DModel_getParamFloat0_(NativePtr, result0);
+            var result = CALive2DModel_getParamFloat0_(NativePtr, paramID);
             return result;
         }
         /// <summary> パラメータ値の設定 </summary>
@@ -535,10 +531,7 @@ var result = CALive2DModel_getModelContext_(NativePtr);
                 float value,
         float weight)
         {
-            var result0 = paramID;
-            var result1 = value;
-            var result2 = weight;
-            CALive2DModel_setParamFloat0_(NativePtr, result0, result1, result2);
+            CALive2DModel_setParamFloat0_(NativePtr, paramID, value, weight);
         }
         /// <summary> パラメータ値の加算 </summary>
         /// <param name="paramID"> パラメータID </param>
@@ -549,10 +542,7 @@ var result = CALive2DModel_getModelContext_(NativePtr);
                 float value,
         float weight)
         {
-            var result0 = paramID;
-            var result1 = value;
-            var result2 = weight;
-            CALive2DModel_addToParamFloat0_(NativePtr, result0, result1, result2);
+            CALive2DModel_addToParamFloat0_(NativePtr, paramID, value, weight);
         }
         /// <summary> パラメータ値の乗算 </summary>
         /// <param name="paramID"> パラメータID </param>
@@ -563,18 +553,14 @@ var result = CALive2DModel_getModelContext_(NativePtr);
                 float mult,
         float weight)
         {
-            var result0 = paramID;
-            var result1 = mult;
-            var result2 = weight;
-            CALive2DModel_multParamFloat0_(NativePtr, result0, result1, result2);
+            CALive2DModel_multParamFloat0_(NativePtr, paramID, mult, weight);
         }
         /// <summary> パラメータのインデックスの取得 </summary>
         /// <param name="paramID"> パラメータID </param>
         /// <returns> パラメータのインデックス </returns>
         public int GetParamIndex(string paramID)
         {
-            var result0 = paramID;
-            var result = CALive2DModel_getParamIndex0_(NativePtr, result0);
+            var result = CALive2DModel_getParamIndex0_(NativePtr, paramID);
             return result;
         }
         /// <summary> パラメータのインデックスの取得 </summary>
@@ -590,8 +576,7 @@ var result = CALive2DModel_getModelContext_(NativePtr);
         /// <returns> パラメータ値 </returns>
         public float GetParamFloat(int paramIndex)
         {
-            var result0 = paramIndex;
-            var result = CALive2DModel_getParamFloat1_(NativePtr, result0);
+            var result = CALive2DModel_getParamFloat1_(NativePtr, paramIndex);
             return result;
         }
         /// <summary> パラメータ値の設定 </summary>
@@ -603,10 +588,7 @@ var result = CALive2DModel_getModelContext_(NativePtr);
                 float value,
         float weight)
         {
-            var result0 = paramIndex;
-            var result1 = value;
-            var result2 = weight;
-            CALive2DModel_setParamFloat1_(NativePtr, result0, result1, result2);
+            CALive2DModel_setParamFloat1_(NativePtr, paramIndex, value, weight);
         }
         /// <summary> パラメータ値の加算 </summary>
         /// <param name="paramIndex"> 設定対象のパラメータのインデックス </param>
@@ -617,10 +599,7 @@ var result = CALive2DModel_getModelContext_(NativePtr);
                 float value,
         float weight)
         {
-            var result0 = paramIndex;
-            var result1 = value;
-            var result2 = weight;
-            CALive2DModel_addToParamFloat1_(NativePtr, result0, result1, result2);
+            CALive2DModel_addToParamFloat1_(NativePtr, paramIndex, value, weight);
         }
         /// <summary> パラメータ値の乗算 </summary>
         /// <param name="paramIndex"> 設定対象のパラメータのインデックス </param>
@@ -631,10 +610,7 @@ var result = CALive2DModel_getModelContext_(NativePtr);
                 float mult,
         float weight)
         {
-            var result0 = paramIndex;
-            var result1 = mult;
-            var result2 = weight;
-            CALive2DModel_multParamFloat1_(NativePtr, result0, result1, result2);
+            CALive2DModel_multParamFloat1_(NativePtr, paramIndex, mult, weight);
         }
 
         /// <summary> 蓄えたパラメータを読み込む </summary>
@@ -675,9 +651,7 @@ var result = CALive2DModel_getModelContext_(NativePtr);
         string partsID,
         float opacity)
         {
-            var result0 = partsID;
-            var result1 = opacity;
-            CALive2DModel_setPartsOpacity0_(NativePtr, result0, result1);
+            CALive2DModel_setPartsOpacity0_(NativePtr, partsID, opacity);
         }
         /// <summary> パーツの不透明度を設定(インデックス,不透明度) </summary>
         /// <param name="partsIndex"> パーツのインデックス </param>
@@ -686,25 +660,21 @@ var result = CALive2DModel_getModelContext_(NativePtr);
         int partsIndex,
         float opacity)
         {
-            var result0 = partsIndex;
-            var result1 = opacity;
-            CALive2DModel_setPartsOpacity1_(NativePtr, result0, result1);
+            CALive2DModel_setPartsOpacity1_(NativePtr, partsIndex, opacity);
         }
         /// <summary> パーツの不透明度を取得 </summary>
         /// <param name="partsID"> パーツのID </param>
         /// <returns> パーツの不透明度 </returns>
         public float GetPartsOpacity(string partsID)
         {
-            var result0 = partsID;
-            var result = CALive2DModel_getPartsOpacity0_(NativePtr, result0);
+            var result = CALive2DModel_getPartsOpacity0_(NativePtr, partsID);
             return result;
         }
         /// <param name="partsIndex"> パーツのインデックス </param>
         /// <returns> パーツの不透明度 </returns>
         public float GetPartsOpacity(int partsIndex)
         {
-            var result0 = partsIndex;
-            var result = CALive2DModel_getPartsOpacity1_(NativePtr, result0);
+            var result = CALive2DModel_getPartsOpacity1_(NativePtr, partsIndex);
             return result;
         }
 
@@ -714,9 +684,7 @@ var result = CALive2DModel_getModelContext_(NativePtr);
         string paramGroup,
         float deltaTimeSec)
         {
-            var result0 = paramGroup;
-            var result1 = deltaTimeSec;
-            CALive2DModel_setupPartsOpacityGroup_alphaImpl_(NativePtr, result0, result1);
+            CALive2DModel_setupPartsOpacityGroup_alphaImpl_(NativePtr, paramGroup, deltaTimeSec);
         }
 
         /// <returns> テクスチャ番号(0~) </returns>
@@ -729,14 +697,12 @@ var result = CALive2DModel_getModelContext_(NativePtr);
         /// <param name="no"> 解放するテクスチャ番号 </param>
         public virtual void ReleaseModelTextureNo(int no)
         {
-            var result0 = no;
-            CALive2DModel_releaseModelTextureNo_(NativePtr, result0);
+            CALive2DModel_releaseModelTextureNo_(NativePtr, no);
         }
         /// <returns> ID </returns>
         public virtual int GetDrawDataIndex(string drawDataID)
         {
-            var result0 = drawDataID;
-            var result = CALive2DModel_getDrawDataIndex_(NativePtr, result0);
+            var result = CALive2DModel_getDrawDataIndex_(NativePtr, drawDataID);
             return result;
         }
         /// <summary>
@@ -746,8 +712,7 @@ var result = CALive2DModel_getModelContext_(NativePtr);
         /// <remarks>直接編集し値の整合性は責任は不明</remarks>
         public virtual IDrawData GetDrawData(int drawIndex)
         {
-            var result0 = drawIndex;
-            var result = CALive2DModel_getDrawData_(NativePtr, result0);
+            var result = CALive2DModel_getDrawData_(NativePtr, drawIndex);
             return IDrawData.__CreateInstance(result);
         }
         /// <returns>変形した後の頂点座標</returns>
@@ -757,9 +722,8 @@ var result = CALive2DModel_getModelContext_(NativePtr);
         {
             using (var pointCount_pinner = new AutoPinner(pointCount))
             {
-                var result0 = drawIndex;
                 var result1 = pointCount_pinner.Address;
-                var result = CALive2DModel_getTransformedPoints_(NativePtr, result0, result1);
+                var result = CALive2DModel_getTransformedPoints_(NativePtr, drawIndex, result1);
                 return (float*)(void*) result;
             }
         }
@@ -769,9 +733,8 @@ var result = CALive2DModel_getModelContext_(NativePtr);
         {
             using (var polygonCount_pinner = new AutoPinner(polygonCount))
             {
-                var result0 = drawIndex;
                 var result1 = polygonCount_pinner.Address;
-                var result = CALive2DModel_getIndexArray_(NativePtr, result0, result1);
+                var result = CALive2DModel_getIndexArray_(NativePtr, drawIndex, result1);
                 return (ushort*)(void*) result;
             }
         }
@@ -782,17 +745,14 @@ var result = CALive2DModel_getModelContext_(NativePtr);
         float startZ,
         float stepZ)
         {
-            var result0 = startZ;
-            var result1 = stepZ;
-            CALive2DModel_updateZBuffer_TestImpl_(NativePtr, result0, result1);
+            CALive2DModel_updateZBuffer_TestImpl_(NativePtr, startZ, stepZ);
         }
         /// <summary> パーツのインデックスを取得 </summary>
         /// <param name="partsID"> パーツのID </param>
         /// <returns> パーツのインデックス </returns>
         public int GetPartsDataIndex(string partsID)
         {
-            var result0 = partsID;
-            var result = CALive2DModel_getPartsDataIndex0_(NativePtr, result0);
+            var result = CALive2DModel_getPartsDataIndex0_(NativePtr, partsID);
             return result;
         }
         /// <summary> パーツのインデックスを取得 </summary>

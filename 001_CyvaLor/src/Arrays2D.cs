@@ -33,9 +33,7 @@ public class Arrays2D : LDObject {
         // native call.
         using (var __ptr__ = new AutoPinner(ptr)) {
             var dll_i0 = __ptr__.Address;
-            var dll_i1 = size1;
-            var dll_i2 = size2;
-            return CArrays2D_new1_(dll_i0, dll_i1, dll_i2);
+            return CArrays2D_new1_(dll_i0, size1, size2);
         }
     }
 

@@ -45,8 +45,7 @@ namespace CyvaLor
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1720: Identifiers should not contain type names")]
         public override unsafe Value SetErrorNotForClientCall(string s)
         {
-            var snativePtr = s;
-            var _result = Value.__CreateInstance(CError_setError_notForClientCall_(NativePtr,snativePtr));
+            var _result = Value.__CreateInstance(CError_setError_notForClientCall_(NativePtr,s));
 
             return _result;
         }

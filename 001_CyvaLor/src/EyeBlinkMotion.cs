@@ -75,8 +75,7 @@ namespace CyvaLor
         {
             set
             {
-                var result = value;
-                CEyeBlinkMotion_setInterval_(NativePtr, result);
+                CEyeBlinkMotion_setInterval_(NativePtr, value);
             }
         }
 
@@ -112,10 +111,7 @@ namespace CyvaLor
         int closedMotionMsec,
         int openingMotionMsec)
         {
-            var result0 = closingMotionMsec;
-            var result1 = closedMotionMsec;
-            var result2 = openingMotionMsec;
-            CEyeBlinkMotion_setEyeMotion_(NativePtr, result0, result1, result2);
+            CEyeBlinkMotion_setEyeMotion_(NativePtr, closingMotionMsec, closedMotionMsec, openingMotionMsec);
         }
         private static IntPtr __CreateNativePtr1(EyeBlinkMotion arg0)
         {

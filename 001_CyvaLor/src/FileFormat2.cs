@@ -151,11 +151,10 @@ public class FileFormat2 : LDObject {
     public static unsafe void* NewInstance_danger(MemoryParam memParam, int classNo) {
         // A null memParam is sent to the native call as IntPtr.Zero.
         var __memParamNativePtr = memParam != null ? memParam.NativePtr : IntPtr.Zero;
-        var dll_i0 = classNo;
         // classNo is forwarded unchanged and the untyped void* result is not wrapped, so the
         // caller must know from classNo what kind of object it got; using the result needs an
         // unsafe context.
-        return (void*)CFileFormat2_newInstance_(__memParamNativePtr, dll_i0);
+        return (void*)CFileFormat2_newInstance_(__memParamNativePtr, classNo);
     }
     /// <summary>
     /// The class number passes straight through; no validation or caching happens in managed code,

@@ -125,10 +125,7 @@ namespace CyvaLor
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1720: Identifiers should not contain type names")]
         private static unsafe IntPtr __CreateNativePtr2(string buf, Int32 length, Int32 encoding)
         {
-            var bufnativePtr = buf;
-            var lengthnativePtr = length;
-            var encodingnativePtr = encoding;
-            return CJson_new2_(bufnativePtr,lengthnativePtr,encodingnativePtr);
+            return CJson_new2_(buf,length,encoding);
         }
 
         public unsafe Json(string buf, Int32 length, Int32 encoding) : base(__CreateNativePtr2(buf, length, encoding))
@@ -142,19 +139,14 @@ namespace CyvaLor
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1720: Identifiers should not contain type names")]
         public unsafe bool ParseFile(string filepath, Int32 encoding)
         {
-            var filepathnativePtr = filepath;
-            var encodingnativePtr = encoding;
-            var _result = CJson_parseFile_(NativePtr,filepathnativePtr,encodingnativePtr);
+            var _result = CJson_parseFile_(NativePtr,filepath,encoding);
 
             return _result;
         }
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1720: Identifiers should not contain type names")]
         public unsafe bool ParseBytes(string buf, Int32 length, Int32 encoding)
         {
-            var bufnativePtr = buf;
-            var lengthnativePtr = length;
-            var encodingnativePtr = encoding;
-            var _result = CJson_parseBytes_(NativePtr,bufnativePtr,lengthnativePtr,encodingnativePtr);
+            var _result = CJson_parseBytes_(NativePtr,buf,length,encoding);
 
             return _result;
         }
@@ -168,19 +160,14 @@ namespace CyvaLor
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1720: Identifiers should not contain type names")]
         public static unsafe Json ParseFromBytes(string buf, Int32 length, Int32 encoding)
         {
-            var bufnativePtr = buf;
-            var lengthnativePtr = length;
-            var encodingnativePtr = encoding;
-            var _result = __CreateInstance(CJson_parseFromBytes_(bufnativePtr,lengthnativePtr,encodingnativePtr));
+            var _result = __CreateInstance(CJson_parseFromBytes_(buf,length,encoding));
 
             return _result;
         }
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1720: Identifiers should not contain type names")]
         public static unsafe Json ParseFromFile(string filepath, Int32 encoding)
         {
-            var filepathnativePtr = filepath;
-            var encodingnativePtr = encoding;
-            var _result = __CreateInstance(CJson_parseFromFile_(filepathnativePtr,encodingnativePtr));
+            var _result = __CreateInstance(CJson_parseFromFile_(filepath,encoding));
 
             return _result;
         }

@@ -44,8 +44,7 @@ namespace CyvaLor
             }
             set
             {
-                var m = value;
-CLDRect__setX_(NativePtr, m);
+CLDRect__setX_(NativePtr, value);
             }
         }
         public int Y
@@ -57,8 +56,7 @@ CLDRect__setX_(NativePtr, m);
             }
             set
             {
-                var m = value;
-CLDRect__setY_(NativePtr, m);
+CLDRect__setY_(NativePtr, value);
             }
         }
         public int Width
@@ -70,8 +68,7 @@ CLDRect__setY_(NativePtr, m);
             }
             set
             {
-                var m = value;
-CLDRect__setWidth_(NativePtr, m);
+CLDRect__setWidth_(NativePtr, value);
             }
         }
         public int Height
@@ -83,8 +80,7 @@ CLDRect__setWidth_(NativePtr, m);
             }
             set
             {
-                var m = value;
-CLDRect__setHeight_(NativePtr, m);
+CLDRect__setHeight_(NativePtr, value);
             }
         }
         public int CenterX
@@ -126,11 +122,7 @@ CLDRect__setHeight_(NativePtr, m);
         private static extern IntPtr CLDRect_new2_(int x, int y, int w, int h);
         private static IntPtr __CreateNativePtr2(int x, int y, int w, int h)
         {
-            var m = x;
-var m1 = y;
-var m2 = w;
-var m3 = h;
-var ret = CLDRect_new2_(m, m1, m2, m3);
+var ret = CLDRect_new2_(x, y, w, h);
             return ret;
         }
         public LDRect(int x, int y, int w, int h):

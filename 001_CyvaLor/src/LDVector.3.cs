@@ -54,10 +54,7 @@ namespace CyvaLor
         private static IntPtr __CreateNativePtr2(MemoryParam memParam, int initialCapacity, int initialSize, bool zeroClear)
         {
             var _ptr_memParam = memParam != null ? memParam.NativePtr : IntPtr.Zero;
-            var _ptr_initialCapacity = initialCapacity;
-            var _ptr_initialSize = initialSize;
-            var _ptr_zeroClear = zeroClear;
-            return CLDVector_CParamPivots_P_new2_(_ptr_memParam, _ptr_initialCapacity, _ptr_initialSize, _ptr_zeroClear);
+            return CLDVector_CParamPivots_P_new2_(_ptr_memParam, initialCapacity, initialSize, zeroClear);
         }
 
         public LDVector_ParamPivots_P(MemoryParam memParam, int initialCapacity, int initialSize, bool zeroClear) : base(__CreateNativePtr2(memParam, initialCapacity, initialSize, zeroClear))
@@ -72,8 +69,7 @@ namespace CyvaLor
 
         public ParamPivots At(int index)
         {
-            var _ptr_index = index;
-            return ParamPivots.__CreateInstance(CLDVector_CParamPivots_P_at_(NativePtr, _ptr_index));
+            return ParamPivots.__CreateInstance(CLDVector_CParamPivots_P_at_(NativePtr, index));
         }
 
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CLDVector_CParamPivots_P_push_back", CallingConvention = CallingConvention.Cdecl)]
@@ -82,8 +78,7 @@ namespace CyvaLor
         public void PushBack(ParamPivots value, bool callPlacementNew)
         {
             var _ptr_value = value != null ? value.NativePtr : IntPtr.Zero;
-            var _ptr_callPlacementNew = callPlacementNew;
-            CLDVector_CParamPivots_P_push_back_(NativePtr, _ptr_value, _ptr_callPlacementNew);
+            CLDVector_CParamPivots_P_push_back_(NativePtr, _ptr_value, callPlacementNew);
         }
 
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CLDVector_CParamPivots_P_clear", CallingConvention = CallingConvention.Cdecl)]
@@ -107,9 +102,8 @@ namespace CyvaLor
 
         public void Resize(int size, ParamPivots value)
         {
-            var _ptr_size = size;
             var _ptr_value = value != null ? value.NativePtr : IntPtr.Zero;
-            CLDVector_CParamPivots_P_resize_(NativePtr, _ptr_size, _ptr_value);
+            CLDVector_CParamPivots_P_resize_(NativePtr, size, _ptr_value);
         }
 
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CLDVector_CParamPivots_P_updateSize", CallingConvention = CallingConvention.Cdecl)]
@@ -117,10 +111,8 @@ namespace CyvaLor
 
         public void UpdateSize(int size, ParamPivots value, bool callPlacementNew)
         {
-            var _ptr_size = size;
             var _ptr_value = value != null ? value.NativePtr : IntPtr.Zero;
-            var _ptr_callPlacementNew = callPlacementNew;
-            CLDVector_CParamPivots_P_updateSize_(NativePtr, _ptr_size, _ptr_value, _ptr_callPlacementNew);
+            CLDVector_CParamPivots_P_updateSize_(NativePtr, size, _ptr_value, callPlacementNew);
         }
 
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CLDVector_CParamPivots_P_prepare_capacity", CallingConvention = CallingConvention.Cdecl)]
@@ -128,8 +120,7 @@ namespace CyvaLor
 
         public void PrepareCapacity(int newsize)
         {
-            var _ptr_newsize = newsize;
-            CLDVector_CParamPivots_P_prepare_capacity_(NativePtr, _ptr_newsize);
+            CLDVector_CParamPivots_P_prepare_capacity_(NativePtr, newsize);
         }
 
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CLDVector_CParamPivots_P_assign", CallingConvention = CallingConvention.Cdecl)]
@@ -137,10 +128,8 @@ namespace CyvaLor
 
         public void Assign(int size, ParamPivots value, bool callPlacementNew)
         {
-            var _ptr_size = size;
             var _ptr_value = value != null ? value.NativePtr : IntPtr.Zero;
-            var _ptr_callPlacementNew = callPlacementNew;
-            CLDVector_CParamPivots_P_assign_(NativePtr, _ptr_size, _ptr_value, _ptr_callPlacementNew);
+            CLDVector_CParamPivots_P_assign_(NativePtr, size, _ptr_value, callPlacementNew);
         }
 
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CLDVector_CParamPivots_P_remove", CallingConvention = CallingConvention.Cdecl)]
@@ -148,8 +137,7 @@ namespace CyvaLor
 
         public bool Remove(int index)
         {
-            var _ptr_index = index;
-            return CLDVector_CParamPivots_P_remove_(NativePtr, _ptr_index);
+            return CLDVector_CParamPivots_P_remove_(NativePtr, index);
         }
 
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CLDVector_CParamPivots_P_dumpAsInt", CallingConvention = CallingConvention.Cdecl)]
@@ -257,10 +245,7 @@ namespace CyvaLor
         private static IntPtr __CreateNativePtr2(MemoryParam memParam, int initialCapacity, int initialSize, bool zeroClear)
         {
             var _ptr_memParam = memParam != null ? memParam.NativePtr : IntPtr.Zero;
-            var _ptr_initialCapacity = initialCapacity;
-            var _ptr_initialSize = initialSize;
-            var _ptr_zeroClear = zeroClear;
-            return CLDVector_unsigned_int_new2_(_ptr_memParam, _ptr_initialCapacity, _ptr_initialSize, _ptr_zeroClear);
+            return CLDVector_unsigned_int_new2_(_ptr_memParam, initialCapacity, initialSize, zeroClear);
         }
 
         public LDVector_unsigned_int(MemoryParam memParam, int initialCapacity, int initialSize, bool zeroClear) : base(__CreateNativePtr2(memParam, initialCapacity, initialSize, zeroClear))
@@ -275,8 +260,7 @@ namespace CyvaLor
 
         public uint At(int index)
         {
-            var _ptr_index = index;
-            return CLDVector_unsigned_int_at_(NativePtr, _ptr_index);
+            return CLDVector_unsigned_int_at_(NativePtr, index);
         }
 
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CLDVector_unsigned_int_push_back", CallingConvention = CallingConvention.Cdecl)]
@@ -284,8 +268,7 @@ namespace CyvaLor
 
         public void PushBack(ref uint value, bool callPlacementNew)
         {
-            var _ptr_callPlacementNew = callPlacementNew;
-            CLDVector_unsigned_int_push_back_(NativePtr, ref value, _ptr_callPlacementNew);
+            CLDVector_unsigned_int_push_back_(NativePtr, ref value, callPlacementNew);
         }
 
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CLDVector_unsigned_int_clear", CallingConvention = CallingConvention.Cdecl)]
@@ -309,9 +292,7 @@ namespace CyvaLor
 
         public void Resize(int size, uint value)
         {
-            var _ptr_size = size;
-            var _ptr_value = value;
-            CLDVector_unsigned_int_resize_(NativePtr, _ptr_size, _ptr_value);
+            CLDVector_unsigned_int_resize_(NativePtr, size, value);
         }
 
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CLDVector_unsigned_int_updateSize", CallingConvention = CallingConvention.Cdecl)]
@@ -319,10 +300,7 @@ namespace CyvaLor
 
         public void UpdateSize(int size, uint value, bool callPlacementNew)
         {
-            var _ptr_size = size;
-            var _ptr_value = value;
-            var _ptr_callPlacementNew = callPlacementNew;
-            CLDVector_unsigned_int_updateSize_(NativePtr, _ptr_size, _ptr_value, _ptr_callPlacementNew);
+            CLDVector_unsigned_int_updateSize_(NativePtr, size, value, callPlacementNew);
         }
 
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CLDVector_unsigned_int_prepare_capacity", CallingConvention = CallingConvention.Cdecl)]
@@ -330,8 +308,7 @@ namespace CyvaLor
 
         public void PrepareCapacity(int newsize)
         {
-            var _ptr_newsize = newsize;
-            CLDVector_unsigned_int_prepare_capacity_(NativePtr, _ptr_newsize);
+            CLDVector_unsigned_int_prepare_capacity_(NativePtr, newsize);
         }
 
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CLDVector_unsigned_int_assign", CallingConvention = CallingConvention.Cdecl)]
@@ -339,10 +316,7 @@ namespace CyvaLor
 
         public void Assign(int size, uint value, bool callPlacementNew)
         {
-            var _ptr_size = size;
-            var _ptr_value = value;
-            var _ptr_callPlacementNew = callPlacementNew;
-            CLDVector_unsigned_int_assign_(NativePtr, _ptr_size, _ptr_value, _ptr_callPlacementNew);
+            CLDVector_unsigned_int_assign_(NativePtr, size, value, callPlacementNew);
         }
 
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CLDVector_unsigned_int_remove", CallingConvention = CallingConvention.Cdecl)]
@@ -350,8 +324,7 @@ namespace CyvaLor
 
         public bool Remove(int index)
         {
-            var _ptr_index = index;
-            return CLDVector_unsigned_int_remove_(NativePtr, _ptr_index);
+            return CLDVector_unsigned_int_remove_(NativePtr, index);
         }
 
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CLDVector_unsigned_int_dumpAsInt", CallingConvention = CallingConvention.Cdecl)]
@@ -504,10 +477,7 @@ namespace CyvaLor
         private static IntPtr __CreateNativePtr2(MemoryParam memParam, int initialCapacity, int initialSize, bool zeroClear)
         {
             var _ptr_memParam = memParam != null ? memParam.NativePtr : IntPtr.Zero;
-            var _ptr_initialCapacity = initialCapacity;
-            var _ptr_initialSize = initialSize;
-            var _ptr_zeroClear = zeroClear;
-            return CLDVector_CValue_P_new2_(_ptr_memParam, _ptr_initialCapacity, _ptr_initialSize, _ptr_zeroClear);
+            return CLDVector_CValue_P_new2_(_ptr_memParam, initialCapacity, initialSize, zeroClear);
         }
 
         public LDVector_Value_P(MemoryParam memParam, int initialCapacity, int initialSize, bool zeroClear) : base(__CreateNativePtr2(memParam, initialCapacity, initialSize, zeroClear))
@@ -522,8 +492,7 @@ namespace CyvaLor
 
         public Value At(int index)
         {
-            var _ptr_index = index;
-            return Value.__CreateInstance(CLDVector_CValue_P_at_(NativePtr, _ptr_index));
+            return Value.__CreateInstance(CLDVector_CValue_P_at_(NativePtr, index));
         }
 
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CLDVector_CValue_P_push_back", CallingConvention = CallingConvention.Cdecl)]
@@ -532,8 +501,7 @@ namespace CyvaLor
         public void PushBack(Value value, bool callPlacementNew)
         {
             var _ptr_value = value != null ? value.NativePtr : IntPtr.Zero;
-            var _ptr_callPlacementNew = callPlacementNew;
-            CLDVector_CValue_P_push_back_(NativePtr, _ptr_value, _ptr_callPlacementNew);
+            CLDVector_CValue_P_push_back_(NativePtr, _ptr_value, callPlacementNew);
         }
 
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CLDVector_CValue_P_clear", CallingConvention = CallingConvention.Cdecl)]
@@ -557,9 +525,8 @@ namespace CyvaLor
 
         public void Resize(int size, Value value)
         {
-            var _ptr_size = size;
             var _ptr_value = value != null ? value.NativePtr : IntPtr.Zero;
-            CLDVector_CValue_P_resize_(NativePtr, _ptr_size, _ptr_value);
+            CLDVector_CValue_P_resize_(NativePtr, size, _ptr_value);
         }
 
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CLDVector_CValue_P_updateSize", CallingConvention = CallingConvention.Cdecl)]
@@ -567,10 +534,8 @@ namespace CyvaLor
 
         public void UpdateSize(int size, Value value, bool callPlacementNew)
         {
-            var _ptr_size = size;
             var _ptr_value = value != null ? value.NativePtr : IntPtr.Zero;
-            var _ptr_callPlacementNew = callPlacementNew;
-            CLDVector_CValue_P_updateSize_(NativePtr, _ptr_size, _ptr_value, _ptr_callPlacementNew);
+            CLDVector_CValue_P_updateSize_(NativePtr, size, _ptr_value, callPlacementNew);
         }
 
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CLDVector_CValue_P_prepare_capacity", CallingConvention = CallingConvention.Cdecl)]
@@ -578,8 +543,7 @@ namespace CyvaLor
 
         public void PrepareCapacity(int newsize)
         {
-            var _ptr_newsize = newsize;
-            CLDVector_CValue_P_prepare_capacity_(NativePtr, _ptr_newsize);
+            CLDVector_CValue_P_prepare_capacity_(NativePtr, newsize);
         }
 
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CLDVector_CValue_P_assign", CallingConvention = CallingConvention.Cdecl)]
@@ -587,10 +551,8 @@ namespace CyvaLor
 
         public void Assign(int size, Value value, bool callPlacementNew)
         {
-            var _ptr_size = size;
             var _ptr_value = value != null ? value.NativePtr : IntPtr.Zero;
-            var _ptr_callPlacementNew = callPlacementNew;
-            CLDVector_CValue_P_assign_(NativePtr, _ptr_size, _ptr_value, _ptr_callPlacementNew);
+            CLDVector_CValue_P_assign_(NativePtr, size, _ptr_value, callPlacementNew);
         }
 
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CLDVector_CValue_P_remove", CallingConvention = CallingConvention.Cdecl)]
@@ -598,8 +560,7 @@ namespace CyvaLor
 
         public bool Remove(int index)
         {
-            var _ptr_index = index;
-            return CLDVector_CValue_P_remove_(NativePtr, _ptr_index);
+            return CLDVector_CValue_P_remove_(NativePtr, index);
         }
 
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CLDVector_CValue_P_dumpAsInt", CallingConvention = CallingConvention.Cdecl)]

@@ -32,8 +32,7 @@ public class Live2DMotion : AMotion
 	{
 		set
 		{
-			bool value2 = value;
-			CLive2DMotion_setLoop_(base.NativePtr, value2);
+			CLive2DMotion_setLoop_(base.NativePtr, value);
 		}
 	}
 
@@ -44,8 +43,7 @@ public class Live2DMotion : AMotion
 	{
 		set
 		{
-			bool value2 = value;
-			CLive2DMotion_setLoopFadeIn_(base.NativePtr, value2);
+			CLive2DMotion_setLoopFadeIn_(base.NativePtr, value);
 		}
 	}
 

@@ -118,9 +118,7 @@ namespace CyvaLor
         LDAllocator.Type allocType,
         string holderName)
         {
-            var result0 = allocType;
-            var result1 = holderName;
-            var result = CMemoryHolderTmp_new1_(result0, result1);
+            var result = CMemoryHolderTmp_new1_(allocType, holderName);
             return result;
         }
         public MemoryHolderTmp(
@@ -136,9 +134,7 @@ namespace CyvaLor
         uint size,
         int align)
         {
-            var result0 = size;
-            var result1 = align;
-            var result = CMemoryHolderTmp_malloc_exe_(NativePtr, result0, result1);
+            var result = CMemoryHolderTmp_malloc_exe_(NativePtr, size, align);
             return (void*) result;
         }
         /// <summary>

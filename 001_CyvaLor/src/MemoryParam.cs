@@ -137,32 +137,28 @@ namespace CyvaLor
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1720: Identifiers should not contain type names")]
         public unsafe LDAllocator.Type SetAllocType(LDAllocator.Type allocType)
         {
-            var allocTypenativePtr = allocType;
-            var _result = CMemoryParam_setAllocType_(NativePtr,allocTypenativePtr);
+            var _result = CMemoryParam_setAllocType_(NativePtr,allocType);
 
             return _result;
         }
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1720: Identifiers should not contain type names")]
         public unsafe Int32 SetAllocAlign(Int32 align)
         {
-            var alignnativePtr = align;
-            var _result = CMemoryParam_setAllocAlign_(NativePtr,alignnativePtr);
+            var _result = CMemoryParam_setAllocAlign_(NativePtr,align);
 
             return _result;
         }
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1720: Identifiers should not contain type names")]
         public unsafe void* MallocExe_danger(UInt32 size)
         {
-            var sizenativePtr = size;
-            var _result = (void*)CMemoryParam_malloc_exe_(NativePtr,sizenativePtr);
+            var _result = (void*)CMemoryParam_malloc_exe_(NativePtr,size);
 
             return _result;
         }
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1720: Identifiers should not contain type names")]
         public unsafe AMemoryHolder GetMemoryHolder(LDAllocator.Type allocType)
         {
-            var allocTypenativePtr = allocType;
-            var _result = AMemoryHolder.__CreateInstance(CMemoryParam_getMemoryHolder_(NativePtr,allocTypenativePtr));
+            var _result = AMemoryHolder.__CreateInstance(CMemoryParam_getMemoryHolder_(NativePtr,allocType));
 
             return _result;
         }

@@ -183,172 +183,137 @@ namespace CyvaLor
 		public ModelContext(ALive2DModel model) : this(__CreateNativePtr(model)) {
 		}
 		public void Release() {
-			System.IntPtr a_ptr = NativePtr;
-
-			CModelContext_release_(a_ptr);
+			CModelContext_release_(NativePtr);
 		}
 		public void Init() {
-			System.IntPtr a_ptr = NativePtr;
-
-			CModelContext_init_(a_ptr);
+			CModelContext_init_(NativePtr);
 		}
 		public System.Boolean RequireSetup() {
-			System.IntPtr a_ptr = NativePtr;
-
-			return CModelContext_requireSetup_(a_ptr);
+			return CModelContext_requireSetup_(NativePtr);
 		}
 		public System.Boolean Update() {
-			System.IntPtr a_ptr = NativePtr;
-
-			return CModelContext_update_(a_ptr);
+			return CModelContext_update_(NativePtr);
 		}
 		public void PreDraw(DrawParam dp) {
-			System.IntPtr a_ptr = NativePtr;
 			System.IntPtr dp_ptr = dp != null ? dp.NativePtr : System.IntPtr.Zero;
 
-			CModelContext_preDraw_(a_ptr, dp_ptr);
+			CModelContext_preDraw_(NativePtr, dp_ptr);
 		}
 		public void Draw(DrawParam dp) {
-			System.IntPtr a_ptr = NativePtr;
 			System.IntPtr dp_ptr = dp != null ? dp.NativePtr : System.IntPtr.Zero;
 
-			CModelContext_draw_(a_ptr, dp_ptr);
+			CModelContext_draw_(NativePtr, dp_ptr);
 		}
 		public System.Boolean IsParamUpdated(System.Int32 paramIndex) {
-			System.IntPtr a_ptr = NativePtr;
 			System.Int32 paramIndex_1 = paramIndex;
 
-			return CModelContext_isParamUpdated_(a_ptr, paramIndex_1);
+			return CModelContext_isParamUpdated_(NativePtr, paramIndex_1);
 		}
 		public System.Int32 GetParamIndex(ParamID paramID) {
-			System.IntPtr a_ptr = NativePtr;
 			System.IntPtr paramID_ptr = paramID != null ? paramID.NativePtr : System.IntPtr.Zero;
 
-			return CModelContext_getParamIndex_(a_ptr, paramID_ptr);
+			return CModelContext_getParamIndex_(NativePtr, paramID_ptr);
 		}
 		public System.Int32 GetBaseDataIndex(BaseDataID baseID) {
-			System.IntPtr a_ptr = NativePtr;
 			System.IntPtr baseID_ptr = baseID != null ? baseID.NativePtr : System.IntPtr.Zero;
 
-			return CModelContext_getBaseDataIndex_(a_ptr, baseID_ptr);
+			return CModelContext_getBaseDataIndex_(NativePtr, baseID_ptr);
 		}
 		public System.Int32 GetPartsDataIndex(PartsDataID partsID) {
-			System.IntPtr a_ptr = NativePtr;
 			System.IntPtr partsID_ptr = partsID != null ? partsID.NativePtr : System.IntPtr.Zero;
 
-			return CModelContext_getPartsDataIndex_(a_ptr, partsID_ptr);
+			return CModelContext_getPartsDataIndex_(NativePtr, partsID_ptr);
 		}
 		public System.Int32 GetDrawDataIndex(DrawDataID drawDataID) {
-			System.IntPtr a_ptr = NativePtr;
 			System.IntPtr drawDataID_ptr = drawDataID != null ? drawDataID.NativePtr : System.IntPtr.Zero;
 
-			return CModelContext_getDrawDataIndex_(a_ptr, drawDataID_ptr);
+			return CModelContext_getDrawDataIndex_(NativePtr, drawDataID_ptr);
 		}
 		public System.Int32 AddFloatParam(ParamID id, System.Single value, System.Single min, System.Single max) {
-			System.IntPtr a_ptr = NativePtr;
 			System.IntPtr id_ptr = id != null ? id.NativePtr : System.IntPtr.Zero;
 			System.Single value_1 = value;
 			System.Single min_1 = min;
 			System.Single max_1 = max;
 
-			return CModelContext_addFloatParam_(a_ptr, id_ptr, value_1, min_1, max_1);
+			return CModelContext_addFloatParam_(NativePtr, id_ptr, value_1, min_1, max_1);
 		}
 		public void SetBaseData(System.UInt32 baseDataIndex, IBaseData baseData) {
-			System.IntPtr a_ptr = NativePtr;
 			System.UInt32 baseDataIndex_1 = baseDataIndex;
 			System.IntPtr baseData_ptr = baseData != null ? baseData.NativePtr : System.IntPtr.Zero;
 
-			CModelContext_setBaseData_(a_ptr, baseDataIndex_1, baseData_ptr);
+			CModelContext_setBaseData_(NativePtr, baseDataIndex_1, baseData_ptr);
 		}
 		public void SetParamFloat(System.UInt32 paramIndex, System.Single value) {
-			System.IntPtr a_ptr = NativePtr;
 			System.UInt32 paramIndex_1 = paramIndex;
 			System.Single value_1 = value;
 
-			CModelContext_setParamFloat_(a_ptr, paramIndex_1, value_1);
+			CModelContext_setParamFloat_(NativePtr, paramIndex_1, value_1);
 		}
 		public System.Single GetParamMax(System.UInt32 paramIndex) {
-			System.IntPtr a_ptr = NativePtr;
 			System.UInt32 paramIndex_1 = paramIndex;
 
-			return CModelContext_getParamMax_(a_ptr, paramIndex_1);
+			return CModelContext_getParamMax_(NativePtr, paramIndex_1);
 		}
 		public System.Single GetParamMin(System.UInt32 paramIndex) {
-			System.IntPtr a_ptr = NativePtr;
 			System.UInt32 paramIndex_1 = paramIndex;
 
-			return CModelContext_getParamMin_(a_ptr, paramIndex_1);
+			return CModelContext_getParamMin_(NativePtr, paramIndex_1);
 		}
 		public void LoadParam() {
-			System.IntPtr a_ptr = NativePtr;
-
-			CModelContext_loadParam_(a_ptr);
+			CModelContext_loadParam_(NativePtr);
 		}
 		public void SaveParam() {
-			System.IntPtr a_ptr = NativePtr;
-
-			CModelContext_saveParam_(a_ptr);
+			CModelContext_saveParam_(NativePtr);
 		}
 		public void SetPartsOpacity(System.Int32 partIndex, System.Single opacity) {
-			System.IntPtr a_ptr = NativePtr;
 			System.Int32 partIndex_1 = partIndex;
 			System.Single opacity_1 = opacity;
 
-			CModelContext_setPartsOpacity_(a_ptr, partIndex_1, opacity_1);
+			CModelContext_setPartsOpacity_(NativePtr, partIndex_1, opacity_1);
 		}
 		public System.Single GetPartsOpacity(System.Int32 partIndex) {
-			System.IntPtr a_ptr = NativePtr;
 			System.Int32 partIndex_1 = partIndex;
 
-			return CModelContext_getPartsOpacity_(a_ptr, partIndex_1);
+			return CModelContext_getPartsOpacity_(NativePtr, partIndex_1);
 		}
 		public IBaseData GetBaseData(System.UInt32 baseDataIndex) {
-			System.IntPtr a_ptr = NativePtr;
 			System.UInt32 baseDataIndex_1 = baseDataIndex;
 
-			return IBaseData.__CreateInstance(CModelContext_getBaseData_(a_ptr, baseDataIndex_1));
+			return IBaseData.__CreateInstance(CModelContext_getBaseData_(NativePtr, baseDataIndex_1));
 		}
 		public IDrawData GetDrawData(System.UInt32 drawDataIndex) {
-			System.IntPtr a_ptr = NativePtr;
 			System.UInt32 drawDataIndex_1 = drawDataIndex;
 
-			return IDrawData.__CreateInstance(CModelContext_getDrawData_(a_ptr, drawDataIndex_1));
+			return IDrawData.__CreateInstance(CModelContext_getDrawData_(NativePtr, drawDataIndex_1));
 		}
 		public IBaseContext GetBaseContext(System.UInt32 baseDataIndex) {
-			System.IntPtr a_ptr = NativePtr;
 			System.UInt32 baseDataIndex_1 = baseDataIndex;
 
-			return IBaseContext.__CreateInstance(CModelContext_getBaseContext_(a_ptr, baseDataIndex_1));
+			return IBaseContext.__CreateInstance(CModelContext_getBaseContext_(NativePtr, baseDataIndex_1));
 		}
 		public IDrawContext GetDrawContext(System.UInt32 drawDataIndex) {
-			System.IntPtr a_ptr = NativePtr;
 			System.UInt32 drawDataIndex_1 = drawDataIndex;
 
-			return IDrawContext.__CreateInstance(CModelContext_getDrawContext_(a_ptr, drawDataIndex_1));
+			return IDrawContext.__CreateInstance(CModelContext_getDrawContext_(NativePtr, drawDataIndex_1));
 		}
 		public PartsDataContext GetPartsContext(System.UInt32 partsDataIndex) {
-			System.IntPtr a_ptr = NativePtr;
 			System.UInt32 partsDataIndex_1 = partsDataIndex;
 
-			return PartsDataContext.__CreateInstance(CModelContext_getPartsContext_(a_ptr, partsDataIndex_1));
+			return PartsDataContext.__CreateInstance(CModelContext_getPartsContext_(NativePtr, partsDataIndex_1));
 		}
 		public System.Single GetParamFloat(System.UInt32 paramIndex) {
-			System.IntPtr a_ptr = NativePtr;
 			System.UInt32 paramIndex_1 = paramIndex;
 
-			return CModelContext_getParamFloat_(a_ptr, paramIndex_1);
+			return CModelContext_getParamFloat_(NativePtr, paramIndex_1);
 		}
 		public void DeviceLost() {
-			System.IntPtr a_ptr = NativePtr;
-
-			CModelContext_deviceLost_(a_ptr);
+			CModelContext_deviceLost_(NativePtr);
 		}
 		public void UpdateZBufferTestImpl(System.Single startZ, System.Single stepZ) {
-			System.IntPtr a_ptr = NativePtr;
 			System.Single startZ_1 = startZ;
 			System.Single stepZ_1 = stepZ;
 
-			CModelContext_updateZBuffer_TestImpl_(a_ptr, startZ_1, stepZ_1);
+			CModelContext_updateZBuffer_TestImpl_(NativePtr, startZ_1, stepZ_1);
 		}
 	}
 }

@@ -54,8 +54,7 @@ public class ParamPivots : ISerializableV2
 		}
 		set
 		{
-			int value2 = value;
-			CParamPivots_setTmpPivotIndex_(base.NativePtr, value2);
+			CParamPivots_setTmpPivotIndex_(base.NativePtr, value);
 		}
 	}
 
@@ -73,8 +72,7 @@ public class ParamPivots : ISerializableV2
 		}
 		set
 		{
-			float value2 = value;
-			CParamPivots_setTmpT_(base.NativePtr, value2);
+			CParamPivots_setTmpT_(base.NativePtr, value);
 		}
 	}
 

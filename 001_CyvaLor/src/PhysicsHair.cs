@@ -42,8 +42,7 @@ public class PhysicsHair : LDObject
 		}
 		set
 		{
-			float value2 = value;
-			CPhysicsHair_setGravityAngleDeg_(base.NativePtr, value2);
+			CPhysicsHair_setGravityAngleDeg_(base.NativePtr, value);
 		}
 	}
 

@@ -54,44 +54,39 @@ namespace CyvaLor
 		public PivotManager() : this(__CreateNativePtr()) {
 		}
 		public override void ReadV2(BReader br, MemoryParam memParam) {
-			System.IntPtr a_ptr = NativePtr;
 			System.IntPtr br_ptr = br != null ? br.NativePtr : System.IntPtr.Zero;
 			System.IntPtr memParam_ptr = memParam != null ? memParam.NativePtr : System.IntPtr.Zero;
 
-			CPivotManager_readV2_(a_ptr, br_ptr, memParam_ptr);
+			CPivotManager_readV2_(NativePtr, br_ptr, memParam_ptr);
 		}
 		public void InitDirect(MemoryParam memParam) {
-			System.IntPtr a_ptr = NativePtr;
 			System.IntPtr memParam_ptr = memParam != null ? memParam.NativePtr : System.IntPtr.Zero;
 
-			CPivotManager_initDirect_(a_ptr, memParam_ptr);
+			CPivotManager_initDirect_(NativePtr, memParam_ptr);
 		}
 		public System.Int32 CalcPivotValue(ModelContext mdc, System.Boolean[] ret_paramOutside) {
 			using (var pinner_ret_paramOutside = new AutoPinner(ret_paramOutside)) {
-				System.IntPtr a_ptr = NativePtr;
 				System.IntPtr mdc_ptr = mdc != null ? mdc.NativePtr : System.IntPtr.Zero;
 				System.IntPtr ret_paramOutside_ptr = pinner_ret_paramOutside.Address;
 
-				return CPivotManager_calcPivotValue_(a_ptr, mdc_ptr, ret_paramOutside_ptr);
+				return CPivotManager_calcPivotValue_(NativePtr, mdc_ptr, ret_paramOutside_ptr);
 			}
 		}
 		public void CalcPivotIndexies(System.UInt16[] array64, System.Single[] tmpT_array, System.Int32 interpolateCount) {
 			using (var pinner_array64 = new AutoPinner(array64)) {
 				using (var pinner_tmpT_array = new AutoPinner(tmpT_array)) {
-					System.IntPtr a_ptr = NativePtr;
 					System.IntPtr array64_ptr = pinner_array64.Address;
 					System.IntPtr tmpT_array_ptr = pinner_tmpT_array.Address;
 					System.Int32 interpolateCount_1 = interpolateCount;
 
-					CPivotManager_calcPivotIndexies_(a_ptr, array64_ptr, tmpT_array_ptr, interpolateCount_1);
+					CPivotManager_calcPivotIndexies_(NativePtr, array64_ptr, tmpT_array_ptr, interpolateCount_1);
 				}
 			}
 		}
 		public System.Boolean CheckParamUpdated(ModelContext mdc) {
-			System.IntPtr a_ptr = NativePtr;
 			System.IntPtr mdc_ptr = mdc != null ? mdc.NativePtr : System.IntPtr.Zero;
 
-			return CPivotManager_checkParamUpdated_(a_ptr, mdc_ptr);
+			return CPivotManager_checkParamUpdated_(NativePtr, mdc_ptr);
 		}
 	}
 }

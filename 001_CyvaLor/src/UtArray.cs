@@ -22,8 +22,7 @@ namespace CyvaLor
         public static unsafe float* FloatArray_danger(MemoryParam memParam, Int32 num)
         {
             var memParamnativePtr = memParam == null ? IntPtr.Zero : memParam.NativePtr;
-            var numnativePtr = num;
-            var _result = (float*)(void*)CUtArray_floatArray_(memParamnativePtr,numnativePtr);
+            var _result = (float*)(void*)CUtArray_floatArray_(memParamnativePtr,num);
 
             return _result;
         }
@@ -32,9 +31,7 @@ namespace CyvaLor
 using(var arrayPinned = new AutoPinner(array))
 {
             var arraynativePtr = arrayPinned.Address;
-            var wnativePtr = w;
-            var hnativePtr = h;
-            CUtArray_dumpPoints_(arraynativePtr,wnativePtr,hnativePtr);
+            CUtArray_dumpPoints_(arraynativePtr,w,h);
 }
         }
     }

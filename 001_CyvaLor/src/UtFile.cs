@@ -27,10 +27,9 @@ namespace CyvaLor
 		 * It's better to make a copy. (Danger!) */
 		public static unsafe System.Char* LoadFile_danger(System.String filepath, System.Int32[] ret_bufsize) {
 			using (var pinner_ret_bufsize = new AutoPinner(ret_bufsize)) {
-				System.String filepath_ptr = filepath;
 				System.IntPtr ret_bufsize_ptr = pinner_ret_bufsize.Address;
 
-				return (System.Char*)CUtFile_loadFile1_(filepath_ptr, ret_bufsize_ptr);
+				return (System.Char*)CUtFile_loadFile1_(filepath, ret_bufsize_ptr);
 			}
 		}
 		public static void ReleaseLoadBuffer(System.Byte[] buf) {

@@ -27,8 +27,7 @@ namespace CyvaLor
         private static extern IntPtr CDouble_new0_(double v);
         private static IntPtr __CreateNativePtr0(double v)
         {
-            var m = v;
-            var ret = CDouble_new0_(m);
+            var ret = CDouble_new0_(v);
             return ret;
         }
         public Double(double v):
@@ -50,24 +49,21 @@ var ret = CDouble_toString_(NativePtr, m, m1);
         private static extern int CDouble_toInt_(IntPtr self, int defaultV);
         public override int ToInt(int defaultV)
         {
-            var m = defaultV;
-var ret = CDouble_toInt_(NativePtr, m);
+var ret = CDouble_toInt_(NativePtr, defaultV);
             return ret;
         }
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CDouble_toDouble", CallingConvention = CallingConvention.Cdecl)]
         private static extern double CDouble_toDouble_(IntPtr self, double defaultV);
         public override double ToDouble(double defaultV)
         {
-            var m = defaultV;
-var ret = CDouble_toDouble_(NativePtr, m);
+var ret = CDouble_toDouble_(NativePtr, defaultV);
             return ret;
         }
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CDouble_equals0", CallingConvention = CallingConvention.Cdecl)]
         private static extern bool CDouble_equals0_(IntPtr self, double v);
         public override bool Equals(double v)
         {
-            var m = v;
-var ret = CDouble_equals0_(NativePtr, m);
+var ret = CDouble_equals0_(NativePtr, v);
             return ret;
         }
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CDouble_equals1", CallingConvention = CallingConvention.Cdecl)]
@@ -82,24 +78,21 @@ var ret = CDouble_equals1_(NativePtr, m);
         private static extern bool CDouble_equals2_(IntPtr self, string v);
         public override bool Equals(string v)
         {
-            var m = v;
-var ret = CDouble_equals2_(NativePtr, m);
+var ret = CDouble_equals2_(NativePtr, v);
             return ret;
         }
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CDouble_equals3", CallingConvention = CallingConvention.Cdecl)]
         private static extern bool CDouble_equals3_(IntPtr self, int v);
         public override bool Equals(int v)
         {
-            var m = v;
-var ret = CDouble_equals3_(NativePtr, m);
+var ret = CDouble_equals3_(NativePtr, v);
             return ret;
         }
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CDouble_equals4", CallingConvention = CallingConvention.Cdecl)]
         private static extern bool CDouble_equals4_(IntPtr self, bool v);
         public override bool Equals(bool v)
         {
-            var m = v;
-var ret = CDouble_equals4_(NativePtr, m);
+var ret = CDouble_equals4_(NativePtr, v);
             return ret;
         }
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CDouble_new1", CallingConvention = CallingConvention.Cdecl)]
@@ -185,8 +178,7 @@ CBoolean__setFALSE_VALUE_(m);
         private static extern bool CBoolean_toBoolean_(IntPtr self, bool defaultV);
         public override bool ToBoolean(bool defaultV)
         {
-            var m = defaultV;
-var ret = CBoolean_toBoolean_(NativePtr, m);
+var ret = CBoolean_toBoolean_(NativePtr, defaultV);
             return ret;
         }
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CBoolean_toString", CallingConvention = CallingConvention.Cdecl)]
@@ -202,8 +194,7 @@ var ret = CBoolean_toString_(NativePtr, m, m1);
         private static extern bool CBoolean_equals0_(IntPtr self, bool v);
         public override bool Equals(bool v)
         {
-            var m = v;
-var ret = CBoolean_equals0_(NativePtr, m);
+var ret = CBoolean_equals0_(NativePtr, v);
             return ret;
         }
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CBoolean_equals1", CallingConvention = CallingConvention.Cdecl)]
@@ -218,24 +209,21 @@ var ret = CBoolean_equals1_(NativePtr, m);
         private static extern bool CBoolean_equals2_(IntPtr self, string v);
         public override bool Equals(string v)
         {
-            var m = v;
-var ret = CBoolean_equals2_(NativePtr, m);
+var ret = CBoolean_equals2_(NativePtr, v);
             return ret;
         }
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CBoolean_equals3", CallingConvention = CallingConvention.Cdecl)]
         private static extern bool CBoolean_equals3_(IntPtr self, int v);
         public override bool Equals(int v)
         {
-            var m = v;
-var ret = CBoolean_equals3_(NativePtr, m);
+var ret = CBoolean_equals3_(NativePtr, v);
             return ret;
         }
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CBoolean_equals4", CallingConvention = CallingConvention.Cdecl)]
         private static extern bool CBoolean_equals4_(IntPtr self, double v);
         public override bool Equals(double v)
         {
-            var m = v;
-var ret = CBoolean_equals4_(NativePtr, m);
+var ret = CBoolean_equals4_(NativePtr, v);
             return ret;
         }
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CBoolean_new", CallingConvention = CallingConvention.Cdecl)]
@@ -289,8 +277,7 @@ var ret = CString_new2_(m, m1);
         private static IntPtr __CreateNativePtr1(MemoryParam memParam, string s)
         {
             var m = memParam != null ? memParam.NativePtr : IntPtr.Zero;
-var m1 = s;
-var ret = CString_new1_(m, m1);
+var ret = CString_new1_(m, s);
             return ret;
         }
         public String(MemoryParam memParam, string s):
@@ -320,32 +307,28 @@ var ret = CString_equals0_(NativePtr, m);
         private static extern bool CString_equals1_(IntPtr self, string v);
         public override bool Equals(string v)
         {
-            var m = v;
-var ret = CString_equals1_(NativePtr, m);
+var ret = CString_equals1_(NativePtr, v);
             return ret;
         }
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CString_equals2", CallingConvention = CallingConvention.Cdecl)]
         private static extern bool CString_equals2_(IntPtr self, int v);
         public override bool Equals(int v)
         {
-            var m = v;
-var ret = CString_equals2_(NativePtr, m);
+var ret = CString_equals2_(NativePtr, v);
             return ret;
         }
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CString_equals3", CallingConvention = CallingConvention.Cdecl)]
         private static extern bool CString_equals3_(IntPtr self, double v);
         public override bool Equals(double v)
         {
-            var m = v;
-var ret = CString_equals3_(NativePtr, m);
+var ret = CString_equals3_(NativePtr, v);
             return ret;
         }
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CString_equals4", CallingConvention = CallingConvention.Cdecl)]
         private static extern bool CString_equals4_(IntPtr self, bool v);
         public override bool Equals(bool v)
         {
-            var m = v;
-var ret = CString_equals4_(NativePtr, m);
+var ret = CString_equals4_(NativePtr, v);
             return ret;
         }
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CString_new0", CallingConvention = CallingConvention.Cdecl)]

@@ -272,24 +272,21 @@ namespace CyvaLor
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1720: Identifiers should not contain type names")]
         public virtual unsafe Int32 ToInt(Int32 defaultV)
         {
-            var defaultVnativePtr = defaultV;
-            var _result = CValue_toInt_(NativePtr,defaultVnativePtr);
+            var _result = CValue_toInt_(NativePtr,defaultV);
 
             return _result;
         }
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1720: Identifiers should not contain type names")]
         public virtual unsafe double ToDouble(double defaultV)
         {
-            var defaultVnativePtr = defaultV;
-            var _result = CValue_toDouble_(NativePtr,defaultVnativePtr);
+            var _result = CValue_toDouble_(NativePtr,defaultV);
 
             return _result;
         }
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1720: Identifiers should not contain type names")]
         public virtual unsafe bool ToBoolean(bool defaultV)
         {
-            var defaultVnativePtr = defaultV;
-            var _result = CValue_toBoolean_(NativePtr,defaultVnativePtr);
+            var _result = CValue_toBoolean_(NativePtr,defaultV);
 
             return _result;
         }
@@ -327,40 +324,35 @@ namespace CyvaLor
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1720: Identifiers should not contain type names")]
         public virtual unsafe bool Equals(string v)
         {
-            var vnativePtr = v;
-            var _result = CValue_equals1_(NativePtr,vnativePtr);
+            var _result = CValue_equals1_(NativePtr,v);
 
             return _result;
         }
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1720: Identifiers should not contain type names")]
         public virtual unsafe bool Equals(int v)
         {
-            var vnativePtr = v;
-            var _result = CValue_equals2_(NativePtr,vnativePtr);
+            var _result = CValue_equals2_(NativePtr,v);
 
             return _result;
         }
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1720: Identifiers should not contain type names")]
         public virtual unsafe bool Equals(double v)
         {
-            var vnativePtr = v;
-            var _result = CValue_equals3_(NativePtr,vnativePtr);
+            var _result = CValue_equals3_(NativePtr,v);
 
             return _result;
         }
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1720: Identifiers should not contain type names")]
         public virtual unsafe bool Equals(bool v)
         {
-            var vnativePtr = v;
-            var _result = CValue_equals4_(NativePtr,vnativePtr);
+            var _result = CValue_equals4_(NativePtr,v);
 
             return _result;
         }
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1720: Identifiers should not contain type names")]
         public virtual unsafe Value SetErrorNotForClientCall(string errorStr)
         {
-            var errorStrnativePtr = errorStr;
-            var _result = Value.__CreateInstance(CValue_setError_notForClientCall_(NativePtr,errorStrnativePtr));
+            var _result = Value.__CreateInstance(CValue_setError_notForClientCall_(NativePtr,errorStr));
 
             return _result;
         }
