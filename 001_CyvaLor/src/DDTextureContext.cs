@@ -115,7 +115,7 @@ namespace CyvaLor
 
         static IntPtr __CreateNativePtr0(IDrawData src)
         {
-            return CDDTextureContext_new0_(src != null ? (IntPtr)src.NativePtr : IntPtr.Zero);
+            return CDDTextureContext_new0_(src != null ? src.NativePtr : IntPtr.Zero);
         }
 
         public DDTextureContext(IDrawData src)
@@ -127,14 +127,14 @@ namespace CyvaLor
         {
             using (var autoPin_pointCount = new AutoPinner(pointCount))
             {
-                var native_pointCount = (IntPtr)autoPin_pointCount.Address;
+                var native_pointCount = autoPin_pointCount.Address;
                 return (float*)CDDTextureContext_getTransformedPoints_(NativePtr, native_pointCount);
             }
         }
 
         static IntPtr __CreateNativePtr1(DDTextureContext arg0)
         {
-            return CDDTextureContext_new1_(arg0 != null ? (IntPtr)arg0.NativePtr : IntPtr.Zero);
+            return CDDTextureContext_new1_(arg0 != null ? arg0.NativePtr : IntPtr.Zero);
         }
 
         public DDTextureContext(DDTextureContext arg0)

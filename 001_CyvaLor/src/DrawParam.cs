@@ -211,7 +211,7 @@ namespace CyvaLor
             }
             set
             {
-                var native_v = value != null ? (IntPtr)value.NativePtr : IntPtr.Zero;
+                var native_v = value != null ? value.NativePtr : IntPtr.Zero;
                 CDrawParam_setpCurrentDrawDataID_(NativePtr, native_v);
             }
         }
@@ -251,7 +251,7 @@ namespace CyvaLor
         {
             set
             {
-                var native_v = value != null ? (IntPtr)value.NativePtr : IntPtr.Zero;
+                var native_v = value != null ? value.NativePtr : IntPtr.Zero;
                 CDrawParam_setClipBufPre_clipContextForMask_(NativePtr, native_v);
             }
         }
@@ -260,7 +260,7 @@ namespace CyvaLor
         {
             set
             {
-                var native_v = value != null ? (IntPtr)value.NativePtr : IntPtr.Zero;
+                var native_v = value != null ? value.NativePtr : IntPtr.Zero;
                 CDrawParam_setClipBufPre_clipContextForDraw_(NativePtr, native_v);
             }
         }
@@ -311,9 +311,9 @@ namespace CyvaLor
                 var native_textureNo = (textureNo);
                 var native_indexCount = (indexCount);
                 var native_vertexCount = (vertexCount);
-                var native_indexArray = (IntPtr)autoPin_indexArray.Address;
-                var native_vertexArray = (IntPtr)autoPin_vertexArray.Address;
-                var native_uvArray = (IntPtr)autoPin_uvArray.Address;
+                var native_indexArray = autoPin_indexArray.Address;
+                var native_vertexArray = autoPin_vertexArray.Address;
+                var native_uvArray = autoPin_uvArray.Address;
                 var native_opacity = (opacity);
                 var native_colorCompositionType = (colorCompositionType);
                 CDrawParam_drawTexture_(NativePtr, native_textureNo, native_indexCount, native_vertexCount, native_indexArray, native_vertexArray, native_uvArray, native_opacity, native_colorCompositionType);

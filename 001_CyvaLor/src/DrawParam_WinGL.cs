@@ -57,15 +57,10 @@ public class DrawParam_WinGL : CyvaLor.DrawParam {
         using (AutoPinner vertexArray_Pinner = new AutoPinner(vertexArray)) 
         using (AutoPinner uvArray_Pinner = new AutoPinner(uvArray)) 
             {
-                int textureNo_ = (int)( textureNo );
-                int indexCount_ = (int)( indexCount );
-                int vertexCount_ = (int)( vertexCount );
-                System.IntPtr indexArray_ = (System.IntPtr)indexArray_Pinner.Address;
-                System.IntPtr vertexArray_ = (System.IntPtr)vertexArray_Pinner.Address;
-                System.IntPtr uvArray_ = (System.IntPtr)uvArray_Pinner.Address;
-                float opacity_ = (float)( opacity );
-                int colorCompositionType_ = (int)( colorCompositionType );
-                CDrawParam_WinGL_drawTexture_( NativePtr , textureNo_ , indexCount_ , vertexCount_ , indexArray_ , vertexArray_ , uvArray_ , opacity_ , colorCompositionType_ );
+                System.IntPtr indexArray_ = indexArray_Pinner.Address;
+                System.IntPtr vertexArray_ = vertexArray_Pinner.Address;
+                System.IntPtr uvArray_ = uvArray_Pinner.Address;
+                CDrawParam_WinGL_drawTexture_( NativePtr , textureNo , indexCount , vertexCount , indexArray_ , vertexArray_ , uvArray_ , opacity , colorCompositionType );
             }
     
     }
@@ -79,9 +74,7 @@ public class DrawParam_WinGL : CyvaLor.DrawParam {
     }
 
     public void SetTexture( int modelTextureNo, uint textureNo ) {
-        int modelTextureNo_ = (int)( modelTextureNo );
-        uint textureNo_ = (uint)( textureNo );
-        CDrawParam_WinGL_setTexture_( NativePtr , modelTextureNo_ , textureNo_ );
+        CDrawParam_WinGL_setTexture_( NativePtr , modelTextureNo , textureNo );
     }
     // override.
     public override int GenerateModelTextureNo() {
@@ -89,13 +82,11 @@ public class DrawParam_WinGL : CyvaLor.DrawParam {
     }
     // override.
     public override void ReleaseModelTextureNo( int no ) {
-        int no_ = (int)( no );
-        CDrawParam_WinGL_releaseModelTextureNo_( NativePtr , no_ );
+        CDrawParam_WinGL_releaseModelTextureNo_( NativePtr , no );
     }
 
     public static  int CheckError( string str ) {
-        string str_ = (string)( str );
-        return CDrawParam_WinGL____checkError____( str_ );
+        return CDrawParam_WinGL____checkError____( str );
     }
 }
 }

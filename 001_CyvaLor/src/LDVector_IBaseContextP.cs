@@ -66,10 +66,7 @@ public class LDVector_IBaseContextP : LDObject {
     }// Constructor. 
     private static System.IntPtr __CreateNativePtr2( CyvaLor.MemoryParam memParam, int initialCapacity, int initialSize, bool zeroClear ){
         System.IntPtr memParam_ = ( ! System.Object.ReferenceEquals( memParam, null ) ) ? (memParam.NativePtr) : System.IntPtr.Zero;
-        int initialCapacity_ = (int)( initialCapacity );
-        int initialSize_ = (int)( initialSize );
-        bool zeroClear_ = (bool)( zeroClear );
-        return CLDVector_CIBaseContextP_new2_( memParam_ , initialCapacity_ , initialSize_ , zeroClear_  );
+        return CLDVector_CIBaseContextP_new2_( memParam_ , initialCapacity , initialSize , zeroClear  );
     }
     public LDVector_IBaseContextP( CyvaLor.MemoryParam memParam, int initialCapacity, int initialSize, bool zeroClear ) : base( __CreateNativePtr2( memParam, initialCapacity, initialSize, zeroClear ) ){
 
@@ -77,13 +74,11 @@ public class LDVector_IBaseContextP : LDObject {
     }
 
     public CyvaLor.IBaseContext At( int index ) {
-        int index_ = (int)( index );
-        return CyvaLor.IBaseContext.__CreateInstance( CLDVector_CIBaseContextP_at_( NativePtr , index_ ) );
+        return CyvaLor.IBaseContext.__CreateInstance( CLDVector_CIBaseContextP_at_( NativePtr , index ) );
     }
     public void PushBack( CyvaLor.IBaseContext value, bool callPlacementNew ) {
         System.IntPtr value_ = ( ! System.Object.ReferenceEquals( value, null ) ) ? (value.NativePtr) : System.IntPtr.Zero;
-        bool callPlacementNew_ = (bool)( callPlacementNew );
-        CLDVector_CIBaseContextP_push_back_( NativePtr , value_ , callPlacementNew_ );
+        CLDVector_CIBaseContextP_push_back_( NativePtr , value_ , callPlacementNew );
     }
 
     public void Clear() {
@@ -95,31 +90,24 @@ public class LDVector_IBaseContextP : LDObject {
     }
 
     public void Resize( int size, CyvaLor.IBaseContext value ) {
-        int size_ = (int)( size );
         System.IntPtr value_ = ( ! System.Object.ReferenceEquals( value, null ) ) ? (value.NativePtr) : System.IntPtr.Zero;
-        CLDVector_CIBaseContextP_resize_( NativePtr , size_ , value_ );
+        CLDVector_CIBaseContextP_resize_( NativePtr , size , value_ );
     }
     public void UpdateSize( int new_size, CyvaLor.IBaseContext value, bool callPlacementNew ) {
-        int new_size_ = (int)( new_size );
         System.IntPtr value_ = ( ! System.Object.ReferenceEquals( value, null ) ) ? (value.NativePtr) : System.IntPtr.Zero;
-        bool callPlacementNew_ = (bool)( callPlacementNew );
-        CLDVector_CIBaseContextP_updateSize_( NativePtr , new_size_ , value_ , callPlacementNew_ );
+        CLDVector_CIBaseContextP_updateSize_( NativePtr , new_size , value_ , callPlacementNew );
     }
 
     public void PrepareCapacity( int newsize ) {
-        int newsize_ = (int)( newsize );
-        CLDVector_CIBaseContextP_prepare_capacity_( NativePtr , newsize_ );
+        CLDVector_CIBaseContextP_prepare_capacity_( NativePtr , newsize );
     }
     public void Assign( int new_size, CyvaLor.IBaseContext value, bool callPlacementNew ) {
-        int new_size_ = (int)( new_size );
         System.IntPtr value_ = ( ! System.Object.ReferenceEquals( value, null ) ) ? (value.NativePtr) : System.IntPtr.Zero;
-        bool callPlacementNew_ = (bool)( callPlacementNew );
-        CLDVector_CIBaseContextP_assign_( NativePtr , new_size_ , value_ , callPlacementNew_ );
+        CLDVector_CIBaseContextP_assign_( NativePtr , new_size , value_ , callPlacementNew );
     }
 
     public bool Remove( int index ) {
-        int index_ = (int)( index );
-        return CLDVector_CIBaseContextP_remove_( NativePtr , index_ );
+        return CLDVector_CIBaseContextP_remove_( NativePtr , index );
     }
 
     public void DumpAsInt() {

@@ -60,10 +60,7 @@ namespace CyvaLor
 		}
 		static System.IntPtr __CreateNativePtr2(MemoryParam memParam, int initialCapacity, int initialSize, bool zeroClear){
 			System.IntPtr param0 = (!System.Object.ReferenceEquals(memParam, null))  ? (memParam.NativePtr)	 : System.IntPtr.Zero;
-			int param1 = (int)(initialCapacity);
-			int param2 = (int)(initialSize);
-			bool param3 = (bool)(zeroClear);
-			return CLDVector_CIBaseDataP_new2_(param0, param1, param2, param3);
+			return CLDVector_CIBaseDataP_new2_(param0, initialCapacity, initialSize, zeroClear);
 		}
 
 		public		unsafe LDVector_IBaseDataP(MemoryParam memParam, int initialCapacity, int initialSize, bool zeroClear) : base( __CreateNativePtr2(memParam, initialCapacity, initialSize, zeroClear) ){
@@ -73,16 +70,14 @@ namespace CyvaLor
 
 		public	unsafe	IBaseData At(	int index) 
 		{
-			int param0 = (int)(index);
-			return IBaseData.__CreateInstance(CLDVector_CIBaseDataP_at_((this.NativePtr), param0	));
+			return IBaseData.__CreateInstance(CLDVector_CIBaseDataP_at_((this.NativePtr), index	));
 		}
 
 		
 		public	unsafe	void PushBack(	IBaseData value	,bool callPlacementNew) 
 		{
 			System.IntPtr param0_ = (!System.Object.ReferenceEquals(value, null))  ? (value.NativePtr)	 : System.IntPtr.Zero;
-			bool param1 = (bool)(callPlacementNew);
-			CLDVector_CIBaseDataP_push_back_((this.NativePtr), param0_	, param1	);
+			CLDVector_CIBaseDataP_push_back_((this.NativePtr), param0_	, callPlacementNew	);
 		}
 
 		
@@ -100,41 +95,34 @@ namespace CyvaLor
 		
 		public	unsafe	void Resize(	int size	,IBaseData value	) 
 		{
-			int param0 = (int)(size);
 			System.IntPtr param1_ = (!System.Object.ReferenceEquals(value, null))  ? (value.NativePtr)	 : System.IntPtr.Zero;
-			CLDVector_CIBaseDataP_resize_((this.NativePtr), param0, param1_	);
+			CLDVector_CIBaseDataP_resize_((this.NativePtr), size, param1_	);
 		}
 
 		
 		public	unsafe	void UpdateSize(	int new_size	,IBaseData value	,bool callPlacementNew) 
 		{
-			int param0 = (int)(new_size);
 			System.IntPtr param1_ = (!System.Object.ReferenceEquals(value, null))  ? (value.NativePtr)	 : System.IntPtr.Zero;
-			bool param2 = (bool)(callPlacementNew);
-			CLDVector_CIBaseDataP_updateSize_((this.NativePtr), param0, param1_	, param2	);
+			CLDVector_CIBaseDataP_updateSize_((this.NativePtr), new_size, param1_	, callPlacementNew	);
 		}
 
 		
 		public	unsafe	void PrepareCapacity(	int newsize) 
 		{
-			int param0 = (int)(newsize);
-			CLDVector_CIBaseDataP_prepare_capacity_((this.NativePtr), param0);
+			CLDVector_CIBaseDataP_prepare_capacity_((this.NativePtr), newsize);
 		}
 
 		
 		public	unsafe	void Assign(	int new_size	,IBaseData value	,bool callPlacementNew) 
 		{
-			int param0 = (int)(new_size);
 			System.IntPtr param1_ = (!System.Object.ReferenceEquals(value, null))  ? (value.NativePtr)	 : System.IntPtr.Zero;
-			bool param2 = (bool)(callPlacementNew);
-			CLDVector_CIBaseDataP_assign_((this.NativePtr), param0, param1_	, param2	);
+			CLDVector_CIBaseDataP_assign_((this.NativePtr), new_size, param1_	, callPlacementNew	);
 		}
 
 		
 		public	unsafe	bool Remove(	int index) 
 		{
-			int param0 = (int)(index);
-			return CLDVector_CIBaseDataP_remove_((this.NativePtr), param0);
+			return CLDVector_CIBaseDataP_remove_((this.NativePtr), index);
 		}
 
 		

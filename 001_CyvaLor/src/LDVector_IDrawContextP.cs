@@ -66,10 +66,7 @@ public class LDVector_IDrawContextP : LDObject {
     }// Constructor. 
     private static System.IntPtr __CreateNativePtr2( CyvaLor.MemoryParam memParam, int initialCapacity, int initialSize, bool zeroClear ){
         System.IntPtr memParam_ = ( ! System.Object.ReferenceEquals( memParam, null ) ) ? (memParam.NativePtr) : System.IntPtr.Zero;
-        int initialCapacity_ = (int)( initialCapacity );
-        int initialSize_ = (int)( initialSize );
-        bool zeroClear_ = (bool)( zeroClear );
-        return CLDVector_CIDrawContextP_new2_( memParam_ , initialCapacity_ , initialSize_ , zeroClear_  );
+        return CLDVector_CIDrawContextP_new2_( memParam_ , initialCapacity , initialSize , zeroClear  );
     }
     public LDVector_IDrawContextP( CyvaLor.MemoryParam memParam, int initialCapacity, int initialSize, bool zeroClear ) : base( __CreateNativePtr2( memParam, initialCapacity, initialSize, zeroClear ) ){
 
@@ -77,13 +74,11 @@ public class LDVector_IDrawContextP : LDObject {
     }
 
     public CyvaLor.IDrawContext At( int index ) {
-        int index_ = (int)( index );
-        return CyvaLor.IDrawContext.__CreateInstance( CLDVector_CIDrawContextP_at_( NativePtr , index_ ) );
+        return CyvaLor.IDrawContext.__CreateInstance( CLDVector_CIDrawContextP_at_( NativePtr , index ) );
     }
     public void PushBack( CyvaLor.IDrawContext value, bool callPlacementNew ) {
         System.IntPtr value_ = ( ! System.Object.ReferenceEquals( value, null ) ) ? (value.NativePtr) : System.IntPtr.Zero;
-        bool callPlacementNew_ = (bool)( callPlacementNew );
-        CLDVector_CIDrawContextP_push_back_( NativePtr , value_ , callPlacementNew_ );
+        CLDVector_CIDrawContextP_push_back_( NativePtr , value_ , callPlacementNew );
     }
 
     public void Clear() {
@@ -95,31 +90,24 @@ public class LDVector_IDrawContextP : LDObject {
     }
 
     public void Resize( int size, CyvaLor.IDrawContext value ) {
-        int size_ = (int)( size );
         System.IntPtr value_ = ( ! System.Object.ReferenceEquals( value, null ) ) ? (value.NativePtr) : System.IntPtr.Zero;
-        CLDVector_CIDrawContextP_resize_( NativePtr , size_ , value_ );
+        CLDVector_CIDrawContextP_resize_( NativePtr , size , value_ );
     }
     public void UpdateSize( int new_size, CyvaLor.IDrawContext value, bool callPlacementNew ) {
-        int new_size_ = (int)( new_size );
         System.IntPtr value_ = ( ! System.Object.ReferenceEquals( value, null ) ) ? (value.NativePtr) : System.IntPtr.Zero;
-        bool callPlacementNew_ = (bool)( callPlacementNew );
-        CLDVector_CIDrawContextP_updateSize_( NativePtr , new_size_ , value_ , callPlacementNew_ );
+        CLDVector_CIDrawContextP_updateSize_( NativePtr , new_size , value_ , callPlacementNew );
     }
 
     public void PrepareCapacity( int newsize ) {
-        int newsize_ = (int)( newsize );
-        CLDVector_CIDrawContextP_prepare_capacity_( NativePtr , newsize_ );
+        CLDVector_CIDrawContextP_prepare_capacity_( NativePtr , newsize );
     }
     public void Assign( int new_size, CyvaLor.IDrawContext value, bool callPlacementNew ) {
-        int new_size_ = (int)( new_size );
         System.IntPtr value_ = ( ! System.Object.ReferenceEquals( value, null ) ) ? (value.NativePtr) : System.IntPtr.Zero;
-        bool callPlacementNew_ = (bool)( callPlacementNew );
-        CLDVector_CIDrawContextP_assign_( NativePtr , new_size_ , value_ , callPlacementNew_ );
+        CLDVector_CIDrawContextP_assign_( NativePtr , new_size , value_ , callPlacementNew );
     }
 
     public bool Remove( int index ) {
-        int index_ = (int)( index );
-        return CLDVector_CIDrawContextP_remove_( NativePtr , index_ );
+        return CLDVector_CIDrawContextP_remove_( NativePtr , index );
     }
 
     public void DumpAsInt() {

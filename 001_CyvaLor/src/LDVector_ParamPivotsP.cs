@@ -29,16 +29,14 @@ namespace CyvaLor
 
         public ParamPivots At(int index)
         {
-            int index_ = (int)index;
-            var __ret = ParamPivots.__CreateInstance(CLDVector_CParamPivotsP_at_(this.NativePtr, index_));
+            var __ret = ParamPivots.__CreateInstance(CLDVector_CParamPivotsP_at_(this.NativePtr, index));
             return __ret;
         }
 
         public void PushBack(ParamPivots value, bool callPlacementNew)
         {
             nint value_ = (value is null)? System.IntPtr.Zero : value.NativePtr;
-            bool callPlacementNew_ = (bool)callPlacementNew;
-            CLDVector_CParamPivotsP_push_back_(this.NativePtr, value_, callPlacementNew_);
+            CLDVector_CParamPivotsP_push_back_(this.NativePtr, value_, callPlacementNew);
         }
 
         public void Clear()
@@ -54,37 +52,30 @@ namespace CyvaLor
 
         public void Resize(int size, ParamPivots value)
         {
-            int size_ = (int)size;
             nint value_ = (value is null)? System.IntPtr.Zero : value.NativePtr;
-            CLDVector_CParamPivotsP_resize_(this.NativePtr, size_, value_);
+            CLDVector_CParamPivotsP_resize_(this.NativePtr, size, value_);
         }
 
         public void UpdateSize(int new_size, ParamPivots value, bool callPlacementNew)
         {
-            int new_size_ = (int)new_size;
             nint value_ = (value is null)? System.IntPtr.Zero : value.NativePtr;
-            bool callPlacementNew_ = (bool)callPlacementNew;
-            CLDVector_CParamPivotsP_updateSize_(this.NativePtr, new_size_, value_, callPlacementNew_);
+            CLDVector_CParamPivotsP_updateSize_(this.NativePtr, new_size, value_, callPlacementNew);
         }
 
         public void PrepareCapacity(int newsize)
         {
-            int newsize_ = (int)newsize;
-            CLDVector_CParamPivotsP_prepare_capacity_(this.NativePtr, newsize_);
+            CLDVector_CParamPivotsP_prepare_capacity_(this.NativePtr, newsize);
         }
 
         public void Assign(int new_size, ParamPivots value, bool callPlacementNew)
         {
-            int new_size_ = (int)new_size;
             nint value_ = (value is null)? System.IntPtr.Zero : value.NativePtr;
-            bool callPlacementNew_ = (bool)callPlacementNew;
-            CLDVector_CParamPivotsP_assign_(this.NativePtr, new_size_, value_, callPlacementNew_);
+            CLDVector_CParamPivotsP_assign_(this.NativePtr, new_size, value_, callPlacementNew);
         }
 
         public bool Remove(int index)
         {
-            int index_ = (int)index;
-            var __ret = CLDVector_CParamPivotsP_remove_(this.NativePtr, index_);
+            var __ret = CLDVector_CParamPivotsP_remove_(this.NativePtr, index);
             return __ret;
         }
 
@@ -112,10 +103,7 @@ namespace CyvaLor
         private static IntPtr __CreateNativePtr2(MemoryParam memParam, int initialCapacity, int initialSize, bool zeroClear)
         {
             nint memParam_ = (memParam is null)? System.IntPtr.Zero : memParam.NativePtr;
-            int initialCapacity_ = (int)initialCapacity;
-            int initialSize_ = (int)initialSize;
-            bool zeroClear_ = (bool)zeroClear;
-            return CLDVector_CParamPivotsP_new2_(memParam_, initialCapacity_, initialSize_, zeroClear_);
+            return CLDVector_CParamPivotsP_new2_(memParam_, initialCapacity, initialSize, zeroClear);
         }
 
         public LDVector_ParamPivotsP(MemoryParam memParam, int initialCapacity, int initialSize, bool zeroClear) : this(__CreateNativePtr2(memParam, initialCapacity, initialSize, zeroClear))

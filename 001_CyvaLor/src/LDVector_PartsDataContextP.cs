@@ -60,10 +60,7 @@ namespace CyvaLor
 		}
 		static System.IntPtr __CreateNativePtr2(MemoryParam memParam, int initialCapacity, int initialSize, bool zeroClear){
 			System.IntPtr param0 = (!System.Object.ReferenceEquals(memParam, null))  ? (memParam.NativePtr)	 : System.IntPtr.Zero;
-			int param1 = (int)(initialCapacity);
-			int param2 = (int)(initialSize);
-			bool param3 = (bool)(zeroClear);
-			return CLDVector_CPartsDataContextP_new2_(param0, param1, param2, param3);
+			return CLDVector_CPartsDataContextP_new2_(param0, initialCapacity, initialSize, zeroClear);
 		}
 
 		public		unsafe LDVector_PartsDataContextP(MemoryParam memParam, int initialCapacity, int initialSize, bool zeroClear) : base( __CreateNativePtr2(memParam, initialCapacity, initialSize, zeroClear) ){
@@ -73,16 +70,14 @@ namespace CyvaLor
 
 		public	unsafe	PartsDataContext At(	int index) 
 		{
-			int param0 = (int)(index);
-			return PartsDataContext.__CreateInstance(CLDVector_CPartsDataContextP_at_((this.NativePtr), param0	));
+			return PartsDataContext.__CreateInstance(CLDVector_CPartsDataContextP_at_((this.NativePtr), index	));
 		}
 
 		
 		public	unsafe	void PushBack(	PartsDataContext value	,bool callPlacementNew) 
 		{
 			System.IntPtr param0_ = (!System.Object.ReferenceEquals(value, null))  ? (value.NativePtr)	 : System.IntPtr.Zero;
-			bool param1 = (bool)(callPlacementNew);
-			CLDVector_CPartsDataContextP_push_back_((this.NativePtr), param0_	, param1	);
+			CLDVector_CPartsDataContextP_push_back_((this.NativePtr), param0_	, callPlacementNew	);
 		}
 
 		
@@ -100,41 +95,34 @@ namespace CyvaLor
 		
 		public	unsafe	void Resize(	int size	,PartsDataContext value	) 
 		{
-			int param0 = (int)(size);
 			System.IntPtr param1_ = (!System.Object.ReferenceEquals(value, null))  ? (value.NativePtr)	 : System.IntPtr.Zero;
-			CLDVector_CPartsDataContextP_resize_((this.NativePtr), param0, param1_	);
+			CLDVector_CPartsDataContextP_resize_((this.NativePtr), size, param1_	);
 		}
 
 		
 		public	unsafe	void UpdateSize(	int new_size	,PartsDataContext value	,bool callPlacementNew) 
 		{
-			int param0 = (int)(new_size);
 			System.IntPtr param1_ = (!System.Object.ReferenceEquals(value, null))  ? (value.NativePtr)	 : System.IntPtr.Zero;
-			bool param2 = (bool)(callPlacementNew);
-			CLDVector_CPartsDataContextP_updateSize_((this.NativePtr), param0, param1_	, param2	);
+			CLDVector_CPartsDataContextP_updateSize_((this.NativePtr), new_size, param1_	, callPlacementNew	);
 		}
 
 		
 		public	unsafe	void PrepareCapacity(	int newsize) 
 		{
-			int param0 = (int)(newsize);
-			CLDVector_CPartsDataContextP_prepare_capacity_((this.NativePtr), param0);
+			CLDVector_CPartsDataContextP_prepare_capacity_((this.NativePtr), newsize);
 		}
 
 		
 		public	unsafe	void Assign(	int new_size	,PartsDataContext value	,bool callPlacementNew) 
 		{
-			int param0 = (int)(new_size);
 			System.IntPtr param1_ = (!System.Object.ReferenceEquals(value, null))  ? (value.NativePtr)	 : System.IntPtr.Zero;
-			bool param2 = (bool)(callPlacementNew);
-			CLDVector_CPartsDataContextP_assign_((this.NativePtr), param0, param1_	, param2	);
+			CLDVector_CPartsDataContextP_assign_((this.NativePtr), new_size, param1_	, callPlacementNew	);
 		}
 
 		
 		public	unsafe	bool Remove(	int index) 
 		{
-			int param0 = (int)(index);
-			return CLDVector_CPartsDataContextP_remove_((this.NativePtr), param0);
+			return CLDVector_CPartsDataContextP_remove_((this.NativePtr), index);
 		}
 
 		

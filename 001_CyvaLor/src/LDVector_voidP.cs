@@ -60,10 +60,7 @@ namespace CyvaLor
 		}
 		static System.IntPtr __CreateNativePtr2(MemoryParam memParam, int initialCapacity, int initialSize, bool zeroClear){
 			System.IntPtr param0 = (!System.Object.ReferenceEquals(memParam, null))  ? (memParam.NativePtr)	 : System.IntPtr.Zero;
-			int param1 = (int)(initialCapacity);
-			int param2 = (int)(initialSize);
-			bool param3 = (bool)(zeroClear);
-			return CLDVector_voidP_new2_(param0, param1, param2, param3);
+			return CLDVector_voidP_new2_(param0, initialCapacity, initialSize, zeroClear);
 		}
 
 		public		unsafe LDVector_voidP(MemoryParam memParam, int initialCapacity, int initialSize, bool zeroClear) : base( __CreateNativePtr2(memParam, initialCapacity, initialSize, zeroClear) ){
@@ -73,8 +70,7 @@ namespace CyvaLor
 
 		public	unsafe	void* At_danger(	int index) 
 		{
-			int param0 = (int)(index);
-			return (void*)(CLDVector_voidP_at_((this.NativePtr), param0	));
+			return (void*)(CLDVector_voidP_at_((this.NativePtr), index	));
 		}
 
 		
@@ -83,8 +79,7 @@ namespace CyvaLor
 			using (AutoPinner value_pinned = new AutoPinner(value))
 		{
 			System.IntPtr param0_ = value_pinned.Address;
-			bool param1 = (bool)(callPlacementNew);
-			CLDVector_voidP_push_back_((this.NativePtr), param0_	, param1	);
+			CLDVector_voidP_push_back_((this.NativePtr), param0_	, callPlacementNew	);
 		}
 		}
 
@@ -105,9 +100,8 @@ namespace CyvaLor
 		{
 			using (AutoPinner value_pinned = new AutoPinner(value))
 		{
-			int param0 = (int)(size);
 			System.IntPtr param1_ = value_pinned.Address;
-			CLDVector_voidP_resize_((this.NativePtr), param0, param1_	);
+			CLDVector_voidP_resize_((this.NativePtr), size, param1_	);
 		}
 		}
 
@@ -116,18 +110,15 @@ namespace CyvaLor
 		{
 			using (AutoPinner value_pinned = new AutoPinner(value))
 		{
-			int param0 = (int)(new_size);
 			System.IntPtr param1_ = value_pinned.Address;
-			bool param2 = (bool)(callPlacementNew);
-			CLDVector_voidP_updateSize_((this.NativePtr), param0, param1_	, param2	);
+			CLDVector_voidP_updateSize_((this.NativePtr), new_size, param1_	, callPlacementNew	);
 		}
 		}
 
 		
 		public	unsafe	void PrepareCapacity(	int newsize) 
 		{
-			int param0 = (int)(newsize);
-			CLDVector_voidP_prepare_capacity_((this.NativePtr), param0);
+			CLDVector_voidP_prepare_capacity_((this.NativePtr), newsize);
 		}
 
 		
@@ -135,18 +126,15 @@ namespace CyvaLor
 		{
 			using (AutoPinner value_pinned = new AutoPinner(value))
 		{
-			int param0 = (int)(new_size);
 			System.IntPtr param1_ = value_pinned.Address;
-			bool param2 = (bool)(callPlacementNew);
-			CLDVector_voidP_assign_((this.NativePtr), param0, param1_	, param2	);
+			CLDVector_voidP_assign_((this.NativePtr), new_size, param1_	, callPlacementNew	);
 		}
 		}
 
 		
 		public	unsafe	bool Remove(	int index) 
 		{
-			int param0 = (int)(index);
-			return CLDVector_voidP_remove_((this.NativePtr), param0);
+			return CLDVector_voidP_remove_((this.NativePtr), index);
 		}
 
 		
