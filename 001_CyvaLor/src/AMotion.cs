@@ -132,7 +132,7 @@ namespace CyvaLor
             IntPtr __cs_arg_model;
             IntPtr __cs_arg_motionQueueEnt;
             __cs_arg_model = null != model ? model.NativePtr : IntPtr.Zero;
-            __cs_arg_motionQueueEnt = null != (CyvaLor.MotionQueueEnt)motionQueueEnt ? ((CyvaLor.MotionQueueEnt)motionQueueEnt).NativePtr : IntPtr.Zero;
+            __cs_arg_motionQueueEnt = null != motionQueueEnt ? motionQueueEnt.NativePtr : IntPtr.Zero;
             CAMotion_updateParam_(this.NativePtr, __cs_arg_model, __cs_arg_motionQueueEnt);
         }
         public void Reinit()

@@ -174,7 +174,7 @@ namespace CyvaLor
             {
                 
                 var result = CDDTexture_getUvMap_(NativePtr);
-                return (float*)(System.IntPtr)result;
+                return (float*)result;
             }
         }
 
@@ -304,7 +304,7 @@ namespace CyvaLor
             {
                 var __polygonCount0 = p_polygonCount.Address;
                 var result = CDDTexture_getIndexArray_(NativePtr, __polygonCount0);
-                return (ushort*)(System.IntPtr)result;
+                return (ushort*)result;
             }
         }
     }

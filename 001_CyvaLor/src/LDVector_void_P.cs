@@ -15,7 +15,7 @@ public class LDVector_void_P : LDObject
   }
   public unsafe void * Ptr_danger {
     get {
-      return (void *)(System.IntPtr)(CLDVector_void_P_getPtr_(NativePtr));
+      return (void *)(CLDVector_void_P_getPtr_(NativePtr));
     }
   }
    
@@ -45,7 +45,7 @@ public class LDVector_void_P : LDObject
   }
   public unsafe void * At_danger(int index) {
     var native_index = (index);
-    return (void *)(System.IntPtr)(CLDVector_void_P_at_(NativePtr, native_index));
+    return (void *)(CLDVector_void_P_at_(NativePtr, native_index));
   }
   public void PushBack( Byte [] value, bool callPlacementNew) {
     using(var native_value = new AutoPinner(value))

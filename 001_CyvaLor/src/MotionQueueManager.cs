@@ -74,7 +74,7 @@ namespace CyvaLor
         {
             IntPtr __cs_arg_motion;
             bool __cs_arg_autoDelete;
-            __cs_arg_motion = null != (CyvaLor.AMotion)motion ? ((CyvaLor.AMotion)motion).NativePtr : IntPtr.Zero;
+            __cs_arg_motion = null != motion ? motion.NativePtr : IntPtr.Zero;
             __cs_arg_autoDelete = autoDelete;
             return CMotionQueueManager_startMotion_(this.NativePtr, __cs_arg_motion, __cs_arg_autoDelete);
         }

@@ -38,7 +38,7 @@ public class ParamPivots : ISerializableV2
 	[DllImport("live2d_opengl_c.dll", EntryPoint = "CParamPivots_getPivotValue", CallingConvention = CallingConvention.Cdecl)]
 	private static extern nint CParamPivots_getPivotValue_(nint self);
 
-	public unsafe float* PivotValue_danger => (float*)(nint)CParamPivots_getPivotValue_(base.NativePtr);
+	public unsafe float* PivotValue_danger => (float*)CParamPivots_getPivotValue_(base.NativePtr);
 
 	[DllImport("live2d_opengl_c.dll", EntryPoint = "CParamPivots_getTmpPivotIndex", CallingConvention = CallingConvention.Cdecl)]
 	private static extern int CParamPivots_getTmpPivotIndex_(nint self);
