@@ -75,8 +75,7 @@ public AffineEnt(IntPtr nativePtr) : base(nativePtr)
 			return CAffineEnt__getOriginX_(NativePtr);
 		}
 		set {
-			var tmpValue = value;
-			CAffineEnt__setOriginX_(NativePtr, tmpValue);
+			CAffineEnt__setOriginX_(NativePtr, value);
 		}
 	}
 
@@ -88,8 +87,7 @@ public AffineEnt(IntPtr nativePtr) : base(nativePtr)
 			return CAffineEnt__getOriginY_(NativePtr);
 		}
 		set {
-			var tmpValue = value;
-			CAffineEnt__setOriginY_(NativePtr, tmpValue);
+			CAffineEnt__setOriginY_(NativePtr, value);
 		}
 	}
 
@@ -99,8 +97,7 @@ public AffineEnt(IntPtr nativePtr) : base(nativePtr)
 			return CAffineEnt__getScaleX_(NativePtr);
 		}
 		set {
-			var tmpValue = value;
-			CAffineEnt__setScaleX_(NativePtr, tmpValue);
+			CAffineEnt__setScaleX_(NativePtr, value);
 		}
 	}
 
@@ -109,8 +106,7 @@ public AffineEnt(IntPtr nativePtr) : base(nativePtr)
 			return CAffineEnt__getScaleY_(NativePtr);
 		}
 		set {
-			var tmpValue = value;
-			CAffineEnt__setScaleY_(NativePtr, tmpValue);
+			CAffineEnt__setScaleY_(NativePtr, value);
 		}
 	}
 
@@ -120,8 +116,7 @@ public AffineEnt(IntPtr nativePtr) : base(nativePtr)
 			return CAffineEnt__getRotateDeg_(NativePtr);
 		}
 		set {
-			var tmpValue = value;
-			CAffineEnt__setRotateDeg_(NativePtr, tmpValue);
+			CAffineEnt__setRotateDeg_(NativePtr, value);
 		}
 	}
 
@@ -134,8 +129,7 @@ public AffineEnt(IntPtr nativePtr) : base(nativePtr)
 			return CAffineEnt__getReflectX_(NativePtr);
 		}
 		set {
-			var tmpValue = value;
-			CAffineEnt__setReflectX_(NativePtr, tmpValue);
+			CAffineEnt__setReflectX_(NativePtr, value);
 		}
 	}
 
@@ -148,8 +142,7 @@ public AffineEnt(IntPtr nativePtr) : base(nativePtr)
 			return CAffineEnt__getReflectY_(NativePtr);
 		}
 		set {
-			var tmpValue = value;
-			CAffineEnt__setReflectY_(NativePtr, tmpValue);
+			CAffineEnt__setReflectY_(NativePtr, value);
 		}
 	}
 

@@ -101,10 +101,7 @@ public unsafe class BDAffine : IBaseData
         var arg1 = cdata != null ? cdata.NativePtr : IntPtr.Zero;
         var arg2 = srcPin.Address;
         var arg3 = dstPin.Address;
-        var arg4 = numPoint;
-        var arg5 = pt_offset;
-        var arg6 = pt_step;
-        CBDAffine_transformPoints_(NativePtr, arg0, arg1, arg2, arg3, arg4, arg5, arg6);
+        CBDAffine_transformPoints_(NativePtr, arg0, arg1, arg2, arg3, numPoint, pt_offset, pt_step);
     }
 
 } // class BDAffine

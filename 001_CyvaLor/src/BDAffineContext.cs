@@ -51,9 +51,8 @@ public unsafe class BDAffineContext : IBaseContext
 
         set
         {
-            var arg0 = value;
             
-            CBDAffineContext__setTmpBaseDataIndex_(NativePtr, arg0);
+            CBDAffineContext__setTmpBaseDataIndex_(NativePtr, value);
         }
     }
 

@@ -51,8 +51,7 @@ public BDBoxGridContext(IntPtr nativePtr) : base(nativePtr)
 			return CBDBoxGridContext__getTmpBaseDataIndex_(NativePtr);
 		}
 		set {
-			var tmpValue = value;
-			CBDBoxGridContext__setTmpBaseDataIndex_(NativePtr, tmpValue);
+			CBDBoxGridContext__setTmpBaseDataIndex_(NativePtr, value);
 		}
 	}
 

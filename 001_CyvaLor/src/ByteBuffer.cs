@@ -70,22 +70,19 @@ namespace CyvaLor {
 
         public /*normal*/ bool Endian {
             set {
-                var __value = value;
-                CByteBuffer_setEndian_(NativePtr, __value);
+                CByteBuffer_setEndian_(NativePtr, value);
             }
         }
 
         public /*normal*/ bool ChangeEndian {
             set {
-                var __value = value;
-                CByteBuffer_setChangeEndian_(NativePtr, __value);
+                CByteBuffer_setChangeEndian_(NativePtr, value);
             }
         }
         private static IntPtr __CreateNativePtr(byte[] array, int length) {
             using (var __array__autoPinner = new AutoPinner(array)) {
                 var __array__pointer = __array__autoPinner.Address;
-                var __length = length;
-                var __ret = CByteBuffer_new_(__array__pointer, __length);
+                var __ret = CByteBuffer_new_(__array__pointer, length);
                 return __ret;
             }
         }
@@ -113,8 +110,7 @@ namespace CyvaLor {
             }
         }
         public /*normal*/ void Rollback(int byteLen) {
-            var __byteLen = byteLen;
-            CByteBuffer_rollback_(NativePtr, __byteLen);
+            CByteBuffer_rollback_(NativePtr, byteLen);
         }
 
         public /*normal*/ float ReadFloat() {
@@ -222,8 +218,7 @@ namespace CyvaLor {
         }
 
         public /*normal*/ void Skip(int bytes) {
-            var __bytes = bytes;
-            CByteBuffer_skip_(NativePtr, __bytes);
+            CByteBuffer_skip_(NativePtr, bytes);
         }
 
         public static /*static method of normal class*/ void StaticInitNotForClientCall() {

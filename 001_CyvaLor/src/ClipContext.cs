@@ -113,8 +113,7 @@ public class ClipContext : LDObject {
             return CClipContext__getIsUsing_(NativePtr);
         }
         set {
-            var dll_value = value;
-            CClipContext__setIsUsing_(NativePtr, dll_value);
+            CClipContext__setIsUsing_(NativePtr, value);
         }
     }
     ///<para>レイアウトチャンネルNo</para>
@@ -125,8 +124,7 @@ public class ClipContext : LDObject {
         set {
             // Any int, including a negative one, is forwarded; no range is enforced in managed
             // code.
-            var dll_value = value;
-            CClipContext__setLayoutChannelNo_(NativePtr, dll_value);
+            CClipContext__setLayoutChannelNo_(NativePtr, value);
         }
     }
     ///<para>まとめたときのレイアウト</para>
@@ -194,8 +192,7 @@ public class ClipContext : LDObject {
         // unchecked, so a negative index reaches the native call unchanged.
         var __memParamNativePtr = memParam != null ? memParam.NativePtr : IntPtr.Zero;
         var __idNativePtr = id != null ? id.NativePtr : IntPtr.Zero;
-        var dll_drawDataIndex = drawDataIndex;
-        CClipContext_addClippedDrawData_(NativePtr, __memParamNativePtr, __idNativePtr, dll_drawDataIndex);
+        CClipContext_addClippedDrawData_(NativePtr, __memParamNativePtr, __idNativePtr, drawDataIndex);
     }
     private static IntPtr __CreateNativePtr_overload_3(ClipContext arg0) {
         // Passes arg0's native pointer, or IntPtr.Zero when arg0 is null, to CClipContext_new1_;

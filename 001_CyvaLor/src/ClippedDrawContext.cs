@@ -56,16 +56,14 @@ namespace CyvaLor
             }
             set
             {
-                var arg0 = value;
-                CClippedDrawContext__setDrawDataIndex_(NativePtr, arg0);
+                CClippedDrawContext__setDrawDataIndex_(NativePtr, value);
             }
         }
 
         private static IntPtr __CreateNativePtr1(DrawDataID id, int drawDataIndex)
         {
             var arg0 = id != null ? id.NativePtr : IntPtr.Zero;
-            var arg1 = drawDataIndex;
-            var ret = CClippedDrawContext_new1_(arg0, arg1);
+            var ret = CClippedDrawContext_new1_(arg0, drawDataIndex);
             return ret;
         }
         public ClippedDrawContext(DrawDataID id, int drawDataIndex) :

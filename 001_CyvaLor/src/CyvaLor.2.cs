@@ -96,8 +96,7 @@ namespace CyvaLor
             }
             set
             {
-                var __arg0 = value;
-                CShaderSet__setShaderProgram_(NativePtr, __arg0);
+                CShaderSet__setShaderProgram_(NativePtr, value);
             }
         }
 
@@ -114,8 +113,7 @@ namespace CyvaLor
             }
             set
             {
-                var __arg0 = value;
-                CShaderSet__setA_position_Loc_(NativePtr, __arg0);
+                CShaderSet__setA_position_Loc_(NativePtr, value);
             }
         }
 
@@ -128,8 +126,7 @@ namespace CyvaLor
             }
             set
             {
-                var __arg0 = value;
-                CShaderSet__setA_texCoord_Loc_(NativePtr, __arg0);
+                CShaderSet__setA_texCoord_Loc_(NativePtr, value);
             }
         }
 
@@ -146,8 +143,7 @@ namespace CyvaLor
             }
             set
             {
-                var __arg0 = value;
-                CShaderSet__setU_matrix_Loc_(NativePtr, __arg0);
+                CShaderSet__setU_matrix_Loc_(NativePtr, value);
             }
         }
 
@@ -164,8 +160,7 @@ namespace CyvaLor
             }
             set
             {
-                var __arg0 = value;
-                CShaderSet__setU_clipMatrix_Loc_(NativePtr, __arg0);
+                CShaderSet__setU_clipMatrix_Loc_(NativePtr, value);
             }
         }
 
@@ -182,8 +177,7 @@ namespace CyvaLor
             }
             set
             {
-                var __arg0 = value;
-                CShaderSet__setS_texture0_Loc_(NativePtr, __arg0);
+                CShaderSet__setS_texture0_Loc_(NativePtr, value);
             }
         }
 
@@ -196,8 +190,7 @@ namespace CyvaLor
             }
             set
             {
-                var __arg0 = value;
-                CShaderSet__setS_texture1_Loc_(NativePtr, __arg0);
+                CShaderSet__setS_texture1_Loc_(NativePtr, value);
             }
         }
 
@@ -210,8 +203,7 @@ namespace CyvaLor
             }
             set
             {
-                var __arg0 = value;
-                CShaderSet__setU_baseColor_Loc_(NativePtr, __arg0);
+                CShaderSet__setU_baseColor_Loc_(NativePtr, value);
             }
         }
 
@@ -227,8 +219,7 @@ namespace CyvaLor
             }
             set
             {
-                var __arg0 = value;
-                CShaderSet__setU_channelFlag_Loc_(NativePtr, __arg0);
+                CShaderSet__setU_channelFlag_Loc_(NativePtr, value);
             }
         }
 
@@ -475,8 +466,7 @@ namespace CyvaLor
             }
             set
             {
-                var __arg0 = value;
-                CClippingManagerOpenGL__setMaskRenderTexture_(NativePtr, __arg0);
+                CClippingManagerOpenGL__setMaskRenderTexture_(NativePtr, value);
             }
         }
 
@@ -680,8 +670,7 @@ namespace CyvaLor
             }
             set
             {
-                var __arg0 = value;
-                CTextureInfo__setA_(NativePtr, __arg0);
+                CTextureInfo__setA_(NativePtr, value);
             }
         }
 
@@ -694,8 +683,7 @@ namespace CyvaLor
             }
             set
             {
-                var __arg0 = value;
-                CTextureInfo__setR_(NativePtr, __arg0);
+                CTextureInfo__setR_(NativePtr, value);
             }
         }
 
@@ -708,8 +696,7 @@ namespace CyvaLor
             }
             set
             {
-                var __arg0 = value;
-                CTextureInfo__setG_(NativePtr, __arg0);
+                CTextureInfo__setG_(NativePtr, value);
             }
         }
 
@@ -722,8 +709,7 @@ namespace CyvaLor
             }
             set
             {
-                var __arg0 = value;
-                CTextureInfo__setB_(NativePtr, __arg0);
+                CTextureInfo__setB_(NativePtr, value);
             }
         }
 
@@ -739,8 +725,7 @@ namespace CyvaLor
             }
             set
             {
-                var __arg0 = value;
-                CTextureInfo__setScale_(NativePtr, __arg0);
+                CTextureInfo__setScale_(NativePtr, value);
             }
         }
 
@@ -756,8 +741,7 @@ namespace CyvaLor
             }
             set
             {
-                var __arg0 = value;
-                CTextureInfo__setInterpolate_(NativePtr, __arg0);
+                CTextureInfo__setInterpolate_(NativePtr, value);
             }
         }
 
@@ -774,8 +758,7 @@ namespace CyvaLor
             }
             set
             {
-                var __arg0 = value;
-                CTextureInfo__setBlendMode_(NativePtr, __arg0);
+                CTextureInfo__setBlendMode_(NativePtr, value);
             }
         }
 

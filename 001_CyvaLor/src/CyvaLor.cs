@@ -43,8 +43,7 @@ namespace CyvaLor
                 return CLDPoint__getX_ (NativePtr);
             }
             set {
-                int __value = value;
-                CLDPoint__setX_ (NativePtr, __value);
+                CLDPoint__setX_ (NativePtr, value);
             }
         }
         
@@ -53,8 +52,7 @@ namespace CyvaLor
                 return CLDPoint__getY_ (NativePtr);
             }
             set {
-                int __value = value;
-                CLDPoint__setY_ (NativePtr, __value);
+                CLDPoint__setY_ (NativePtr, value);
             }
         }
         
@@ -69,9 +67,7 @@ namespace CyvaLor
         
         private static IntPtr __CreateNativePtr2 (Int32 x, Int32 y)
         {
-            int __x = x;
-            int __y = y;
-            return CLDPoint_new2_ (__x, __y);
+            return CLDPoint_new2_ (x, y);
         }
         
         public LDPoint (Int32 x, Int32 y) : base (__CreateNativePtr2 (x, y))
@@ -122,9 +118,7 @@ namespace CyvaLor
         
         private static IntPtr __CreateNativePtr2 (Int32 color, bool useAlpha)
         {
-            int __color = color;
-            bool __useAlpha = useAlpha;
-            return CLDColor_new2_ (__color, __useAlpha);
+            return CLDColor_new2_ (color, useAlpha);
         }
         
         public LDColor (Int32 color, bool useAlpha) : base (__CreateNativePtr2 (color, useAlpha))
@@ -194,13 +188,7 @@ namespace CyvaLor
         
         private static IntPtr __CreateNativePtr1 (float m1, float m2, float m3, float m4, float m5, float m6)
         {
-            float __m1 = m1;
-            float __m2 = m2;
-            float __m3 = m3;
-            float __m4 = m4;
-            float __m5 = m5;
-            float __m6 = m6;
-            return CLDAffineTransform_new1_ (__m1, __m2, __m3, __m4, __m5, __m6);
+            return CLDAffineTransform_new1_ (m1, m2, m3, m4, m5, m6);
         }
         
         public LDAffineTransform (float m1, float m2, float m3, float m4, float m5, float m6) : base (__CreateNativePtr1 (m1, m2, m3, m4, m5, m6))
@@ -227,9 +215,8 @@ namespace CyvaLor
         {
             IntPtr native_aa1 = aa1 != null ? aa1.NativePtr : System.IntPtr.Zero;
             IntPtr native_aa2 = aa2 != null ? aa2.NativePtr : System.IntPtr.Zero;
-            float __t = t;
             IntPtr native_ret = ret != null ? ret.NativePtr : System.IntPtr.Zero;
-            CLDAffineTransform_interpolate_ (native_aa1, native_aa2, __t, native_ret);
+            CLDAffineTransform_interpolate_ (native_aa1, native_aa2, t, native_ret);
         }
         
         public void Transform (float[] src, float[] dst, int numPoint)
@@ -238,8 +225,7 @@ namespace CyvaLor
                 using (var __pinner_dst = new AutoPinner (dst)) {
                     IntPtr __src = __pinner_src.Address;
                     IntPtr __dst = __pinner_dst.Address;
-                    int __numPoint = numPoint;
-                    CLDAffineTransform_transform_ (NativePtr, __src, __dst, __numPoint);
+                    CLDAffineTransform_transform_ (NativePtr, __src, __dst, numPoint);
                 }
             }
         }
@@ -270,10 +256,7 @@ namespace CyvaLor
         
         private static IntPtr __CreateNativePtr1 (string _paramID, float _scale, float _weight)
         {
-            string __paramID = _paramID;
-            float __scale = _scale;
-            float __weight = _weight;
-            var __result0 = CIPhysicsSrc_new1_ (__paramID, __scale, __weight);
+            var __result0 = CIPhysicsSrc_new1_ (_paramID, _scale, _weight);
             return __result0;
         }
         
@@ -323,11 +306,7 @@ namespace CyvaLor
         
         private static IntPtr __CreateNativePtr1 (CyvaLor.PhysicsHair.Src srcType, string _paramID, float _scale, float _weight)
         {
-            CyvaLor.PhysicsHair.Src __srcType = srcType;
-            string __paramID = _paramID;
-            float __scale = _scale;
-            float __weight = _weight;
-            var __result0 = CPhysicsSrc_new1_ (__srcType, __paramID, __scale, __weight);
+            var __result0 = CPhysicsSrc_new1_ (srcType, _paramID, _scale, _weight);
             return __result0;
         }
         
@@ -377,10 +356,7 @@ namespace CyvaLor
         
         private static IntPtr __CreateNativePtr1 (string _paramID, float _scale, float _weight)
         {
-            string __paramID = _paramID;
-            float __scale = _scale;
-            float __weight = _weight;
-            var __result0 = CIPhysicsTarget_new1_ (__paramID, __scale, __weight);
+            var __result0 = CIPhysicsTarget_new1_ (_paramID, _scale, _weight);
             return __result0;
         }
         
@@ -430,11 +406,7 @@ namespace CyvaLor
         
         private static IntPtr __CreateNativePtr1 (CyvaLor.PhysicsHair.Target targetType, string _paramID, float _scale, float _weight)
         {
-            CyvaLor.PhysicsHair.Target __targetType = targetType;
-            string __paramID = _paramID;
-            float __scale = _scale;
-            float __weight = _weight;
-            var __result0 = CPhysicsTarget_new1_ (__targetType, __paramID, __scale, __weight);
+            var __result0 = CPhysicsTarget_new1_ (targetType, _paramID, _scale, _weight);
             return __result0;
         }
         
@@ -565,8 +537,7 @@ namespace CyvaLor
                 return CPhysicsPoint__getMass_ (NativePtr);
             }
             set {
-                float __value = value;
-                CPhysicsPoint__setMass_ (NativePtr, __value);
+                CPhysicsPoint__setMass_ (NativePtr, value);
             }
         }
         
@@ -575,8 +546,7 @@ namespace CyvaLor
                 return CPhysicsPoint__getX_ (NativePtr);
             }
             set {
-                float __value = value;
-                CPhysicsPoint__setX_ (NativePtr, __value);
+                CPhysicsPoint__setX_ (NativePtr, value);
             }
         }
         
@@ -585,8 +555,7 @@ namespace CyvaLor
                 return CPhysicsPoint__getY_ (NativePtr);
             }
             set {
-                float __value = value;
-                CPhysicsPoint__setY_ (NativePtr, __value);
+                CPhysicsPoint__setY_ (NativePtr, value);
             }
         }
         
@@ -595,8 +564,7 @@ namespace CyvaLor
                 return CPhysicsPoint__getVx_ (NativePtr);
             }
             set {
-                float __value = value;
-                CPhysicsPoint__setVx_ (NativePtr, __value);
+                CPhysicsPoint__setVx_ (NativePtr, value);
             }
         }
         
@@ -605,8 +573,7 @@ namespace CyvaLor
                 return CPhysicsPoint__getVy_ (NativePtr);
             }
             set {
-                float __value = value;
-                CPhysicsPoint__setVy_ (NativePtr, __value);
+                CPhysicsPoint__setVy_ (NativePtr, value);
             }
         }
         
@@ -615,8 +582,7 @@ namespace CyvaLor
                 return CPhysicsPoint__getAx_ (NativePtr);
             }
             set {
-                float __value = value;
-                CPhysicsPoint__setAx_ (NativePtr, __value);
+                CPhysicsPoint__setAx_ (NativePtr, value);
             }
         }
         
@@ -625,8 +591,7 @@ namespace CyvaLor
                 return CPhysicsPoint__getAy_ (NativePtr);
             }
             set {
-                float __value = value;
-                CPhysicsPoint__setAy_ (NativePtr, __value);
+                CPhysicsPoint__setAy_ (NativePtr, value);
             }
         }
         
@@ -635,8 +600,7 @@ namespace CyvaLor
                 return CPhysicsPoint__getFx_ (NativePtr);
             }
             set {
-                float __value = value;
-                CPhysicsPoint__setFx_ (NativePtr, __value);
+                CPhysicsPoint__setFx_ (NativePtr, value);
             }
         }
         
@@ -645,8 +609,7 @@ namespace CyvaLor
                 return CPhysicsPoint__getFy_ (NativePtr);
             }
             set {
-                float __value = value;
-                CPhysicsPoint__setFy_ (NativePtr, __value);
+                CPhysicsPoint__setFy_ (NativePtr, value);
             }
         }
         
@@ -655,8 +618,7 @@ namespace CyvaLor
                 return CPhysicsPoint__getLast_x_ (NativePtr);
             }
             set {
-                float __value = value;
-                CPhysicsPoint__setLast_x_ (NativePtr, __value);
+                CPhysicsPoint__setLast_x_ (NativePtr, value);
             }
         }
         
@@ -665,8 +627,7 @@ namespace CyvaLor
                 return CPhysicsPoint__getLast_y_ (NativePtr);
             }
             set {
-                float __value = value;
-                CPhysicsPoint__setLast_y_ (NativePtr, __value);
+                CPhysicsPoint__setLast_y_ (NativePtr, value);
             }
         }
         
@@ -675,8 +636,7 @@ namespace CyvaLor
                 return CPhysicsPoint__getLast_vx_ (NativePtr);
             }
             set {
-                float __value = value;
-                CPhysicsPoint__setLast_vx_ (NativePtr, __value);
+                CPhysicsPoint__setLast_vx_ (NativePtr, value);
             }
         }
         
@@ -685,8 +645,7 @@ namespace CyvaLor
                 return CPhysicsPoint__getLast_vy_ (NativePtr);
             }
             set {
-                float __value = value;
-                CPhysicsPoint__setLast_vy_ (NativePtr, __value);
+                CPhysicsPoint__setLast_vy_ (NativePtr, value);
             }
         }
         

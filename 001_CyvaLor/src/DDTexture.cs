@@ -163,8 +163,7 @@ namespace CyvaLor
             }
             set
             {
-                var __value0 = value;
-                CDDTexture_setTextureNo_(NativePtr, __value0);
+                CDDTexture_setTextureNo_(NativePtr, value);
             }
         }
 
@@ -294,8 +293,7 @@ namespace CyvaLor
         {
             var __mdc0 = mdc != null ? mdc.NativePtr : System.IntPtr.Zero;
             var __cdata1 = _cdata != null ? _cdata.NativePtr : System.IntPtr.Zero;
-            var __z2 = z;
-            CDDTexture_setZ_TestImpl_(NativePtr, __mdc0, __cdata1, __z2);
+            CDDTexture_setZ_TestImpl_(NativePtr, __mdc0, __cdata1, z);
         }
 
         public unsafe ushort* GetIndexArray_danger(int[] polygonCount)

@@ -50,8 +50,7 @@ public class DebugTimerObj : LDObject
         // getter again rather than returning a stored copy.
         set
         {
-            var __value0 = value;
-            CDebugTimerObj__setStartTimeMs_(NativePtr, __value0);
+            CDebugTimerObj__setStartTimeMs_(NativePtr, value);
         }
     }
 

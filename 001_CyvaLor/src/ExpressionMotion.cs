@@ -91,8 +91,7 @@ public class ExpressionParam : IDisposable
 
         set
         {
-            var __arg0 = value;
-            CExpressionParam__setType_(NativePtr, __arg0);
+            CExpressionParam__setType_(NativePtr, value);
         }
     }
 
@@ -109,8 +108,7 @@ public class ExpressionParam : IDisposable
 
         set
         {
-            var __arg0 = value;
-            CExpressionParam__setValue_(NativePtr, __arg0);
+            CExpressionParam__setValue_(NativePtr, value);
         }
     }
 

@@ -76,9 +76,8 @@ public unsafe class IBaseContext : LDObject
 
         set
         {
-            var arg0 = value;
             
-            CIBaseContext_setPartsIndex_(NativePtr, arg0);
+            CIBaseContext_setPartsIndex_(NativePtr, value);
         }
     }
     public bool IsOutsideParam
@@ -99,9 +98,8 @@ public unsafe class IBaseContext : LDObject
 
         set
         {
-            var arg0 = value;
             
-            CIBaseContext_setInterpolatedOpacity_(NativePtr, arg0);
+            CIBaseContext_setInterpolatedOpacity_(NativePtr, value);
         }
     }
     public float TotalOpacity
@@ -110,36 +108,32 @@ public unsafe class IBaseContext : LDObject
 
         set
         {
-            var arg0 = value;
             
-            CIBaseContext_setTotalOpacity_(NativePtr, arg0);
+            CIBaseContext_setTotalOpacity_(NativePtr, value);
         }
     }
     public bool OutsideParam
     {
         set
         {
-            var arg0 = value;
             
-            CIBaseContext_setOutsideParam_(NativePtr, arg0);
+            CIBaseContext_setOutsideParam_(NativePtr, value);
         }
     }
     public bool Available
     {
         set
         {
-            var arg0 = value;
             
-            CIBaseContext_setAvailable_(NativePtr, arg0);
+            CIBaseContext_setAvailable_(NativePtr, value);
         }
     }
     public float TotalScaleNotForClient
     {
         set
         {
-            var arg0 = value;
             
-            CIBaseContext_setTotalScale_notForClient_(NativePtr, arg0);
+            CIBaseContext_setTotalScale_notForClient_(NativePtr, value);
         }
     }
 

@@ -87,8 +87,7 @@ public IDrawContext(IntPtr nativePtr) : base(nativePtr)
 			return CIDrawContext__getInterpolatedDrawOrder_(NativePtr);
 		}
 		set {
-			var tmpValue = value;
-			CIDrawContext__setInterpolatedDrawOrder_(NativePtr, tmpValue);
+			CIDrawContext__setInterpolatedDrawOrder_(NativePtr, value);
 		}
 	}
 
@@ -97,8 +96,7 @@ public IDrawContext(IntPtr nativePtr) : base(nativePtr)
 			return CIDrawContext__getInterpolatedOpacity_(NativePtr);
 		}
 		set {
-			var tmpValue = value;
-			CIDrawContext__setInterpolatedOpacity_(NativePtr, tmpValue);
+			CIDrawContext__setInterpolatedOpacity_(NativePtr, value);
 		}
 	}
 
@@ -107,8 +105,7 @@ public IDrawContext(IntPtr nativePtr) : base(nativePtr)
 			return CIDrawContext__getParamOutside_(NativePtr);
 		}
 		set {
-			var tmpValue = value;
-			CIDrawContext__setParamOutside_(NativePtr, tmpValue);
+			CIDrawContext__setParamOutside_(NativePtr, value);
 		}
 	}
 
@@ -117,8 +114,7 @@ public IDrawContext(IntPtr nativePtr) : base(nativePtr)
 			return CIDrawContext__getPartsOpacity_(NativePtr);
 		}
 		set {
-			var tmpValue = value;
-			CIDrawContext__setPartsOpacity_(NativePtr, tmpValue);
+			CIDrawContext__setPartsOpacity_(NativePtr, value);
 		}
 	}
 
@@ -127,8 +123,7 @@ public IDrawContext(IntPtr nativePtr) : base(nativePtr)
 			return CIDrawContext__getAvailable_(NativePtr);
 		}
 		set {
-			var tmpValue = value;
-			CIDrawContext__setAvailable_(NativePtr, tmpValue);
+			CIDrawContext__setAvailable_(NativePtr, value);
 		}
 	}
 
@@ -137,8 +132,7 @@ public IDrawContext(IntPtr nativePtr) : base(nativePtr)
 			return CIDrawContext__getBaseOpacity_(NativePtr);
 		}
 		set {
-			var tmpValue = value;
-			CIDrawContext__setBaseOpacity_(NativePtr, tmpValue);
+			CIDrawContext__setBaseOpacity_(NativePtr, value);
 		}
 	}
 
@@ -167,8 +161,7 @@ public IDrawContext(IntPtr nativePtr) : base(nativePtr)
 			return CIDrawContext_getPartsIndex_(NativePtr);
 		}
 		set {
-			var tmpValue = value;
-			CIDrawContext_setPartsIndex_(NativePtr, tmpValue);
+			CIDrawContext_setPartsIndex_(NativePtr, value);
 		}
 	}
 

@@ -268,8 +268,7 @@ namespace CyvaLor
         {
             var __mdc0 = mdc != null ? mdc.NativePtr : System.IntPtr.Zero;
             var __cdata1 = _cdata != null ? _cdata.NativePtr : System.IntPtr.Zero;
-            var __z2 = z;
-            CIDrawData_setZ_TestImpl_(NativePtr, __mdc0, __cdata1, __z2);
+            CIDrawData_setZ_TestImpl_(NativePtr, __mdc0, __cdata1, z);
         }
     }
 }

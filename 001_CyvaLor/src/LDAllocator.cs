@@ -57,9 +57,7 @@ public class LDAllocator : IDisposable
     /// </summary>
     public virtual unsafe void* PageAlloc_danger(uint size, Type allocType)
     {
-        var __arg0 = size;
-        var __arg1 = allocType;
-        var __ret = CLDAllocator_pageAlloc_(NativePtr, (__arg0), (__arg1));
+        var __ret = CLDAllocator_pageAlloc_(NativePtr, (size), (allocType));
         return __ret.ToPointer();
     }
 
@@ -72,8 +70,7 @@ public class LDAllocator : IDisposable
         using (AutoPinner __ptrPinned = new AutoPinner(ptr))
         {
             var __arg0 = __ptrPinned.Address;
-            var __arg1 = allocType;
-            CLDAllocator_pageFree_(NativePtr, __arg0, __arg1);
+            CLDAllocator_pageFree_(NativePtr, __arg0, allocType);
         }
     }
 

@@ -42,10 +42,9 @@ namespace CyvaLor {
 		}
 
 		static IntPtr __CreateNativePtr2(int size, MemoryParam memParam) {
-			int native_size = size;
 			IntPtr native_memParam;
 			native_memParam = ((!object.ReferenceEquals(memParam, null)) ? memParam.NativePtr : System.IntPtr.Zero);
-			IntPtr ret = CLDMap_CLDString__CValueP_new2_(native_size, native_memParam);
+			IntPtr ret = CLDMap_CLDString__CValueP_new2_(size, native_memParam);
 			return ret;
 		}
 
@@ -75,9 +74,7 @@ namespace CyvaLor {
 		}
 
 		public void PrepareCapacity(int newsize, bool fitToSize) {
-			int native_newsize = newsize;
-			bool native_fitToSize = fitToSize;
-			CLDMap_CLDString__CValueP_prepare_capacity_(NativePtr, native_newsize, native_fitToSize);
+			CLDMap_CLDString__CValueP_prepare_capacity_(NativePtr, newsize, fitToSize);
 		}
 
 		public void DumpAsInt() {

@@ -51,9 +51,8 @@ namespace CyvaLor
 
         private static IntPtr __CreateNativePtr2(int size, MemoryParam memParam)
         {
-            var arg0 = size;
             var arg1 = memParam != null ? memParam.NativePtr : IntPtr.Zero;
-            var ret = CLDMap_CLDString__CValue_P_new2_(arg0, arg1);
+            var ret = CLDMap_CLDString__CValue_P_new2_(size, arg1);
             return ret;
         }
         public LDMap_LDString__Value_P(int size, MemoryParam memParam) :
@@ -82,9 +81,7 @@ namespace CyvaLor
         }
         public void PrepareCapacity(int newsize, bool fitToSize)
         {
-            var arg0 = newsize;
-            var arg1 = fitToSize;
-            CLDMap_CLDString__CValue_P_prepare_capacity_(NativePtr, arg0, arg1);
+            CLDMap_CLDString__CValue_P_prepare_capacity_(NativePtr, newsize, fitToSize);
         }
         public void DumpAsInt()
         {

@@ -109,40 +109,30 @@ namespace CyvaLor
         {
             var arg0 = b != null ? b.NativePtr : IntPtr.Zero;
             var arg1 = dst != null ? dst.NativePtr : IntPtr.Zero;
-            var arg2 = omit4thRow;
-            var ret = CLDMatrix44_mult_(NativePtr, arg0, arg1, arg2);
+            var ret = CLDMatrix44_mult_(NativePtr, arg0, arg1, omit4thRow);
             if (dst != null && ret == arg1)
                 return dst;
             return __CreateInstance(ret);
         }
         public void Translate(float x, float y, float z)
         {
-            var arg0 = x;
-            var arg1 = y;
-            var arg2 = z;
-            CLDMatrix44_translate_(NativePtr, arg0, arg1, arg2);
+            CLDMatrix44_translate_(NativePtr, x, y, z);
         }
         public void Scale(float scaleX, float scaleY, float scaleZ)
         {
-            var arg0 = scaleX;
-            var arg1 = scaleY;
-            var arg2 = scaleZ;
-            CLDMatrix44_scale_(NativePtr, arg0, arg1, arg2);
+            CLDMatrix44_scale_(NativePtr, scaleX, scaleY, scaleZ);
         }
         public void RotateX(float thetaX)
         {
-            var arg0 = thetaX;
-            CLDMatrix44_rotateX_(NativePtr, arg0);
+            CLDMatrix44_rotateX_(NativePtr, thetaX);
         }
         public void RotateY(float thetaY)
         {
-            var arg0 = thetaY;
-            CLDMatrix44_rotateY_(NativePtr, arg0);
+            CLDMatrix44_rotateY_(NativePtr, thetaY);
         }
         public void RotateZ(float thetaZ)
         {
-            var arg0 = thetaZ;
-            CLDMatrix44_rotateZ_(NativePtr, arg0);
+            CLDMatrix44_rotateZ_(NativePtr, thetaZ);
         }
 
         private static IntPtr __CreateNativePtr2(LDMatrix44 arg0)

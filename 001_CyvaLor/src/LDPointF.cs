@@ -30,8 +30,7 @@ namespace CyvaLor
 
         set
         {
-            var __arg0 = value;
-            CLDPointF__setX_(NativePtr, __arg0);
+            CLDPointF__setX_(NativePtr, value);
         }
     }
 
@@ -45,8 +44,7 @@ namespace CyvaLor
 
         set
         {
-            var __arg0 = value;
-            CLDPointF__setY_(NativePtr, __arg0);
+            CLDPointF__setY_(NativePtr, value);
         }
     }
 
@@ -71,9 +69,7 @@ namespace CyvaLor
 
         private static IntPtr __CreateNativePtr2(float x, float y)
         {
-            var __arg0 = x;
-            var __arg1 = y;
-            var __result0 = CLDPointF_new2_(__arg0, __arg1);
+            var __result0 = CLDPointF_new2_(x, y);
             return __result0;
         }
 

@@ -52,8 +52,7 @@ namespace CyvaLor
 
         set
         {
-            var __arg0 = value;
-            CLDRectF__setX_(NativePtr, __arg0);
+            CLDRectF__setX_(NativePtr, value);
         }
     }
 
@@ -67,8 +66,7 @@ namespace CyvaLor
 
         set
         {
-            var __arg0 = value;
-            CLDRectF__setY_(NativePtr, __arg0);
+            CLDRectF__setY_(NativePtr, value);
         }
     }
 
@@ -82,8 +80,7 @@ namespace CyvaLor
 
         set
         {
-            var __arg0 = value;
-            CLDRectF__setWidth_(NativePtr, __arg0);
+            CLDRectF__setWidth_(NativePtr, value);
         }
     }
 
@@ -97,8 +94,7 @@ namespace CyvaLor
 
         set
         {
-            var __arg0 = value;
-            CLDRectF__setHeight_(NativePtr, __arg0);
+            CLDRectF__setHeight_(NativePtr, value);
         }
     }
 
@@ -159,11 +155,7 @@ namespace CyvaLor
 
         private static IntPtr __CreateNativePtr2(float x, float y, float w, float h)
         {
-            var __arg0 = x;
-            var __arg1 = y;
-            var __arg2 = w;
-            var __arg3 = h;
-            var __result0 = CLDRectF_new2_(__arg0, __arg1, __arg2, __arg3);
+            var __result0 = CLDRectF_new2_(x, y, w, h);
             return __result0;
         }
 
@@ -196,9 +188,7 @@ namespace CyvaLor
 
         public void Expand(float w, float h)
         {
-            var __arg0 = w;
-            var __arg1 = h;
-            CLDRectF_expand_(NativePtr, __arg0, __arg1);
+            CLDRectF_expand_(NativePtr, w, h);
         }
 
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CLDRectF_new1", CallingConvention = CallingConvention.Cdecl)]

@@ -111,9 +111,8 @@ namespace CyvaLor
         /// </summary>
         static IntPtr __CreateNativePtr1(string s, MemoryParam memParam)
         {
-            var __arg0 = s;
             var __arg1 = memParam is null ? IntPtr.Zero : memParam.NativePtr;
-            var __ret = CLDString_new1_(__arg0, __arg1);
+            var __ret = CLDString_new1_(s, __arg1);
             return __ret;
         }
         public LDString (string s, MemoryParam memParam) : base(__CreateNativePtr1(s, memParam))
@@ -126,10 +125,8 @@ namespace CyvaLor
         /// </summary>
         static IntPtr __CreateNativePtr4(string s, int length, MemoryParam memParam)
         {
-            var __arg0 = s;
-            var __arg1 = length;
             var __arg2 = memParam is null ? IntPtr.Zero : memParam.NativePtr;
-            var __ret = CLDString_new4_(__arg0, __arg1, __arg2);
+            var __ret = CLDString_new4_(s, length, __arg2);
             return __ret;
         }
         public LDString (string s, int length, MemoryParam memParam) : base(__CreateNativePtr4(s, length, memParam))
@@ -171,11 +168,8 @@ namespace CyvaLor
         /// </summary>
         static IntPtr __CreateNativePtr5(string s, int length, bool useptr, MemoryParam memParam)
         {
-            var __arg0 = s;
-            var __arg1 = length;
-            var __arg2 = useptr;
             var __arg3 = memParam is null ? IntPtr.Zero : memParam.NativePtr;
-            var __ret = CLDString_new5_(__arg0, __arg1, __arg2, __arg3);
+            var __ret = CLDString_new5_(s, length, useptr, __arg3);
             return __ret;
         }
         public LDString (string s, int length, bool useptr, MemoryParam memParam) : base(__CreateNativePtr5(s, length, useptr, memParam))
@@ -201,9 +195,7 @@ namespace CyvaLor
         {
             // The pointer returned by append0 is wrapped in a new LDString, so callers get a
             // second managed object even when native code returns this same string.
-            var __arg0 = p;
-            var __arg1 = length;
-            var __ret = CLDString_append0_(this.NativePtr, __arg0, __arg1);
+            var __ret = CLDString_append0_(this.NativePtr, p, length);
             var __result0 = LDString.__CreateInstance(__ret);
             return __result0;
         }
@@ -214,9 +206,7 @@ namespace CyvaLor
         public LDString @Append(int count, char p)
         {
             // Sends a repeat count and one char: Append(3, '-') passes 3 and '-' to append1.
-            var __arg0 = count;
-            var __arg1 = p;
-            var __ret = CLDString_append1_(this.NativePtr, __arg0, __arg1);
+            var __ret = CLDString_append1_(this.NativePtr, count, p);
             var __result0 = LDString.__CreateInstance(__ret);
             return __result0;
         }

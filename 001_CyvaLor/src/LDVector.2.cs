@@ -79,10 +79,7 @@ namespace CyvaLor
         private static System.IntPtr __CreateNativePtr2(MemoryParam memParam, int initialCapacity, int initialSize, bool zeroClear)
         {
             var arg0 = memParam == null ? System.IntPtr.Zero : memParam.NativePtr;
-            var arg1 = initialCapacity;
-            var arg2 = initialSize;
-            var arg3 = zeroClear;
-            var ret = CLDVector_CIBaseData_P_new2_(arg0, arg1, arg2, arg3);
+            var ret = CLDVector_CIBaseData_P_new2_(arg0, initialCapacity, initialSize, zeroClear);
             return ret;
         }
 
@@ -92,16 +89,14 @@ namespace CyvaLor
 
         public IBaseData At(int index)
         {
-            var arg0 = index;
-            var ret = CLDVector_CIBaseData_P_at_(NativePtr, arg0);
+            var ret = CLDVector_CIBaseData_P_at_(NativePtr, index);
             return global::CyvaLor.IBaseData.__CreateInstance(ret);
         }
 
         public void PushBack(IBaseData value, bool callPlacementNew)
         {
             var arg0 = value == null ? System.IntPtr.Zero : value.NativePtr;
-            var arg1 = callPlacementNew;
-            CLDVector_CIBaseData_P_push_back_(NativePtr, arg0, arg1);
+            CLDVector_CIBaseData_P_push_back_(NativePtr, arg0, callPlacementNew);
         }
 
         public void Clear()
@@ -117,37 +112,30 @@ namespace CyvaLor
 
         public void Resize(int size, IBaseData value)
         {
-            var arg0 = size;
             var arg1 = value == null ? System.IntPtr.Zero : value.NativePtr;
-            CLDVector_CIBaseData_P_resize_(NativePtr, arg0, arg1);
+            CLDVector_CIBaseData_P_resize_(NativePtr, size, arg1);
         }
 
         public void UpdateSize(int size, IBaseData value, bool callPlacementNew)
         {
-            var arg0 = size;
             var arg1 = value == null ? System.IntPtr.Zero : value.NativePtr;
-            var arg2 = callPlacementNew;
-            CLDVector_CIBaseData_P_updateSize_(NativePtr, arg0, arg1, arg2);
+            CLDVector_CIBaseData_P_updateSize_(NativePtr, size, arg1, callPlacementNew);
         }
 
         public void PrepareCapacity(int newsize)
         {
-            var arg0 = newsize;
-            CLDVector_CIBaseData_P_prepare_capacity_(NativePtr, arg0);
+            CLDVector_CIBaseData_P_prepare_capacity_(NativePtr, newsize);
         }
 
         public void Assign(int size, IBaseData value, bool callPlacementNew)
         {
-            var arg0 = size;
             var arg1 = value == null ? System.IntPtr.Zero : value.NativePtr;
-            var arg2 = callPlacementNew;
-            CLDVector_CIBaseData_P_assign_(NativePtr, arg0, arg1, arg2);
+            CLDVector_CIBaseData_P_assign_(NativePtr, size, arg1, callPlacementNew);
         }
 
         public bool Remove(int index)
         {
-            var arg0 = index;
-            var ret = CLDVector_CIBaseData_P_remove_(NativePtr, arg0);
+            var ret = CLDVector_CIBaseData_P_remove_(NativePtr, index);
             return ret;
         }
 
@@ -233,10 +221,7 @@ namespace CyvaLor
         private static System.IntPtr __CreateNativePtr2(MemoryParam memParam, int initialCapacity, int initialSize, bool zeroClear)
         {
             var arg0 = memParam == null ? System.IntPtr.Zero : memParam.NativePtr;
-            var arg1 = initialCapacity;
-            var arg2 = initialSize;
-            var arg3 = zeroClear;
-            var ret = CLDVector_CPartsData_P_new2_(arg0, arg1, arg2, arg3);
+            var ret = CLDVector_CPartsData_P_new2_(arg0, initialCapacity, initialSize, zeroClear);
             return ret;
         }
 
@@ -246,16 +231,14 @@ namespace CyvaLor
 
         public PartsData At(int index)
         {
-            var arg0 = index;
-            var ret = CLDVector_CPartsData_P_at_(NativePtr, arg0);
+            var ret = CLDVector_CPartsData_P_at_(NativePtr, index);
             return global::CyvaLor.PartsData.__CreateInstance(ret);
         }
 
         public void PushBack(PartsData value, bool callPlacementNew)
         {
             var arg0 = value == null ? System.IntPtr.Zero : value.NativePtr;
-            var arg1 = callPlacementNew;
-            CLDVector_CPartsData_P_push_back_(NativePtr, arg0, arg1);
+            CLDVector_CPartsData_P_push_back_(NativePtr, arg0, callPlacementNew);
         }
 
         public void Clear()
@@ -271,37 +254,30 @@ namespace CyvaLor
 
         public void Resize(int size, PartsData value)
         {
-            var arg0 = size;
             var arg1 = value == null ? System.IntPtr.Zero : value.NativePtr;
-            CLDVector_CPartsData_P_resize_(NativePtr, arg0, arg1);
+            CLDVector_CPartsData_P_resize_(NativePtr, size, arg1);
         }
 
         public void UpdateSize(int size, PartsData value, bool callPlacementNew)
         {
-            var arg0 = size;
             var arg1 = value == null ? System.IntPtr.Zero : value.NativePtr;
-            var arg2 = callPlacementNew;
-            CLDVector_CPartsData_P_updateSize_(NativePtr, arg0, arg1, arg2);
+            CLDVector_CPartsData_P_updateSize_(NativePtr, size, arg1, callPlacementNew);
         }
 
         public void PrepareCapacity(int newsize)
         {
-            var arg0 = newsize;
-            CLDVector_CPartsData_P_prepare_capacity_(NativePtr, arg0);
+            CLDVector_CPartsData_P_prepare_capacity_(NativePtr, newsize);
         }
 
         public void Assign(int size, PartsData value, bool callPlacementNew)
         {
-            var arg0 = size;
             var arg1 = value == null ? System.IntPtr.Zero : value.NativePtr;
-            var arg2 = callPlacementNew;
-            CLDVector_CPartsData_P_assign_(NativePtr, arg0, arg1, arg2);
+            CLDVector_CPartsData_P_assign_(NativePtr, size, arg1, callPlacementNew);
         }
 
         public bool Remove(int index)
         {
-            var arg0 = index;
-            var ret = CLDVector_CPartsData_P_remove_(NativePtr, arg0);
+            var ret = CLDVector_CPartsData_P_remove_(NativePtr, index);
             return ret;
         }
 
@@ -387,10 +363,7 @@ namespace CyvaLor
         private static System.IntPtr __CreateNativePtr2(MemoryParam memParam, int initialCapacity, int initialSize, bool zeroClear)
         {
             var arg0 = memParam == null ? System.IntPtr.Zero : memParam.NativePtr;
-            var arg1 = initialCapacity;
-            var arg2 = initialSize;
-            var arg3 = zeroClear;
-            var ret = CLDVector_CIBaseContext_P_new2_(arg0, arg1, arg2, arg3);
+            var ret = CLDVector_CIBaseContext_P_new2_(arg0, initialCapacity, initialSize, zeroClear);
             return ret;
         }
 
@@ -400,16 +373,14 @@ namespace CyvaLor
 
         public IBaseContext At(int index)
         {
-            var arg0 = index;
-            var ret = CLDVector_CIBaseContext_P_at_(NativePtr, arg0);
+            var ret = CLDVector_CIBaseContext_P_at_(NativePtr, index);
             return global::CyvaLor.IBaseContext.__CreateInstance(ret);
         }
 
         public void PushBack(IBaseContext value, bool callPlacementNew)
         {
             var arg0 = value == null ? System.IntPtr.Zero : value.NativePtr;
-            var arg1 = callPlacementNew;
-            CLDVector_CIBaseContext_P_push_back_(NativePtr, arg0, arg1);
+            CLDVector_CIBaseContext_P_push_back_(NativePtr, arg0, callPlacementNew);
         }
 
         public void Clear()
@@ -425,37 +396,30 @@ namespace CyvaLor
 
         public void Resize(int size, IBaseContext value)
         {
-            var arg0 = size;
             var arg1 = value == null ? System.IntPtr.Zero : value.NativePtr;
-            CLDVector_CIBaseContext_P_resize_(NativePtr, arg0, arg1);
+            CLDVector_CIBaseContext_P_resize_(NativePtr, size, arg1);
         }
 
         public void UpdateSize(int size, IBaseContext value, bool callPlacementNew)
         {
-            var arg0 = size;
             var arg1 = value == null ? System.IntPtr.Zero : value.NativePtr;
-            var arg2 = callPlacementNew;
-            CLDVector_CIBaseContext_P_updateSize_(NativePtr, arg0, arg1, arg2);
+            CLDVector_CIBaseContext_P_updateSize_(NativePtr, size, arg1, callPlacementNew);
         }
 
         public void PrepareCapacity(int newsize)
         {
-            var arg0 = newsize;
-            CLDVector_CIBaseContext_P_prepare_capacity_(NativePtr, arg0);
+            CLDVector_CIBaseContext_P_prepare_capacity_(NativePtr, newsize);
         }
 
         public void Assign(int size, IBaseContext value, bool callPlacementNew)
         {
-            var arg0 = size;
             var arg1 = value == null ? System.IntPtr.Zero : value.NativePtr;
-            var arg2 = callPlacementNew;
-            CLDVector_CIBaseContext_P_assign_(NativePtr, arg0, arg1, arg2);
+            CLDVector_CIBaseContext_P_assign_(NativePtr, size, arg1, callPlacementNew);
         }
 
         public bool Remove(int index)
         {
-            var arg0 = index;
-            var ret = CLDVector_CIBaseContext_P_remove_(NativePtr, arg0);
+            var ret = CLDVector_CIBaseContext_P_remove_(NativePtr, index);
             return ret;
         }
 

@@ -67,10 +67,7 @@ namespace CyvaLor {
 		static IntPtr __CreateNativePtr2(MemoryParam memParam, int initialCapacity, int initialSize, bool zeroClear) {
 			IntPtr native_memParam;
 			native_memParam = ((!object.ReferenceEquals(memParam, null)) ? memParam.NativePtr : System.IntPtr.Zero);
-			int native_initialCapacity = initialCapacity;
-			int native_initialSize = initialSize;
-			bool native_zeroClear = zeroClear;
-			IntPtr ret = CLDVector_CValueP_new2_(native_memParam, native_initialCapacity, native_initialSize, native_zeroClear);
+			IntPtr ret = CLDVector_CValueP_new2_(native_memParam, initialCapacity, initialSize, zeroClear);
 			return ret;
 		}
 
@@ -78,16 +75,14 @@ namespace CyvaLor {
 		}
 
 		public Value At(int index) {
-			int native_index = index;
-			IntPtr ret = CLDVector_CValueP_at_(NativePtr, native_index);
+			IntPtr ret = CLDVector_CValueP_at_(NativePtr, index);
 			return Value.__CreateInstance(ret);
 		}
 
 		public void PushBack(Value value, bool callPlacementNew) {
 			IntPtr native_value;
 			native_value = ((!object.ReferenceEquals(value, null)) ? value.NativePtr : System.IntPtr.Zero);
-			bool native_callPlacementNew = callPlacementNew;
-			CLDVector_CValueP_push_back_(NativePtr, native_value, native_callPlacementNew);
+			CLDVector_CValueP_push_back_(NativePtr, native_value, callPlacementNew);
 		}
 
 		public void Clear() {
@@ -100,36 +95,29 @@ namespace CyvaLor {
 		}
 
 		public void Resize(int size, Value value) {
-			int native_size = size;
 			IntPtr native_value;
 			native_value = ((!object.ReferenceEquals(value, null)) ? value.NativePtr : System.IntPtr.Zero);
-			CLDVector_CValueP_resize_(NativePtr, native_size, native_value);
+			CLDVector_CValueP_resize_(NativePtr, size, native_value);
 		}
 
 		public void UpdateSize(int new_size, Value value, bool callPlacementNew) {
-			int native_new_size = new_size;
 			IntPtr native_value;
 			native_value = ((!object.ReferenceEquals(value, null)) ? value.NativePtr : System.IntPtr.Zero);
-			bool native_callPlacementNew = callPlacementNew;
-			CLDVector_CValueP_updateSize_(NativePtr, native_new_size, native_value, native_callPlacementNew);
+			CLDVector_CValueP_updateSize_(NativePtr, new_size, native_value, callPlacementNew);
 		}
 
 		public void PrepareCapacity(int newsize) {
-			int native_newsize = newsize;
-			CLDVector_CValueP_prepare_capacity_(NativePtr, native_newsize);
+			CLDVector_CValueP_prepare_capacity_(NativePtr, newsize);
 		}
 
 		public void Assign(int new_size, Value value, bool callPlacementNew) {
-			int native_new_size = new_size;
 			IntPtr native_value;
 			native_value = ((!object.ReferenceEquals(value, null)) ? value.NativePtr : System.IntPtr.Zero);
-			bool native_callPlacementNew = callPlacementNew;
-			CLDVector_CValueP_assign_(NativePtr, native_new_size, native_value, native_callPlacementNew);
+			CLDVector_CValueP_assign_(NativePtr, new_size, native_value, callPlacementNew);
 		}
 
 		public bool Remove(int index) {
-			int native_index = index;
-			bool ret = CLDVector_CValueP_remove_(NativePtr, native_index);
+			bool ret = CLDVector_CValueP_remove_(NativePtr, index);
 			return ret;
 		}
 
@@ -259,10 +247,7 @@ namespace CyvaLor {
 		static IntPtr __CreateNativePtr2(MemoryParam memParam, int initialCapacity, int initialSize, bool zeroClear) {
 			IntPtr native_memParam;
 			native_memParam = ((!object.ReferenceEquals(memParam, null)) ? memParam.NativePtr : System.IntPtr.Zero);
-			int native_initialCapacity = initialCapacity;
-			int native_initialSize = initialSize;
-			bool native_zeroClear = zeroClear;
-			IntPtr ret = CLDVector_CPartsDataP_new2_(native_memParam, native_initialCapacity, native_initialSize, native_zeroClear);
+			IntPtr ret = CLDVector_CPartsDataP_new2_(native_memParam, initialCapacity, initialSize, zeroClear);
 			return ret;
 		}
 
@@ -270,16 +255,14 @@ namespace CyvaLor {
 		}
 
 		public PartsData At(int index) {
-			int native_index = index;
-			IntPtr ret = CLDVector_CPartsDataP_at_(NativePtr, native_index);
+			IntPtr ret = CLDVector_CPartsDataP_at_(NativePtr, index);
 			return PartsData.__CreateInstance(ret);
 		}
 
 		public void PushBack(PartsData value, bool callPlacementNew) {
 			IntPtr native_value;
 			native_value = ((!object.ReferenceEquals(value, null)) ? value.NativePtr : System.IntPtr.Zero);
-			bool native_callPlacementNew = callPlacementNew;
-			CLDVector_CPartsDataP_push_back_(NativePtr, native_value, native_callPlacementNew);
+			CLDVector_CPartsDataP_push_back_(NativePtr, native_value, callPlacementNew);
 		}
 
 		public void Clear() {
@@ -292,36 +275,29 @@ namespace CyvaLor {
 		}
 
 		public void Resize(int size, PartsData value) {
-			int native_size = size;
 			IntPtr native_value;
 			native_value = ((!object.ReferenceEquals(value, null)) ? value.NativePtr : System.IntPtr.Zero);
-			CLDVector_CPartsDataP_resize_(NativePtr, native_size, native_value);
+			CLDVector_CPartsDataP_resize_(NativePtr, size, native_value);
 		}
 
 		public void UpdateSize(int new_size, PartsData value, bool callPlacementNew) {
-			int native_new_size = new_size;
 			IntPtr native_value;
 			native_value = ((!object.ReferenceEquals(value, null)) ? value.NativePtr : System.IntPtr.Zero);
-			bool native_callPlacementNew = callPlacementNew;
-			CLDVector_CPartsDataP_updateSize_(NativePtr, native_new_size, native_value, native_callPlacementNew);
+			CLDVector_CPartsDataP_updateSize_(NativePtr, new_size, native_value, callPlacementNew);
 		}
 
 		public void PrepareCapacity(int newsize) {
-			int native_newsize = newsize;
-			CLDVector_CPartsDataP_prepare_capacity_(NativePtr, native_newsize);
+			CLDVector_CPartsDataP_prepare_capacity_(NativePtr, newsize);
 		}
 
 		public void Assign(int new_size, PartsData value, bool callPlacementNew) {
-			int native_new_size = new_size;
 			IntPtr native_value;
 			native_value = ((!object.ReferenceEquals(value, null)) ? value.NativePtr : System.IntPtr.Zero);
-			bool native_callPlacementNew = callPlacementNew;
-			CLDVector_CPartsDataP_assign_(NativePtr, native_new_size, native_value, native_callPlacementNew);
+			CLDVector_CPartsDataP_assign_(NativePtr, new_size, native_value, callPlacementNew);
 		}
 
 		public bool Remove(int index) {
-			int native_index = index;
-			bool ret = CLDVector_CPartsDataP_remove_(NativePtr, native_index);
+			bool ret = CLDVector_CPartsDataP_remove_(NativePtr, index);
 			return ret;
 		}
 

@@ -72,10 +72,7 @@ namespace CyvaLor
         private static IntPtr __CreateNativePtr2(MemoryParam memParam, Int32 initialCapacity, Int32 initialSize, bool zeroClear)
         {
             var memParam_ = memParam != null ? memParam.NativePtr : IntPtr.Zero;
-            var initialCapacity_ = initialCapacity;
-            var initialSize_ = initialSize;
-            var zeroClear_ = zeroClear;
-            return CLDVector_CTextureInfo_P_new2_(memParam_, initialCapacity_, initialSize_, zeroClear_);
+            return CLDVector_CTextureInfo_P_new2_(memParam_, initialCapacity, initialSize, zeroClear);
         }
         public LDVector_TextureInfo_P(MemoryParam memParam, Int32 initialCapacity, Int32 initialSize, bool zeroClear): base(__CreateNativePtr2(memParam, initialCapacity, initialSize, zeroClear))
         {
@@ -83,14 +80,12 @@ namespace CyvaLor
         }
         public TextureInfo At(Int32 index)
         {
-            var index_ = index;
-            return TextureInfo.__CreateInstance(CLDVector_CTextureInfo_P_at_(NativePtr, index_));
+            return TextureInfo.__CreateInstance(CLDVector_CTextureInfo_P_at_(NativePtr, index));
         }
         public void PushBack(TextureInfo value, bool callPlacementNew)
         {
             var value_ = value != null ? value.NativePtr : IntPtr.Zero;
-            var callPlacementNew_ = callPlacementNew;
-            CLDVector_CTextureInfo_P_push_back_(NativePtr, value_, callPlacementNew_);
+            CLDVector_CTextureInfo_P_push_back_(NativePtr, value_, callPlacementNew);
             ;
         }
         public void Clear()
@@ -104,37 +99,30 @@ namespace CyvaLor
         }
         public void Resize(Int32 size, TextureInfo value)
         {
-            var size_ = size;
             var value_ = value != null ? value.NativePtr : IntPtr.Zero;
-            CLDVector_CTextureInfo_P_resize_(NativePtr, size_, value_);
+            CLDVector_CTextureInfo_P_resize_(NativePtr, size, value_);
             ;
         }
         public void UpdateSize(Int32 size, TextureInfo value, bool callPlacementNew)
         {
-            var size_ = size;
             var value_ = value != null ? value.NativePtr : IntPtr.Zero;
-            var callPlacementNew_ = callPlacementNew;
-            CLDVector_CTextureInfo_P_updateSize_(NativePtr, size_, value_, callPlacementNew_);
+            CLDVector_CTextureInfo_P_updateSize_(NativePtr, size, value_, callPlacementNew);
             ;
         }
         public void PrepareCapacity(Int32 newsize)
         {
-            var newsize_ = newsize;
-            CLDVector_CTextureInfo_P_prepare_capacity_(NativePtr, newsize_);
+            CLDVector_CTextureInfo_P_prepare_capacity_(NativePtr, newsize);
             ;
         }
         public void Assign(Int32 size, TextureInfo value, bool callPlacementNew)
         {
-            var size_ = size;
             var value_ = value != null ? value.NativePtr : IntPtr.Zero;
-            var callPlacementNew_ = callPlacementNew;
-            CLDVector_CTextureInfo_P_assign_(NativePtr, size_, value_, callPlacementNew_);
+            CLDVector_CTextureInfo_P_assign_(NativePtr, size, value_, callPlacementNew);
             ;
         }
         public bool Remove(Int32 index)
         {
-            var index_ = index;
-            return (CLDVector_CTextureInfo_P_remove_(NativePtr, index_));
+            return (CLDVector_CTextureInfo_P_remove_(NativePtr, index));
         }
         public void DumpAsInt()
         {
@@ -187,10 +175,7 @@ namespace CyvaLor
         private static IntPtr __CreateNativePtr2(MemoryParam memParam, Int32 initialCapacity, Int32 initialSize, bool zeroClear)
         {
             var memParam_ = memParam != null ? memParam.NativePtr : IntPtr.Zero;
-            var initialCapacity_ = initialCapacity;
-            var initialSize_ = initialSize;
-            var zeroClear_ = zeroClear;
-            return CLDVector_int_new2_(memParam_, initialCapacity_, initialSize_, zeroClear_);
+            return CLDVector_int_new2_(memParam_, initialCapacity, initialSize, zeroClear);
         }
         public LDVector_int(MemoryParam memParam, Int32 initialCapacity, Int32 initialSize, bool zeroClear): base(__CreateNativePtr2(memParam, initialCapacity, initialSize, zeroClear))
         {
@@ -198,13 +183,11 @@ namespace CyvaLor
         }
         public Int32 At(Int32 index)
         {
-            var index_ = index;
-            return (CLDVector_int_at_(NativePtr, index_));
+            return (CLDVector_int_at_(NativePtr, index));
         }
         public void PushBack(ref Int32 value, bool callPlacementNew)
         {
-            var callPlacementNew_ = callPlacementNew;
-            CLDVector_int_push_back_(NativePtr, ref value, callPlacementNew_);
+            CLDVector_int_push_back_(NativePtr, ref value, callPlacementNew);
             ;
         }
         public void Clear()
@@ -218,37 +201,27 @@ namespace CyvaLor
         }
         public void Resize(Int32 size, Int32 value)
         {
-            var size_ = size;
-            var value_ = value;
-            CLDVector_int_resize_(NativePtr, size_, value_);
+            CLDVector_int_resize_(NativePtr, size, value);
             ;
         }
         public void UpdateSize(Int32 size, Int32 value, bool callPlacementNew)
         {
-            var size_ = size;
-            var value_ = value;
-            var callPlacementNew_ = callPlacementNew;
-            CLDVector_int_updateSize_(NativePtr, size_, value_, callPlacementNew_);
+            CLDVector_int_updateSize_(NativePtr, size, value, callPlacementNew);
             ;
         }
         public void PrepareCapacity(Int32 newsize)
         {
-            var newsize_ = newsize;
-            CLDVector_int_prepare_capacity_(NativePtr, newsize_);
+            CLDVector_int_prepare_capacity_(NativePtr, newsize);
             ;
         }
         public void Assign(Int32 size, Int32 value, bool callPlacementNew)
         {
-            var size_ = size;
-            var value_ = value;
-            var callPlacementNew_ = callPlacementNew;
-            CLDVector_int_assign_(NativePtr, size_, value_, callPlacementNew_);
+            CLDVector_int_assign_(NativePtr, size, value, callPlacementNew);
             ;
         }
         public bool Remove(Int32 index)
         {
-            var index_ = index;
-            return (CLDVector_int_remove_(NativePtr, index_));
+            return (CLDVector_int_remove_(NativePtr, index));
         }
         public void DumpAsInt()
         {
@@ -325,10 +298,7 @@ namespace CyvaLor
         private static IntPtr __CreateNativePtr2(MemoryParam memParam, Int32 initialCapacity, Int32 initialSize, bool zeroClear)
         {
             var memParam_ = memParam != null ? memParam.NativePtr : IntPtr.Zero;
-            var initialCapacity_ = initialCapacity;
-            var initialSize_ = initialSize;
-            var zeroClear_ = zeroClear;
-            return CLDVector_float_new2_(memParam_, initialCapacity_, initialSize_, zeroClear_);
+            return CLDVector_float_new2_(memParam_, initialCapacity, initialSize, zeroClear);
         }
         public LDVector_float(MemoryParam memParam, Int32 initialCapacity, Int32 initialSize, bool zeroClear): base(__CreateNativePtr2(memParam, initialCapacity, initialSize, zeroClear))
         {
@@ -336,13 +306,11 @@ namespace CyvaLor
         }
         public float At(Int32 index)
         {
-            var index_ = index;
-            return (CLDVector_float_at_(NativePtr, index_));
+            return (CLDVector_float_at_(NativePtr, index));
         }
         public void PushBack(ref float value, bool callPlacementNew)
         {
-            var callPlacementNew_ = callPlacementNew;
-            CLDVector_float_push_back_(NativePtr, ref value, callPlacementNew_);
+            CLDVector_float_push_back_(NativePtr, ref value, callPlacementNew);
             ;
         }
         public void Clear()
@@ -356,37 +324,27 @@ namespace CyvaLor
         }
         public void Resize(Int32 size, float value)
         {
-            var size_ = size;
-            var value_ = value;
-            CLDVector_float_resize_(NativePtr, size_, value_);
+            CLDVector_float_resize_(NativePtr, size, value);
             ;
         }
         public void UpdateSize(Int32 size, float value, bool callPlacementNew)
         {
-            var size_ = size;
-            var value_ = value;
-            var callPlacementNew_ = callPlacementNew;
-            CLDVector_float_updateSize_(NativePtr, size_, value_, callPlacementNew_);
+            CLDVector_float_updateSize_(NativePtr, size, value, callPlacementNew);
             ;
         }
         public void PrepareCapacity(Int32 newsize)
         {
-            var newsize_ = newsize;
-            CLDVector_float_prepare_capacity_(NativePtr, newsize_);
+            CLDVector_float_prepare_capacity_(NativePtr, newsize);
             ;
         }
         public void Assign(Int32 size, float value, bool callPlacementNew)
         {
-            var size_ = size;
-            var value_ = value;
-            var callPlacementNew_ = callPlacementNew;
-            CLDVector_float_assign_(NativePtr, size_, value_, callPlacementNew_);
+            CLDVector_float_assign_(NativePtr, size, value, callPlacementNew);
             ;
         }
         public bool Remove(Int32 index)
         {
-            var index_ = index;
-            return (CLDVector_float_remove_(NativePtr, index_));
+            return (CLDVector_float_remove_(NativePtr, index));
         }
         public void DumpAsInt()
         {
@@ -439,10 +397,7 @@ namespace CyvaLor
         private static IntPtr __CreateNativePtr2(MemoryParam memParam, Int32 initialCapacity, Int32 initialSize, bool zeroClear)
         {
             var memParam_ = memParam != null ? memParam.NativePtr : IntPtr.Zero;
-            var initialCapacity_ = initialCapacity;
-            var initialSize_ = initialSize;
-            var zeroClear_ = zeroClear;
-            return CLDVector_char_new2_(memParam_, initialCapacity_, initialSize_, zeroClear_);
+            return CLDVector_char_new2_(memParam_, initialCapacity, initialSize, zeroClear);
         }
         public LDVector_char(MemoryParam memParam, Int32 initialCapacity, Int32 initialSize, bool zeroClear): base(__CreateNativePtr2(memParam, initialCapacity, initialSize, zeroClear))
         {
@@ -450,13 +405,11 @@ namespace CyvaLor
         }
         public char At(Int32 index)
         {
-            var index_ = index;
-            return (CLDVector_char_at_(NativePtr, index_));
+            return (CLDVector_char_at_(NativePtr, index));
         }
         public void PushBack(ref char value, bool callPlacementNew)
         {
-            var callPlacementNew_ = callPlacementNew;
-            CLDVector_char_push_back_(NativePtr, ref value, callPlacementNew_);
+            CLDVector_char_push_back_(NativePtr, ref value, callPlacementNew);
             ;
         }
         public void Clear()
@@ -470,37 +423,27 @@ namespace CyvaLor
         }
         public void Resize(Int32 size, char value)
         {
-            var size_ = size;
-            var value_ = value;
-            CLDVector_char_resize_(NativePtr, size_, value_);
+            CLDVector_char_resize_(NativePtr, size, value);
             ;
         }
         public void UpdateSize(Int32 size, char value, bool callPlacementNew)
         {
-            var size_ = size;
-            var value_ = value;
-            var callPlacementNew_ = callPlacementNew;
-            CLDVector_char_updateSize_(NativePtr, size_, value_, callPlacementNew_);
+            CLDVector_char_updateSize_(NativePtr, size, value, callPlacementNew);
             ;
         }
         public void PrepareCapacity(Int32 newsize)
         {
-            var newsize_ = newsize;
-            CLDVector_char_prepare_capacity_(NativePtr, newsize_);
+            CLDVector_char_prepare_capacity_(NativePtr, newsize);
             ;
         }
         public void Assign(Int32 size, char value, bool callPlacementNew)
         {
-            var size_ = size;
-            var value_ = value;
-            var callPlacementNew_ = callPlacementNew;
-            CLDVector_char_assign_(NativePtr, size_, value_, callPlacementNew_);
+            CLDVector_char_assign_(NativePtr, size, value, callPlacementNew);
             ;
         }
         public bool Remove(Int32 index)
         {
-            var index_ = index;
-            return (CLDVector_char_remove_(NativePtr, index_));
+            return (CLDVector_char_remove_(NativePtr, index));
         }
         public void DumpAsInt()
         {

@@ -123,10 +123,7 @@ namespace CyvaLor
         static IntPtr __CreateNativePtr2(MemoryParam memParam, int initialCapacity, int initialSize, bool zeroClear)
         {
             var __arg0 = memParam is null ? IntPtr.Zero : memParam.NativePtr;
-            var __arg1 = initialCapacity;
-            var __arg2 = initialSize;
-            var __arg3 = zeroClear;
-            var __ret = CLDVector_CExpressionParam_new2_(__arg0, __arg1, __arg2, __arg3);
+            var __ret = CLDVector_CExpressionParam_new2_(__arg0, initialCapacity, initialSize, zeroClear);
             return __ret;
         }
         public LDVector_ExpressionParam (MemoryParam memParam, int initialCapacity, int initialSize, bool zeroClear) : base(__CreateNativePtr2(memParam, initialCapacity, initialSize, zeroClear))
@@ -139,8 +136,7 @@ namespace CyvaLor
         /// </summary>
         public ExpressionParam @At(int index)
         {
-            var __arg0 = index;
-            var __ret = CLDVector_CExpressionParam_at_(this.NativePtr, __arg0);
+            var __ret = CLDVector_CExpressionParam_at_(this.NativePtr, index);
             var __result0 = ExpressionParam.__CreateInstance(__ret);
             return __result0;
         }
@@ -153,8 +149,7 @@ namespace CyvaLor
         public void @PushBack(ExpressionParam value, bool callPlacementNew)
         {
             var __arg0 = value is null ? IntPtr.Zero : value.NativePtr;
-            var __arg1 = callPlacementNew;
-            CLDVector_CExpressionParam_push_back_(this.NativePtr, __arg0, __arg1);
+            CLDVector_CExpressionParam_push_back_(this.NativePtr, __arg0, callPlacementNew);
         }
         public void @Clear()
         {
@@ -177,33 +172,27 @@ namespace CyvaLor
         /// </summary>
         public void @Resize(int size, ExpressionParam value)
         {
-            var __arg0 = size;
             var __arg1 = value is null ? IntPtr.Zero : value.NativePtr;
-            CLDVector_CExpressionParam_resize_(this.NativePtr, __arg0, __arg1);
+            CLDVector_CExpressionParam_resize_(this.NativePtr, size, __arg1);
         }
         public void @UpdateSize(int size, ExpressionParam value, bool callPlacementNew)
         {
-            var __arg0 = size;
             var __arg1 = value is null ? IntPtr.Zero : value.NativePtr;
-            var __arg2 = callPlacementNew;
-            CLDVector_CExpressionParam_updateSize_(this.NativePtr, __arg0, __arg1, __arg2);
+            CLDVector_CExpressionParam_updateSize_(this.NativePtr, size, __arg1, callPlacementNew);
         }
         /// <summary>
         /// Only the new size is sent; unlike the sizing calls above, no element is passed.
         /// </summary>
         public void PrepareCapacity(int newsize)
         {
-            var __arg0 = newsize;
-            CLDVector_CExpressionParam_prepare_capacity_(this.NativePtr, __arg0);
+            CLDVector_CExpressionParam_prepare_capacity_(this.NativePtr, newsize);
         }
         
 
         public void @Assign(int size, ExpressionParam value, bool callPlacementNew)
         {
-            var __arg0 = size;
             var __arg1 = value is null ? IntPtr.Zero : value.NativePtr;
-            var __arg2 = callPlacementNew;
-            CLDVector_CExpressionParam_assign_(this.NativePtr, __arg0, __arg1, __arg2);
+            CLDVector_CExpressionParam_assign_(this.NativePtr, size, __arg1, callPlacementNew);
         }
         
         /// <remarks>
@@ -212,8 +201,7 @@ namespace CyvaLor
         public bool Remove(int index)
         {
             // The bool from native remove is returned unchanged.
-            var __arg0 = index;
-            var __ret = CLDVector_CExpressionParam_remove_(this.NativePtr, __arg0);
+            var __ret = CLDVector_CExpressionParam_remove_(this.NativePtr, index);
             return __ret;
         }
         

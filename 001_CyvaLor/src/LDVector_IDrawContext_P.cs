@@ -65,10 +65,7 @@ namespace CyvaLor
         private static IntPtr __CreateNativePtr2(MemoryParam memParam, int initialCapacity, int initialSize, bool zeroClear)
         {
             var __arg0 = memParam != null ? memParam.NativePtr : IntPtr.Zero;
-            var __arg1 = initialCapacity;
-            var __arg2 = initialSize;
-            var __arg3 = zeroClear;
-            var __result0 = CLDVector_CIDrawContext_P_new2_(__arg0, __arg1, __arg2, __arg3);
+            var __result0 = CLDVector_CIDrawContext_P_new2_(__arg0, initialCapacity, initialSize, zeroClear);
             return __result0;
         }
 
@@ -98,8 +95,7 @@ namespace CyvaLor
         /// <returns>要素ポインタ</returns>
         public IDrawContext At(int index)
         {
-            var __arg0 = index;
-            var __result0 = CLDVector_CIDrawContext_P_at_(NativePtr, __arg0);
+            var __result0 = CLDVector_CIDrawContext_P_at_(NativePtr, index);
             var __result1 = IDrawContext.__CreateInstance(__result0);
             return __result1;
         }
@@ -115,8 +111,7 @@ namespace CyvaLor
         public void PushBack(IDrawContext value, bool callPlacementNew)
         {
             var __arg0 = value != null ? value.NativePtr : IntPtr.Zero;
-            var __arg1 = callPlacementNew;
-            CLDVector_CIDrawContext_P_push_back_(NativePtr, __arg0, __arg1);
+            CLDVector_CIDrawContext_P_push_back_(NativePtr, __arg0, callPlacementNew);
         }
 
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CLDVector_CIDrawContext_P_clear", CallingConvention = CallingConvention.Cdecl)]
@@ -158,9 +153,8 @@ namespace CyvaLor
         /// <param name="value">新しく増える要素に設定される値。指定しない時はデフォルト値。</param>
         public void Resize(int size, IDrawContext value)
         {
-            var __arg0 = size;
             var __arg1 = value != null ? value.NativePtr : IntPtr.Zero;
-            CLDVector_CIDrawContext_P_resize_(NativePtr, __arg0, __arg1);
+            CLDVector_CIDrawContext_P_resize_(NativePtr, size, __arg1);
         }
 
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CLDVector_CIDrawContext_P_updateSize", CallingConvention = CallingConvention.Cdecl)]
@@ -168,10 +162,8 @@ namespace CyvaLor
 
         public void UpdateSize(int size, IDrawContext value, bool callPlacementNew)
         {
-            var __arg0 = size;
             var __arg1 = value != null ? value.NativePtr : IntPtr.Zero;
-            var __arg2 = callPlacementNew;
-            CLDVector_CIDrawContext_P_updateSize_(NativePtr, __arg0, __arg1, __arg2);
+            CLDVector_CIDrawContext_P_updateSize_(NativePtr, size, __arg1, callPlacementNew);
         }
 
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CLDVector_CIDrawContext_P_prepare_capacity", CallingConvention = CallingConvention.Cdecl)]
@@ -179,8 +171,7 @@ namespace CyvaLor
 
         public void PrepareCapacity(int newsize)
         {
-            var __arg0 = newsize;
-            CLDVector_CIDrawContext_P_prepare_capacity_(NativePtr, __arg0);
+            CLDVector_CIDrawContext_P_prepare_capacity_(NativePtr, newsize);
         }
 
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CLDVector_CIDrawContext_P_assign", CallingConvention = CallingConvention.Cdecl)]
@@ -188,10 +179,8 @@ namespace CyvaLor
 
         public void Assign(int size, IDrawContext value, bool callPlacementNew)
         {
-            var __arg0 = size;
             var __arg1 = value != null ? value.NativePtr : IntPtr.Zero;
-            var __arg2 = callPlacementNew;
-            CLDVector_CIDrawContext_P_assign_(NativePtr, __arg0, __arg1, __arg2);
+            CLDVector_CIDrawContext_P_assign_(NativePtr, size, __arg1, callPlacementNew);
         }
 
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CLDVector_CIDrawContext_P_remove", CallingConvention = CallingConvention.Cdecl)]
@@ -206,8 +195,7 @@ namespace CyvaLor
         /// <returns> 処理が成功したらTrue  失敗したらFalseが返る</returns>
         public bool Remove(int index)
         {
-            var __arg0 = index;
-            var __result0 = CLDVector_CIDrawContext_P_remove_(NativePtr, __arg0);
+            var __result0 = CLDVector_CIDrawContext_P_remove_(NativePtr, index);
             return __result0;
         }
 

@@ -65,10 +65,7 @@ namespace CyvaLor
         private static IntPtr __CreateNativePtr2(MemoryParam memParam, int initialCapacity, int initialSize, bool zeroClear)
         {
             var __arg0 = memParam != null ? memParam.NativePtr : IntPtr.Zero;
-            var __arg1 = initialCapacity;
-            var __arg2 = initialSize;
-            var __arg3 = zeroClear;
-            var __result0 = CLDVector_CIDrawData_P_new2_(__arg0, __arg1, __arg2, __arg3);
+            var __result0 = CLDVector_CIDrawData_P_new2_(__arg0, initialCapacity, initialSize, zeroClear);
             return __result0;
         }
 
@@ -98,8 +95,7 @@ namespace CyvaLor
         /// <returns>要素ポインタ</returns>
         public IDrawData At(int index)
         {
-            var __arg0 = index;
-            var __result0 = CLDVector_CIDrawData_P_at_(NativePtr, __arg0);
+            var __result0 = CLDVector_CIDrawData_P_at_(NativePtr, index);
             var __result1 = IDrawData.__CreateInstance(__result0);
             return __result1;
         }
@@ -115,8 +111,7 @@ namespace CyvaLor
         public void PushBack(IDrawData value, bool callPlacementNew)
         {
             var __arg0 = value != null ? value.NativePtr : IntPtr.Zero;
-            var __arg1 = callPlacementNew;
-            CLDVector_CIDrawData_P_push_back_(NativePtr, __arg0, __arg1);
+            CLDVector_CIDrawData_P_push_back_(NativePtr, __arg0, callPlacementNew);
         }
 
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CLDVector_CIDrawData_P_clear", CallingConvention = CallingConvention.Cdecl)]
@@ -158,9 +153,8 @@ namespace CyvaLor
         /// <param name="value">新しく増える要素に設定される値。指定しない時はデフォルト値。</param>
         public void Resize(int size, IDrawData value)
         {
-            var __arg0 = size;
             var __arg1 = value != null ? value.NativePtr : IntPtr.Zero;
-            CLDVector_CIDrawData_P_resize_(NativePtr, __arg0, __arg1);
+            CLDVector_CIDrawData_P_resize_(NativePtr, size, __arg1);
         }
 
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CLDVector_CIDrawData_P_updateSize", CallingConvention = CallingConvention.Cdecl)]
@@ -168,10 +162,8 @@ namespace CyvaLor
 
         public void UpdateSize(int size, IDrawData value, bool callPlacementNew)
         {
-            var __arg0 = size;
             var __arg1 = value != null ? value.NativePtr : IntPtr.Zero;
-            var __arg2 = callPlacementNew;
-            CLDVector_CIDrawData_P_updateSize_(NativePtr, __arg0, __arg1, __arg2);
+            CLDVector_CIDrawData_P_updateSize_(NativePtr, size, __arg1, callPlacementNew);
         }
 
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CLDVector_CIDrawData_P_prepare_capacity", CallingConvention = CallingConvention.Cdecl)]
@@ -179,8 +171,7 @@ namespace CyvaLor
 
         public void PrepareCapacity(int newsize)
         {
-            var __arg0 = newsize;
-            CLDVector_CIDrawData_P_prepare_capacity_(NativePtr, __arg0);
+            CLDVector_CIDrawData_P_prepare_capacity_(NativePtr, newsize);
         }
 
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CLDVector_CIDrawData_P_assign", CallingConvention = CallingConvention.Cdecl)]
@@ -188,10 +179,8 @@ namespace CyvaLor
 
         public void Assign(int size, IDrawData value, bool callPlacementNew)
         {
-            var __arg0 = size;
             var __arg1 = value != null ? value.NativePtr : IntPtr.Zero;
-            var __arg2 = callPlacementNew;
-            CLDVector_CIDrawData_P_assign_(NativePtr, __arg0, __arg1, __arg2);
+            CLDVector_CIDrawData_P_assign_(NativePtr, size, __arg1, callPlacementNew);
         }
 
         [DllImport("live2d_opengl_c.dll", EntryPoint = "CLDVector_CIDrawData_P_remove", CallingConvention = CallingConvention.Cdecl)]
@@ -206,8 +195,7 @@ namespace CyvaLor
         /// <returns> 処理が成功したらTrue  失敗したらFalseが返る</returns>
         public bool Remove(int index)
         {
-            var __arg0 = index;
-            var __result0 = CLDVector_CIDrawData_P_remove_(NativePtr, __arg0);
+            var __result0 = CLDVector_CIDrawData_P_remove_(NativePtr, index);
             return __result0;
         }
 

@@ -78,8 +78,7 @@ public class Live2DMotion : AMotion
 	{
 		using AutoPinner autoPinner = new AutoPinner(buf);
 		nint address = autoPinner.Address;
-		int arg = bufSize;
-		return __CreateInstance(CLive2DMotion_loadMotion1_(address, arg));
+		return __CreateInstance(CLive2DMotion_loadMotion1_(address, bufSize));
 	}
 
 	[DllImport("live2d_opengl_c.dll", EntryPoint = "CLive2DMotion_dump", CallingConvention = CallingConvention.Cdecl)]
@@ -96,8 +95,7 @@ public class Live2DMotion : AMotion
 	public void SetParamFadeIn(LDString paramID, int value)
 	{
 		nint arg = paramID?.NativePtr ?? IntPtr.Zero;
-		int arg2 = value;
-		CLive2DMotion_setParamFadeIn_(base.NativePtr, arg, arg2);
+		CLive2DMotion_setParamFadeIn_(base.NativePtr, arg, value);
 	}
 
 	[DllImport("live2d_opengl_c.dll", EntryPoint = "CLive2DMotion_setParamFadeOut", CallingConvention = CallingConvention.Cdecl)]
@@ -106,8 +104,7 @@ public class Live2DMotion : AMotion
 	public void SetParamFadeOut(LDString paramID, int value)
 	{
 		nint arg = paramID?.NativePtr ?? IntPtr.Zero;
-		int arg2 = value;
-		CLive2DMotion_setParamFadeOut_(base.NativePtr, arg, arg2);
+		CLive2DMotion_setParamFadeOut_(base.NativePtr, arg, value);
 	}
 
 	[DllImport("live2d_opengl_c.dll", EntryPoint = "CLive2DMotion_getParamFadeIn", CallingConvention = CallingConvention.Cdecl)]
@@ -115,8 +112,7 @@ public class Live2DMotion : AMotion
 
 	public int GetParamFadeIn(string paramID)
 	{
-		string arg = paramID;
-		return CLive2DMotion_getParamFadeIn_(base.NativePtr, arg);
+		return CLive2DMotion_getParamFadeIn_(base.NativePtr, paramID);
 	}
 
 	[DllImport("live2d_opengl_c.dll", EntryPoint = "CLive2DMotion_getParamFadeOut", CallingConvention = CallingConvention.Cdecl)]
@@ -124,8 +120,7 @@ public class Live2DMotion : AMotion
 
 	public int GetParamFadeOut(string paramID)
 	{
-		string arg = paramID;
-		return CLive2DMotion_getParamFadeOut_(base.NativePtr, arg);
+		return CLive2DMotion_getParamFadeOut_(base.NativePtr, paramID);
 	}
 
 	public static Live2DMotion __CreateInstance(nint nativePtr)

@@ -61,8 +61,7 @@ uint __ret = CMHBin__getChunkSize_(NativePtr);
 return __ret;
 }
 set {
-uint arg = value;
-CMHBin__setChunkSize_(NativePtr, arg);
+CMHBin__setChunkSize_(NativePtr, value);
 }
 }
 public uint PageSize {
@@ -71,8 +70,7 @@ uint __ret = CMHBin__getPageSize_(NativePtr);
 return __ret;
 }
 set {
-uint arg = value;
-CMHBin__setPageSize_(NativePtr, arg);
+CMHBin__setPageSize_(NativePtr, value);
 }
 }
 /// <summary>
@@ -84,8 +82,7 @@ ushort __ret = CMHBin__getPageChunkCount_(NativePtr);
 return __ret;
 }
 set {
-ushort arg = value;
-CMHBin__setPageChunkCount_(NativePtr, arg);
+CMHBin__setPageChunkCount_(NativePtr, value);
 }
 }
 /// <summary>
@@ -97,8 +94,7 @@ ushort __ret = CMHBin__getBinNo_(NativePtr);
 return __ret;
 }
 set {
-ushort arg = value;
-CMHBin__setBinNo_(NativePtr, arg);
+CMHBin__setBinNo_(NativePtr, value);
 }
 }
 /// <summary>
@@ -156,10 +152,7 @@ private static extern void CMHBin_init_(IntPtr self, ushort binNo, uint _chunkSi
 /// </summary>
 public void Init(ushort binNo, uint _chunkSize, uint _pageSize)
 {
-    ushort arg0 = binNo;
-    uint arg1 = _chunkSize;
-    uint arg2 = _pageSize;
-    CMHBin_init_(NativePtr, arg0, arg1, arg2);
+    CMHBin_init_(NativePtr, binNo, _chunkSize, _pageSize);
     
 }
 [DllImport("live2d_opengl_c.dll", EntryPoint = "CMHBin_getChunkSize", CallingConvention = CallingConvention.Cdecl)]
@@ -171,8 +164,7 @@ private static extern uint CMHBin_getChunkSize_(IntPtr self, uint malloc_size);
 /// </summary>
 public uint GetChunkSize(uint malloc_size)
 {
-    uint arg0 = malloc_size;
-    uint __ret = CMHBin_getChunkSize_(NativePtr, arg0);
+    uint __ret = CMHBin_getChunkSize_(NativePtr, malloc_size);
     return __ret;
     
 }

@@ -90,8 +90,7 @@ uint __ret = CMHPageHeaderFixed__getSize_(NativePtr);
 return __ret;
 }
 set {
-uint arg = value;
-CMHPageHeaderFixed__setSize_(NativePtr, arg);
+CMHPageHeaderFixed__setSize_(NativePtr, value);
 }
 }
 /// <summary>
@@ -114,8 +113,7 @@ uint __ret = CMHPageHeaderFixed__getRest_(NativePtr);
 return __ret;
 }
 set {
-uint arg = value;
-CMHPageHeaderFixed__setRest_(NativePtr, arg);
+CMHPageHeaderFixed__setRest_(NativePtr, value);
 }
 }
 /// <summary>
@@ -128,8 +126,7 @@ uint __ret = CMHPageHeaderFixed__getPageNo_(NativePtr);
 return __ret;
 }
 set {
-uint arg = value;
-CMHPageHeaderFixed__setPageNo_(NativePtr, arg);
+CMHPageHeaderFixed__setPageNo_(NativePtr, value);
 }
 }
 /// <summary>
@@ -142,8 +139,7 @@ int __ret = CMHPageHeaderFixed__getPageAmount_();
 return __ret;
 }
 set {
-int arg = value;
-CMHPageHeaderFixed__setPageAmount_(arg);
+CMHPageHeaderFixed__setPageAmount_(value);
 }
 }
 [DllImport("live2d_opengl_c.dll", EntryPoint = "CMHPageHeaderFixed_getStartPtr", CallingConvention = CallingConvention.Cdecl)]

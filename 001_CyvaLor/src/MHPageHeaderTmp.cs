@@ -84,8 +84,7 @@ ushort __ret = CMHPageHeaderTmp__getEmptyCount_(NativePtr);
 return __ret;
 }
 set {
-ushort arg = value;
-CMHPageHeaderTmp__setEmptyCount_(NativePtr, arg);
+CMHPageHeaderTmp__setEmptyCount_(NativePtr, value);
 }
 }
 public ushort ChunkCount {
@@ -94,8 +93,7 @@ ushort __ret = CMHPageHeaderTmp__getChunkCount_(NativePtr);
 return __ret;
 }
 set {
-ushort arg = value;
-CMHPageHeaderTmp__setChunkCount_(NativePtr, arg);
+CMHPageHeaderTmp__setChunkCount_(NativePtr, value);
 }
 }
 public uint ChunkSize {
@@ -104,8 +102,7 @@ uint __ret = CMHPageHeaderTmp__getChunkSize_(NativePtr);
 return __ret;
 }
 set {
-uint arg = value;
-CMHPageHeaderTmp__setChunkSize_(NativePtr, arg);
+CMHPageHeaderTmp__setChunkSize_(NativePtr, value);
 }
 }
 public uint PageSize {
@@ -114,8 +111,7 @@ uint __ret = CMHPageHeaderTmp__getPageSize_(NativePtr);
 return __ret;
 }
 set {
-uint arg = value;
-CMHPageHeaderTmp__setPageSize_(NativePtr, arg);
+CMHPageHeaderTmp__setPageSize_(NativePtr, value);
 }
 }
 /// <summary>
@@ -142,8 +138,7 @@ byte __ret = CMHPageHeaderTmp__getPageOffset_(NativePtr);
 return __ret;
 }
 set {
-byte arg = value;
-CMHPageHeaderTmp__setPageOffset_(NativePtr, arg);
+CMHPageHeaderTmp__setPageOffset_(NativePtr, value);
 }
 }
 /// <summary>
@@ -155,8 +150,7 @@ byte __ret = CMHPageHeaderTmp__getBinNo_(NativePtr);
 return __ret;
 }
 set {
-byte arg = value;
-CMHPageHeaderTmp__setBinNo_(NativePtr, arg);
+CMHPageHeaderTmp__setBinNo_(NativePtr, value);
 }
 }
 [DllImport("live2d_opengl_c.dll", EntryPoint = "CMHPageHeaderTmp_new1", CallingConvention = CallingConvention.Cdecl)]
@@ -171,10 +165,7 @@ private static IntPtr __CreateNativePtr1(CyvaLor.MemoryHolderTmp holder, CyvaLor
 {
     IntPtr arg0 = holder is null ? IntPtr.Zero : holder.NativePtr;
     IntPtr arg1 = bin is null ? IntPtr.Zero : bin.NativePtr;
-    uint arg2 = pageSize;
-    uint arg3 = chunkSize;
-    uint arg4 = pageOffset;
-    IntPtr __ret = CMHPageHeaderTmp_new1_(arg0, arg1, arg2, arg3, arg4);
+    IntPtr __ret = CMHPageHeaderTmp_new1_(arg0, arg1, pageSize, chunkSize, pageOffset);
     return __ret;
     
 }
@@ -194,9 +185,7 @@ private static extern uint CMHPageHeaderTmp_calcChunkCount_(uint pageSize, uint 
 /// </summary>
 public static uint CalcChunkCount(uint pageSize, uint chunkSize)
 {
-    uint arg0 = pageSize;
-    uint arg1 = chunkSize;
-    uint __ret = CMHPageHeaderTmp_calcChunkCount_(arg0, arg1);
+    uint __ret = CMHPageHeaderTmp_calcChunkCount_(pageSize, chunkSize);
     return __ret;
     
 }
@@ -223,8 +212,7 @@ private static extern IntPtr CMHPageHeaderTmp_getPtr_(IntPtr self, int index);
 /// </summary>
 public unsafe void* GetPtr_danger(int index)
 {
-    int arg0 = index;
-    var __ret = CMHPageHeaderTmp_getPtr_(NativePtr, arg0);
+    var __ret = CMHPageHeaderTmp_getPtr_(NativePtr, index);
     return (void*) __ret;
     
 }
@@ -236,8 +224,7 @@ private static extern IntPtr CMHPageHeaderTmp_getAllocHeaderPtr_(IntPtr self, in
 /// </summary>
 public AllocHeader GetAllocHeaderPtr(int index)
 {
-    int arg0 = index;
-    IntPtr __ret = CMHPageHeaderTmp_getAllocHeaderPtr_(NativePtr, arg0);
+    IntPtr __ret = CMHPageHeaderTmp_getAllocHeaderPtr_(NativePtr, index);
     var __result0 = AllocHeader.__CreateInstance(__ret);
     return __result0;
     
@@ -267,9 +254,7 @@ private static extern void CMHPageHeaderTmp_setFlag_(IntPtr self, int index, boo
 /// </summary>
 public void SetFlag(int index, bool flag)
 {
-    int arg0 = index;
-    bool arg1 = flag;
-    CMHPageHeaderTmp_setFlag_(NativePtr, arg0, arg1);
+    CMHPageHeaderTmp_setFlag_(NativePtr, index, flag);
     
 }
 [DllImport("live2d_opengl_c.dll", EntryPoint = "CMHPageHeaderTmp_getFlag", CallingConvention = CallingConvention.Cdecl)]
@@ -280,8 +265,7 @@ private static extern bool CMHPageHeaderTmp_getFlag_(IntPtr self, int index);
 /// </summary>
 public bool GetFlag(int index)
 {
-    int arg0 = index;
-    bool __ret = CMHPageHeaderTmp_getFlag_(NativePtr, arg0);
+    bool __ret = CMHPageHeaderTmp_getFlag_(NativePtr, index);
     return __ret;
     
 }

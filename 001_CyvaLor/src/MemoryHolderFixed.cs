@@ -24,8 +24,7 @@ namespace CyvaLor
         {
         // The property is static and write-only, so the current value cannot be read back through
         // this class.
-        var __arg0 = value;
-        CMemoryHolderFixed_setDefaultPageSize_(__arg0);
+        CMemoryHolderFixed_setDefaultPageSize_(value);
         
         } }
         
@@ -78,10 +77,7 @@ namespace CyvaLor
         /// </summary>
         static IntPtr __CreateNativePtr1(LDAllocator.Type allocType, string holderName, uint pageSize)
         {
-            var __arg0 = allocType;
-            var __arg1 = holderName;
-            var __arg2 = pageSize;
-            var __ret = CMemoryHolderFixed_new1_(__arg0, __arg1, __arg2);
+            var __ret = CMemoryHolderFixed_new1_(allocType, holderName, pageSize);
             return __ret;
         }
         public MemoryHolderFixed (LDAllocator.Type allocType, string holderName, uint pageSize) : base(__CreateNativePtr1(allocType, holderName, pageSize))
@@ -99,9 +95,7 @@ namespace CyvaLor
         {
             // size and align are forwarded as given, and the returned IntPtr is cast directly to
             // void*, so a zero result becomes a null pointer.
-            var __arg0 = size;
-            var __arg1 = align;
-            var __ret = CMemoryHolderFixed_malloc_exe_(this.NativePtr, __arg0, __arg1);
+            var __ret = CMemoryHolderFixed_malloc_exe_(this.NativePtr, size, align);
             var __ret0 = (void*)__ret;
             return __ret0;
         }

@@ -83,9 +83,7 @@ namespace CyvaLor
             // size and align go through unchanged, so size 64 and align 16 call malloc_exe with
             // (64, 16). The returned IntPtr is cast straight to void*, so a zero result becomes a
             // null pointer.
-            var __arg0 = size;
-            var __arg1 = align;
-            var __ret = CMemoryHolderSocket_malloc_exe_(this.NativePtr, __arg0, __arg1);
+            var __ret = CMemoryHolderSocket_malloc_exe_(this.NativePtr, size, align);
             var __ret0 = (void*)__ret;
             return __ret0;
         }

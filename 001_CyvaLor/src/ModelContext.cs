@@ -205,9 +205,8 @@ namespace CyvaLor
 			CModelContext_draw_(NativePtr, dp_ptr);
 		}
 		public System.Boolean IsParamUpdated(System.Int32 paramIndex) {
-			System.Int32 paramIndex_1 = paramIndex;
 
-			return CModelContext_isParamUpdated_(NativePtr, paramIndex_1);
+			return CModelContext_isParamUpdated_(NativePtr, paramIndex);
 		}
 		public System.Int32 GetParamIndex(ParamID paramID) {
 			System.IntPtr paramID_ptr = paramID != null ? paramID.NativePtr : System.IntPtr.Zero;
@@ -231,33 +230,25 @@ namespace CyvaLor
 		}
 		public System.Int32 AddFloatParam(ParamID id, System.Single value, System.Single min, System.Single max) {
 			System.IntPtr id_ptr = id != null ? id.NativePtr : System.IntPtr.Zero;
-			System.Single value_1 = value;
-			System.Single min_1 = min;
-			System.Single max_1 = max;
 
-			return CModelContext_addFloatParam_(NativePtr, id_ptr, value_1, min_1, max_1);
+			return CModelContext_addFloatParam_(NativePtr, id_ptr, value, min, max);
 		}
 		public void SetBaseData(System.UInt32 baseDataIndex, IBaseData baseData) {
-			System.UInt32 baseDataIndex_1 = baseDataIndex;
 			System.IntPtr baseData_ptr = baseData != null ? baseData.NativePtr : System.IntPtr.Zero;
 
-			CModelContext_setBaseData_(NativePtr, baseDataIndex_1, baseData_ptr);
+			CModelContext_setBaseData_(NativePtr, baseDataIndex, baseData_ptr);
 		}
 		public void SetParamFloat(System.UInt32 paramIndex, System.Single value) {
-			System.UInt32 paramIndex_1 = paramIndex;
-			System.Single value_1 = value;
 
-			CModelContext_setParamFloat_(NativePtr, paramIndex_1, value_1);
+			CModelContext_setParamFloat_(NativePtr, paramIndex, value);
 		}
 		public System.Single GetParamMax(System.UInt32 paramIndex) {
-			System.UInt32 paramIndex_1 = paramIndex;
 
-			return CModelContext_getParamMax_(NativePtr, paramIndex_1);
+			return CModelContext_getParamMax_(NativePtr, paramIndex);
 		}
 		public System.Single GetParamMin(System.UInt32 paramIndex) {
-			System.UInt32 paramIndex_1 = paramIndex;
 
-			return CModelContext_getParamMin_(NativePtr, paramIndex_1);
+			return CModelContext_getParamMin_(NativePtr, paramIndex);
 		}
 		public void LoadParam() {
 			CModelContext_loadParam_(NativePtr);
@@ -266,54 +257,43 @@ namespace CyvaLor
 			CModelContext_saveParam_(NativePtr);
 		}
 		public void SetPartsOpacity(System.Int32 partIndex, System.Single opacity) {
-			System.Int32 partIndex_1 = partIndex;
-			System.Single opacity_1 = opacity;
 
-			CModelContext_setPartsOpacity_(NativePtr, partIndex_1, opacity_1);
+			CModelContext_setPartsOpacity_(NativePtr, partIndex, opacity);
 		}
 		public System.Single GetPartsOpacity(System.Int32 partIndex) {
-			System.Int32 partIndex_1 = partIndex;
 
-			return CModelContext_getPartsOpacity_(NativePtr, partIndex_1);
+			return CModelContext_getPartsOpacity_(NativePtr, partIndex);
 		}
 		public IBaseData GetBaseData(System.UInt32 baseDataIndex) {
-			System.UInt32 baseDataIndex_1 = baseDataIndex;
 
-			return IBaseData.__CreateInstance(CModelContext_getBaseData_(NativePtr, baseDataIndex_1));
+			return IBaseData.__CreateInstance(CModelContext_getBaseData_(NativePtr, baseDataIndex));
 		}
 		public IDrawData GetDrawData(System.UInt32 drawDataIndex) {
-			System.UInt32 drawDataIndex_1 = drawDataIndex;
 
-			return IDrawData.__CreateInstance(CModelContext_getDrawData_(NativePtr, drawDataIndex_1));
+			return IDrawData.__CreateInstance(CModelContext_getDrawData_(NativePtr, drawDataIndex));
 		}
 		public IBaseContext GetBaseContext(System.UInt32 baseDataIndex) {
-			System.UInt32 baseDataIndex_1 = baseDataIndex;
 
-			return IBaseContext.__CreateInstance(CModelContext_getBaseContext_(NativePtr, baseDataIndex_1));
+			return IBaseContext.__CreateInstance(CModelContext_getBaseContext_(NativePtr, baseDataIndex));
 		}
 		public IDrawContext GetDrawContext(System.UInt32 drawDataIndex) {
-			System.UInt32 drawDataIndex_1 = drawDataIndex;
 
-			return IDrawContext.__CreateInstance(CModelContext_getDrawContext_(NativePtr, drawDataIndex_1));
+			return IDrawContext.__CreateInstance(CModelContext_getDrawContext_(NativePtr, drawDataIndex));
 		}
 		public PartsDataContext GetPartsContext(System.UInt32 partsDataIndex) {
-			System.UInt32 partsDataIndex_1 = partsDataIndex;
 
-			return PartsDataContext.__CreateInstance(CModelContext_getPartsContext_(NativePtr, partsDataIndex_1));
+			return PartsDataContext.__CreateInstance(CModelContext_getPartsContext_(NativePtr, partsDataIndex));
 		}
 		public System.Single GetParamFloat(System.UInt32 paramIndex) {
-			System.UInt32 paramIndex_1 = paramIndex;
 
-			return CModelContext_getParamFloat_(NativePtr, paramIndex_1);
+			return CModelContext_getParamFloat_(NativePtr, paramIndex);
 		}
 		public void DeviceLost() {
 			CModelContext_deviceLost_(NativePtr);
 		}
 		public void UpdateZBufferTestImpl(System.Single startZ, System.Single stepZ) {
-			System.Single startZ_1 = startZ;
-			System.Single stepZ_1 = stepZ;
 
-			CModelContext_updateZBuffer_TestImpl_(NativePtr, startZ_1, stepZ_1);
+			CModelContext_updateZBuffer_TestImpl_(NativePtr, startZ, stepZ);
 		}
 	}
 }

@@ -73,8 +73,7 @@ public class MotionPriorityQueueManager : MotionQueueManager
 
         set
         {
-            var __arg0 = value;
-            CMotionPriorityQueueManager_setReservePriority_(NativePtr, __arg0);
+            CMotionPriorityQueueManager_setReservePriority_(NativePtr, value);
         }
     }
 
@@ -99,9 +98,7 @@ public class MotionPriorityQueueManager : MotionQueueManager
     public int StartMotionPriority(AMotion motion, bool isDelete, int priority)
     {
         var __arg0 = motion is null ? global::System.IntPtr.Zero : motion.NativePtr;
-        var __arg1 = isDelete;
-        var __arg2 = priority;
-        var __ret = CMotionPriorityQueueManager_startMotionPriority_(NativePtr, __arg0, __arg1, __arg2);
+        var __ret = CMotionPriorityQueueManager_startMotionPriority_(NativePtr, __arg0, isDelete, priority);
         return __ret;
     }
 
@@ -120,8 +117,7 @@ public class MotionPriorityQueueManager : MotionQueueManager
     /// </summary>
     public bool ReserveMotion(int priority)
     {
-        var __arg0 = priority;
-        var __ret = CMotionPriorityQueueManager_reserveMotion_(NativePtr, __arg0);
+        var __ret = CMotionPriorityQueueManager_reserveMotion_(NativePtr, priority);
         return __ret;
     }
 

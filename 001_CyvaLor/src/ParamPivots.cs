@@ -107,8 +107,7 @@ public class ParamPivots : ISerializableV2
 
 	public int GetParamIndex(int initVersion)
 	{
-		int arg = initVersion;
-		return CParamPivots_getParamIndex_(base.NativePtr, arg);
+		return CParamPivots_getParamIndex_(base.NativePtr, initVersion);
 	}
 
 	[DllImport("live2d_opengl_c.dll", EntryPoint = "CParamPivots_setParamIndex_", CallingConvention = CallingConvention.Cdecl)]
@@ -116,9 +115,7 @@ public class ParamPivots : ISerializableV2
 
 	public void SetParamIndex(int index, int initVersion)
 	{
-		int arg = index;
-		int arg2 = initVersion;
-		CParamPivots_setParamIndex__(base.NativePtr, arg, arg2);
+		CParamPivots_setParamIndex__(base.NativePtr, index, initVersion);
 	}
 
 	[DllImport("live2d_opengl_c.dll", EntryPoint = "CParamPivots_setPivotValue", CallingConvention = CallingConvention.Cdecl)]
@@ -127,9 +124,8 @@ public class ParamPivots : ISerializableV2
 	public void SetPivotValue(int _pivotCount, float[] _values)
 	{
 		using AutoPinner autoPinner = new AutoPinner(_values);
-		int arg = _pivotCount;
 		nint address = autoPinner.Address;
-		CParamPivots_setPivotValue_(base.NativePtr, arg, address);
+		CParamPivots_setPivotValue_(base.NativePtr, _pivotCount, address);
 	}
 
 	public static ParamPivots __CreateInstance(nint nativePtr)

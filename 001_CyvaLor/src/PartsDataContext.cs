@@ -39,9 +39,8 @@ public unsafe class PartsDataContext : LDObject
 
         set
         {
-            var arg0 = value;
             
-            CPartsDataContext_setPartsOpacity_(NativePtr, arg0);
+            CPartsDataContext_setPartsOpacity_(NativePtr, value);
         }
     }
 

@@ -74,10 +74,7 @@ public class PhysicsHair : LDObject
 
 	private static nint __CreateNativePtr2(float baseLengthM, float airRegistance, float mass)
 	{
-		float arg = baseLengthM;
-		float arg2 = airRegistance;
-		float arg3 = mass;
-		return CPhysicsHair_new2_(arg, arg2, arg3);
+		return CPhysicsHair_new2_(baseLengthM, airRegistance, mass);
 	}
 
 	public PhysicsHair(float baseLengthM, float airRegistance, float mass)
@@ -93,10 +90,7 @@ public class PhysicsHair : LDObject
 
 	public void Setup(float baseLengthM, float airRegistance, float mass)
 	{
-		float arg = baseLengthM;
-		float arg2 = airRegistance;
-		float arg3 = mass;
-		CPhysicsHair_setup1_(base.NativePtr, arg, arg2, arg3);
+		CPhysicsHair_setup1_(base.NativePtr, baseLengthM, airRegistance, mass);
 	}
 
 	[DllImport("live2d_opengl_c.dll", EntryPoint = "CPhysicsHair_setup0", CallingConvention = CallingConvention.Cdecl)]
@@ -112,11 +106,7 @@ public class PhysicsHair : LDObject
 
 	public void AddSrcParam(Src srcType, string paramID, float scale, float weight)
 	{
-		Src arg = srcType;
-		string arg2 = paramID;
-		float arg3 = scale;
-		float arg4 = weight;
-		CPhysicsHair_addSrcParam_(base.NativePtr, arg, arg2, arg3, arg4);
+		CPhysicsHair_addSrcParam_(base.NativePtr, srcType, paramID, scale, weight);
 	}
 
 	[DllImport("live2d_opengl_c.dll", EntryPoint = "CPhysicsHair_addTargetParam", CallingConvention = CallingConvention.Cdecl)]
@@ -124,11 +114,7 @@ public class PhysicsHair : LDObject
 
 	public void AddTargetParam(Target targetType, string paramID, float scale, float weight)
 	{
-		Target arg = targetType;
-		string arg2 = paramID;
-		float arg3 = scale;
-		float arg4 = weight;
-		CPhysicsHair_addTargetParam_(base.NativePtr, arg, arg2, arg3, arg4);
+		CPhysicsHair_addTargetParam_(base.NativePtr, targetType, paramID, scale, weight);
 	}
 
 	[DllImport("live2d_opengl_c.dll", EntryPoint = "CPhysicsHair_update", CallingConvention = CallingConvention.Cdecl)]
@@ -137,8 +123,7 @@ public class PhysicsHair : LDObject
 	public void Update(ALive2DModel model, long time)
 	{
 		nint arg = model?.NativePtr ?? IntPtr.Zero;
-		long arg2 = time;
-		CPhysicsHair_update_(base.NativePtr, arg, arg2);
+		CPhysicsHair_update_(base.NativePtr, arg, time);
 	}
 
 	public static PhysicsHair __CreateInstance(nint nativePtr)

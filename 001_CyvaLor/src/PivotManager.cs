@@ -77,9 +77,8 @@ namespace CyvaLor
 				using (var pinner_tmpT_array = new AutoPinner(tmpT_array)) {
 					System.IntPtr array64_ptr = pinner_array64.Address;
 					System.IntPtr tmpT_array_ptr = pinner_tmpT_array.Address;
-					System.Int32 interpolateCount_1 = interpolateCount;
 
-					CPivotManager_calcPivotIndexies_(NativePtr, array64_ptr, tmpT_array_ptr, interpolateCount_1);
+					CPivotManager_calcPivotIndexies_(NativePtr, array64_ptr, tmpT_array_ptr, interpolateCount);
 				}
 			}
 		}

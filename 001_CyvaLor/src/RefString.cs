@@ -51,8 +51,7 @@ namespace CyvaLor
 
         } set
         {
-            var __arg0 = value;
-            CRefString__setLength_(this.NativePtr, __arg0);
+            CRefString__setLength_(this.NativePtr, value);
         
         } }
         
@@ -110,9 +109,7 @@ namespace CyvaLor
         /// </summary>
         static IntPtr __CreateNativePtr2(IntPtr ptr, int length)
         {
-            var __arg0 = ptr;
-            var __arg1 = length;
-            var __ret = CRefString_new2_(__arg0, __arg1);
+            var __ret = CRefString_new2_(ptr, length);
             return __ret;
         }
         public RefString (string ptr, int length) 
@@ -161,8 +158,7 @@ namespace CyvaLor
         {
             // Only the native object's referenced text changes; NativePtr stays the same.
             var __arg0 = Marshal.StringToHGlobalAnsi(ptr);
-            var __arg1 = length;
-            CRefString_set_(this.NativePtr, __arg0, __arg1);
+            CRefString_set_(this.NativePtr, __arg0, length);
             Marshal.FreeHGlobal(this.__buffer);
             this.__buffer = __arg0;
         }

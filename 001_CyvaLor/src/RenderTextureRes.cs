@@ -42,8 +42,7 @@ namespace CyvaLor
             }
             set
             {
-                var arg0 = value;
-                CRenderTextureRes__setTex_(NativePtr, arg0);
+                CRenderTextureRes__setTex_(NativePtr, value);
             }
         }
         public int FrameNo
@@ -55,16 +54,13 @@ namespace CyvaLor
             }
             set
             {
-                var arg0 = value;
-                CRenderTextureRes__setFrameNo_(NativePtr, arg0);
+                CRenderTextureRes__setFrameNo_(NativePtr, value);
             }
         }
 
         private static IntPtr __CreateNativePtr1(int frameNo, uint tex)
         {
-            var arg0 = frameNo;
-            var arg1 = tex;
-            var ret = CRenderTextureRes_new1_(arg0, arg1);
+            var ret = CRenderTextureRes_new1_(frameNo, tex);
             return ret;
         }
         public RenderTextureRes(int frameNo, uint tex) :

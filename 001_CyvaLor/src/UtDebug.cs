@@ -220,10 +220,7 @@ public static class UtDebug
     /// </summary>
     public static void AssertF(string file, int lineno, string format)
     {
-        var __file0 = file;
-        var __lineno0 = lineno;
-        var __format0 = format;
-        CUtDebug_assertF_(__file0, __lineno0, __format0);
+        CUtDebug_assertF_(file, lineno, format);
     }
 
     /// <summary>
@@ -241,9 +238,7 @@ public static class UtDebug
     /// </summary>
     public static void DumpByte(string data, int length)
     {
-        var __data0 = data;
-        var __length0 = length;
-        CUtDebug_dumpByte_(__data0, __length0);
+        CUtDebug_dumpByte_(data, length);
     }
 
     /// <summary>

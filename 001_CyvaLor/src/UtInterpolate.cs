@@ -19,13 +19,10 @@ namespace CyvaLor
 					System.IntPtr mdc_ptr = mdc != null ? mdc.NativePtr : System.IntPtr.Zero;
 					System.IntPtr pivotManager_ptr = pivotManager != null ? pivotManager.NativePtr : System.IntPtr.Zero;
 					System.IntPtr ret_paramOutside_ptr = pinner_ret_paramOutside.Address;
-					System.Int32 numPts_1 = numPts;
 					System.IntPtr pivotPoints_ptr = pivotPoints != null ? pivotPoints.NativePtr : System.IntPtr.Zero;
 					System.IntPtr dst_points_ptr = pinner_dst_points.Address;
-					System.Int32 pt_offset_1 = pt_offset;
-					System.Int32 pt_step_1 = pt_step;
 
-					CUtInterpolate_interpolatePoints_(mdc_ptr, pivotManager_ptr, ret_paramOutside_ptr, numPts_1, pivotPoints_ptr, dst_points_ptr, pt_offset_1, pt_step_1);
+					CUtInterpolate_interpolatePoints_(mdc_ptr, pivotManager_ptr, ret_paramOutside_ptr, numPts, pivotPoints_ptr, dst_points_ptr, pt_offset, pt_step);
 				}
 			}
 		}

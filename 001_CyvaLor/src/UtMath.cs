@@ -58,10 +58,7 @@ namespace CyvaLor
 
 		public static float Range(float v, float min, float max)
 		{
-			var arg0 = v;
-			var arg1 = min;
-			var arg2 = max;
-			return CUtMath_range_(arg0, arg1, arg2);
+			return CUtMath_range_(v, min, max);
 		}
 
         public static double GetAngleNotAbs(float[] v1, float[] v2)
@@ -80,9 +77,7 @@ namespace CyvaLor
 
         public static double GetAngleDiff(double Q1, double Q2)
         {
-            var arg0 = Q1;
-            var arg1 = Q2;
-            var ret = CUtMath_getAngleDiff_(arg0, arg1);
+            var ret = CUtMath_getAngleDiff_(Q1, Q2);
             return ret;
         }
 

@@ -16,8 +16,7 @@ public static class UtMotion
 
     public static float GetEasingSine(float value)
     {
-        var __arg0 = value;
-        var __ret = CUtMotion_getEasingSine_(__arg0);
+        var __ret = CUtMotion_getEasingSine_(value);
         return __ret;
     }
 }

@@ -32,9 +32,7 @@ public static class UtString
 
     public static bool StartsWith(string text, string startWord)
     {
-        var __arg0 = text;
-        var __arg1 = startWord;
-        var __ret = CUtString_startsWith_(__arg0, __arg1);
+        var __ret = CUtString_startsWith_(text, startWord);
         return __ret;
     }
 
@@ -46,11 +44,8 @@ public static class UtString
     {
         using (AutoPinner __ret_endposPinned = new AutoPinner(ret_endpos))
         {
-            var __arg0 = str;
-            var __arg1 = len;
-            var __arg2 = pos;
             var __arg3 = __ret_endposPinned.Address;
-            var __ret = CUtString_strToFloat_(__arg0, __arg1, __arg2, __arg3);
+            var __ret = CUtString_strToFloat_(str, len, pos, __arg3);
             return __ret;
         }
     }

@@ -61,8 +61,7 @@ public static class UtSystem
 
         set
         {
-            var __arg0 = value;
-            CUtSystem_setUserTimeMSec_(__arg0);
+            CUtSystem_setUserTimeMSec_(value);
         }
     }
 
@@ -86,7 +85,6 @@ public static class UtSystem
     /// </summary>
     public static void Exit(int code)
     {
-        var __arg0 = code;
-        CUtSystem_exit_(__arg0);
+        CUtSystem_exit_(code);
     }
 }
