@@ -51,7 +51,6 @@ public unsafe class BDAffineContext : IBaseContext
 
         set
         {
-            
             CBDAffineContext__setTmpBaseDataIndex_(NativePtr, value);
         }
     }

@@ -76,7 +76,6 @@ public unsafe class IBaseContext : LDObject
 
         set
         {
-            
             CIBaseContext_setPartsIndex_(NativePtr, value);
         }
     }
@@ -98,7 +97,6 @@ public unsafe class IBaseContext : LDObject
 
         set
         {
-            
             CIBaseContext_setInterpolatedOpacity_(NativePtr, value);
         }
     }
@@ -108,7 +106,6 @@ public unsafe class IBaseContext : LDObject
 
         set
         {
-            
             CIBaseContext_setTotalOpacity_(NativePtr, value);
         }
     }
@@ -116,7 +113,6 @@ public unsafe class IBaseContext : LDObject
     {
         set
         {
-            
             CIBaseContext_setOutsideParam_(NativePtr, value);
         }
     }
@@ -124,7 +120,6 @@ public unsafe class IBaseContext : LDObject
     {
         set
         {
-            
             CIBaseContext_setAvailable_(NativePtr, value);
         }
     }
@@ -132,7 +127,6 @@ public unsafe class IBaseContext : LDObject
     {
         set
         {
-            
             CIBaseContext_setTotalScale_notForClient_(NativePtr, value);
         }
     }

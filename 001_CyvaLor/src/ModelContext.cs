@@ -205,7 +205,6 @@ namespace CyvaLor
 			CModelContext_draw_(NativePtr, dp_ptr);
 		}
 		public System.Boolean IsParamUpdated(System.Int32 paramIndex) {
-
 			return CModelContext_isParamUpdated_(NativePtr, paramIndex);
 		}
 		public System.Int32 GetParamIndex(ParamID paramID) {
@@ -239,15 +238,12 @@ namespace CyvaLor
 			CModelContext_setBaseData_(NativePtr, baseDataIndex, baseData_ptr);
 		}
 		public void SetParamFloat(System.UInt32 paramIndex, System.Single value) {
-
 			CModelContext_setParamFloat_(NativePtr, paramIndex, value);
 		}
 		public System.Single GetParamMax(System.UInt32 paramIndex) {
-
 			return CModelContext_getParamMax_(NativePtr, paramIndex);
 		}
 		public System.Single GetParamMin(System.UInt32 paramIndex) {
-
 			return CModelContext_getParamMin_(NativePtr, paramIndex);
 		}
 		public void LoadParam() {
@@ -257,42 +253,33 @@ namespace CyvaLor
 			CModelContext_saveParam_(NativePtr);
 		}
 		public void SetPartsOpacity(System.Int32 partIndex, System.Single opacity) {
-
 			CModelContext_setPartsOpacity_(NativePtr, partIndex, opacity);
 		}
 		public System.Single GetPartsOpacity(System.Int32 partIndex) {
-
 			return CModelContext_getPartsOpacity_(NativePtr, partIndex);
 		}
 		public IBaseData GetBaseData(System.UInt32 baseDataIndex) {
-
 			return IBaseData.__CreateInstance(CModelContext_getBaseData_(NativePtr, baseDataIndex));
 		}
 		public IDrawData GetDrawData(System.UInt32 drawDataIndex) {
-
 			return IDrawData.__CreateInstance(CModelContext_getDrawData_(NativePtr, drawDataIndex));
 		}
 		public IBaseContext GetBaseContext(System.UInt32 baseDataIndex) {
-
 			return IBaseContext.__CreateInstance(CModelContext_getBaseContext_(NativePtr, baseDataIndex));
 		}
 		public IDrawContext GetDrawContext(System.UInt32 drawDataIndex) {
-
 			return IDrawContext.__CreateInstance(CModelContext_getDrawContext_(NativePtr, drawDataIndex));
 		}
 		public PartsDataContext GetPartsContext(System.UInt32 partsDataIndex) {
-
 			return PartsDataContext.__CreateInstance(CModelContext_getPartsContext_(NativePtr, partsDataIndex));
 		}
 		public System.Single GetParamFloat(System.UInt32 paramIndex) {
-
 			return CModelContext_getParamFloat_(NativePtr, paramIndex);
 		}
 		public void DeviceLost() {
 			CModelContext_deviceLost_(NativePtr);
 		}
 		public void UpdateZBufferTestImpl(System.Single startZ, System.Single stepZ) {
-
 			CModelContext_updateZBuffer_TestImpl_(NativePtr, startZ, stepZ);
 		}
 	}

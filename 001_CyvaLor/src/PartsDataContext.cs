@@ -39,7 +39,6 @@ public unsafe class PartsDataContext : LDObject
 
         set
         {
-            
             CPartsDataContext_setPartsOpacity_(NativePtr, value);
         }
     }
