@@ -157,12 +157,7 @@ namespace WhaleLibrary.ViewModel
 			get
 			{
 				var title = PieceImageFileName;
-				var imageDataList = PieceImageDataList;
-				var imageData = imageDataList.FirstOrDefault(e => e.Title == title);
-				foreach (var data in imageDataList.Where(e => e != imageData))
-				{
-					data.CloseBitmap();
-				}
+				var imageData = FindImageData(PieceImageDataList, title);
 				if (imageData == null)
 				{
 					PieceImageFileName = DefaultImageTitle;
@@ -189,12 +184,7 @@ namespace WhaleLibrary.ViewModel
 			get
 			{
 				var title = BoardImageFileName;
-				var imageDataList = BoardImageDataList;
-				var imageData = imageDataList.FirstOrDefault(e => e.Title == title);
-				foreach (var data in imageDataList.Where(e => e != imageData))
-				{
-					data.CloseBitmap();
-				}
+				var imageData = FindImageData(BoardImageDataList, title);
 				if (imageData == null)
 				{
 					BoardImageFileName = DefaultImageTitle;
@@ -221,12 +211,7 @@ namespace WhaleLibrary.ViewModel
 			get
 			{
 				var title = PieceBoxImageFileName;
-				var imageDataList = PieceBoxImageDataList;
-				var imageData = imageDataList.FirstOrDefault(e => e.Title == title);
-				foreach (var data in imageDataList.Where(e => e != imageData))
-				{
-					data.CloseBitmap();
-				}
+				var imageData = FindImageData(PieceBoxImageDataList, title);
 				if (imageData == null)
 				{
 					PieceBoxImageFileName = DefaultImageTitle;
@@ -299,6 +284,18 @@ namespace WhaleLibrary.ViewModel
 			resultList.Add(defaultImageData);
 			imageDataList.ForEach(e => resultList.Add(e));
 			return resultList;
+		}
+		/// <summary>
+		/// 題名の画像データを探し、それ以外に読み込んだビットマップを閉じます。
+		/// </summary>
+		private static ImageData FindImageData(NotifyCollection<ImageData> imageDataList, string title)
+		{
+			var imageData = imageDataList.FirstOrDefault(e => e.Title == title);
+			foreach (var data in imageDataList.Where(e => e != imageData))
+			{
+				data.CloseBitmap();
+			}
+			return imageData;
 		}
 		/// <summary>
 		/// ファイルリストから画像データのリストを取得します。
