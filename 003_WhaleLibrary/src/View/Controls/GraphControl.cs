@@ -48,6 +48,10 @@ namespace WhaleLibrary.View.Controls {
 			// Must run before any painting or mouse handling, because ScoreTextStartX and
 			// GraphMoveCountMax read GraphFont.Height.
 			RecalcGraphFont();
+			AttachToolTipAndTree();
+		}
+
+		private void AttachToolTipAndTree() {
 			InitMoveToolTip();
 			if(LibGlobal.NodeTree != null) {
 				LibGlobal.NodeTree.GraphUpdateRequired += GraphControl_Invalidate;
@@ -59,12 +63,7 @@ namespace WhaleLibrary.View.Controls {
 		protected override void OnHandleCreated(EventArgs e) {
 			base.OnHandleCreated(e);
 			if(moveToolTip == null) {
-				InitMoveToolTip();
-				if(LibGlobal.NodeTree != null) {
-					LibGlobal.NodeTree.GraphUpdateRequired += GraphControl_Invalidate;
-					LibGlobal.NodeTree.ViewBoardChanged += GraphControl_Invalidate;
-					LibGlobal.NodeTree.AddPropertyChangedHandler("ScoreIsForGame", GraphControl_Invalidate);
-				}
+				AttachToolTipAndTree();
 			}
 		}
 
