@@ -102,18 +102,12 @@ namespace CyvaLor
         [DllImport("live2d_opengl_c.dll", EntryPoint="CAMemoryHolder_free_exe", CallingConvention=CallingConvention.Cdecl)]
         private static  extern void CAMemoryHolder_free_exe_(IntPtr  self, IntPtr  header, IntPtr  ptr);
         /// <summary>
-        /// The header and the array's address are both resolved inside the using block, so the
-        /// native free runs while the AutoPinner for ptr is still alive, and that AutoPinner is
-        /// disposed as soon as the call returns. A null header goes out as IntPtr.Zero.
+        /// A null header goes out as IntPtr.Zero.
         /// </summary>
-        public virtual void FreeExe(APageHeader  header, byte[]  ptr)
+        public unsafe virtual void FreeExe(APageHeader  header, void*  ptr)
         {
-            using (var __ptr__ = new AutoPinner(ptr))
-            {
-                var __4__ = header != null ? header.NativePtr : System.IntPtr.Zero;
-                var __5__ = __ptr__.Address;
-                CAMemoryHolder_free_exe_(NativePtr, __4__, __5__);
-            }
+            var __4__ = header != null ? header.NativePtr : System.IntPtr.Zero;
+            CAMemoryHolder_free_exe_(NativePtr, __4__, (IntPtr)ptr);
         }
 
         [DllImport("live2d_opengl_c.dll", EntryPoint="CAMemoryHolder_clear", CallingConvention=CallingConvention.Cdecl)]

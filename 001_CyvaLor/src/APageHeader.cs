@@ -1,7 +1,7 @@
 /*
  * Wraps a native page-header pointer without owning it: there is no finalizer or Dispose, so the
  * native object is never freed from here. ENTRY_OFFSET is fetched from native code on every read,
- * and FreeExe hands this object's pointer and a byte array's address to the native free routine.
+ * and FreeExe hands this object's pointer and a native block's address to the native free routine.
  */
 using System.Runtime.InteropServices;
 
@@ -34,16 +34,11 @@ public class APageHeader
     }
 
     /// <summary>
-    /// The array's Address comes from the AutoPinner and is used only inside the using block, which
-    /// spans the native call. NativePtr is passed as it stands, even when it is zero.
+    /// NativePtr is passed as it stands, even when it is zero.
     /// </summary>
-    public virtual void FreeExe(byte[] ptr)
+    public virtual unsafe void FreeExe(void* ptr)
     {
-        using (var __8 = new AutoPinner(ptr))
-        {
-            var __ptr8 = __8.Address;
-            CAPageHeader_free_exe_(NativePtr, __ptr8);
-        }
+        CAPageHeader_free_exe_(NativePtr, (System.IntPtr)ptr);
     }
 }
 }

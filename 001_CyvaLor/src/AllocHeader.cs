@@ -1,6 +1,6 @@
 /*
  * Wraps a native allocation header through a public NativePtr. PtrToPageHeader links the header to
- * the APageHeader of its page, and FreeExe passes a managed buffer's address to the header's own
+ * the APageHeader of its page, and FreeExe passes a native block's address to the header's own
  * free routine. There is no delete import, so this wrapper never frees the native header.
  */
 using System;
@@ -74,15 +74,9 @@ namespace CyvaLor
         /// <para>エラーが出るので、共用機構に mheader から自身の nullptrを渡すなどして</para>
         /// <para>それを回避する必要がある。</para>
         /// </remarks>
-        public void FreeExe(byte[] ptr)
+        public unsafe void FreeExe(void* ptr)
         {
-            // The address comes from an AutoPinner that is disposed when the using block ends, so
-            // it is only handed over for this native call.
-            using (AutoPinner pinnedptr = new AutoPinner(ptr))
-            {
-                var __arg0 = pinnedptr.Address;
-                CAllocHeader_free_exe_(this.NativePtr, __arg0);
-            }
+            CAllocHeader_free_exe_(this.NativePtr, (IntPtr)ptr);
         }
         
         static IntPtr __CreateNativePtr(AllocHeader arg0)

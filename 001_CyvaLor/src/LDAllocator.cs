@@ -62,16 +62,11 @@ public class LDAllocator : IDisposable
     }
 
     /// <summary>
-    /// The byte array stays pinned only while the native call runs, and its pinned address is what
-    /// the native side receives as the block to free.
+    /// Hands back to the native side a block that PageAlloc_danger returned.
     /// </summary>
-    public virtual void PageFree(byte[] ptr, Type allocType)
+    public virtual unsafe void PageFree(void* ptr, Type allocType)
     {
-        using (AutoPinner __ptrPinned = new AutoPinner(ptr))
-        {
-            var __arg0 = __ptrPinned.Address;
-            CLDAllocator_pageFree_(NativePtr, __arg0, allocType);
-        }
+        CLDAllocator_pageFree_(NativePtr, (IntPtr)ptr, allocType);
     }
 
     public virtual void Init()

@@ -201,14 +201,11 @@ public int GetPageAmount()
 private static extern void CMHPageHeaderFixed_free_exe_(IntPtr self, IntPtr ptr);
 
 /// <summary>
-/// The address comes from an AutoPinner over ptr that is disposed when the method returns.
 /// Marshalling is the same as MHPageHeaderTmp.FreeExe.
 /// </summary>
-public override void FreeExe(byte[] ptr)
+public override unsafe void FreeExe(void* ptr)
 {
-    using var __arg0_auto = new AutoPinner(ptr);
-    IntPtr arg0 = __arg0_auto.Address;
-    CMHPageHeaderFixed_free_exe_(NativePtr, arg0);
+    CMHPageHeaderFixed_free_exe_(NativePtr, (IntPtr)ptr);
     
 }
 [DllImport("live2d_opengl_c.dll", EntryPoint = "CMHPageHeaderFixed_new1", CallingConvention = CallingConvention.Cdecl)]

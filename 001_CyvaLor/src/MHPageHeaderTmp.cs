@@ -273,14 +273,12 @@ public bool GetFlag(int index)
 private static extern void CMHPageHeaderTmp_free_exe_(IntPtr self, IntPtr ptr);
 
 /// <summary>
-/// Overrides APageHeader.FreeExe. The array goes through an AutoPinner scoped to this call, and
-/// CMHPageHeaderTmp_free_exe receives its Address with this header as self.
+/// Overrides APageHeader.FreeExe. CMHPageHeaderTmp_free_exe receives the block with this header as
+/// self.
 /// </summary>
-public override void FreeExe(byte[] ptr)
+public override unsafe void FreeExe(void* ptr)
 {
-    using var __arg0_auto = new AutoPinner(ptr);
-    IntPtr arg0 = __arg0_auto.Address;
-    CMHPageHeaderTmp_free_exe_(NativePtr, arg0);
+    CMHPageHeaderTmp_free_exe_(NativePtr, (IntPtr)ptr);
     
 }
 [DllImport("live2d_opengl_c.dll", EntryPoint = "CMHPageHeaderTmp_new0", CallingConvention = CallingConvention.Cdecl)]

@@ -99,16 +99,11 @@ namespace CyvaLor
             var __ret0 = (void*)__ret;
             return __ret0;
         }
-        public override void FreeExe(APageHeader header, byte[] ptr)
+        public override unsafe void FreeExe(APageHeader header, void* ptr)
         {
-            // The buffer address comes from an AutoPinner disposed at the end of the using block,
-            // and a null header is sent as IntPtr.Zero.
-            using (AutoPinner pinnedptr = new AutoPinner(ptr))
-            {
-                var __arg0 = header is null ? IntPtr.Zero : header.NativePtr;
-                var __arg1 = pinnedptr.Address;
-                CMemoryHolderFixed_free_exe_(this.NativePtr, __arg0, __arg1);
-            }
+            // A null header is sent as IntPtr.Zero.
+            var __arg0 = header is null ? IntPtr.Zero : header.NativePtr;
+            CMemoryHolderFixed_free_exe_(this.NativePtr, __arg0, (IntPtr)ptr);
         }
         public override void Clear()
         {

@@ -2,8 +2,7 @@
  * Provides an AMemoryHolder whose allocate, free and clear requests go to a native socket object.
  * That object is created around the MemoryHolderTmp passed to the constructor. MallocExe_danger
  * returns the native block as an unsafe void pointer. FreeExe returns memory together with the
- * page header it belongs to, passing the buffer address from an AutoPinner that exists only for
- * the duration of the native call.
+ * page header it belongs to.
  */
 using System;
 using System.Runtime.InteropServices;
@@ -98,17 +97,11 @@ namespace CyvaLor
         /// 例： mheader allocexe(size); // alloc
         ///      freeexe(mheader,...);   // free
         /// </remarks>
-        public override void FreeExe(APageHeader header, byte[] ptr)
+        public override unsafe void FreeExe(APageHeader header, void* ptr)
         {
-            // The address for native code comes from an AutoPinner over ptr, which is disposed
-            // when the using block ends, so that address is only handed over for this one call.
-            using (AutoPinner pinnedptr = new AutoPinner(ptr))
-            {
-                // A null header is sent as IntPtr.Zero.
-                var __arg0 = header is null ? IntPtr.Zero : header.NativePtr;
-                var __arg1 = pinnedptr.Address;
-                CMemoryHolderSocket_free_exe_(this.NativePtr, __arg0, __arg1);
-            }
+            // A null header is sent as IntPtr.Zero.
+            var __arg0 = header is null ? IntPtr.Zero : header.NativePtr;
+            CMemoryHolderSocket_free_exe_(this.NativePtr, __arg0, (IntPtr)ptr);
         }
         public override void Clear()
         {

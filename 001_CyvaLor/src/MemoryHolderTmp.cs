@@ -140,16 +140,12 @@ namespace CyvaLor
         /// <summary>
         /// Look up detail SDK documentation.
         /// </summary>
-        public virtual void FreeExe(
+        public virtual unsafe void FreeExe(
         CyvaLor.APageHeader header,
-        byte[] ptr)
+        void* ptr)
         {
-            using (var ptr_pinner = new AutoPinner(ptr))
-            {
-                var result0 = (header == null) ? IntPtr.Zero : header.NativePtr;
-                var result1 = ptr_pinner.Address;
-                CMemoryHolderTmp_free_exe_(NativePtr, result0, result1);
-            }
+            var result0 = (header == null) ? IntPtr.Zero : header.NativePtr;
+            CMemoryHolderTmp_free_exe_(NativePtr, result0, (IntPtr)ptr);
         }
 
         /// <summary>

@@ -32,12 +32,8 @@ namespace CyvaLor
 				return (System.Char*)CUtFile_loadFile1_(filepath, ret_bufsize_ptr);
 			}
 		}
-		public static void ReleaseLoadBuffer(System.Byte[] buf) {
-			using (var pinner_buf = new AutoPinner(buf)) {
-				System.IntPtr buf_ptr = pinner_buf.Address;
-
-				CUtFile_releaseLoadBuffer_(buf_ptr);
-			}
+		public static unsafe void ReleaseLoadBuffer(System.Byte* buf) {
+			CUtFile_releaseLoadBuffer_((System.IntPtr)buf);
 		}
 	}
 }

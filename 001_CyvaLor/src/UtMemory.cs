@@ -52,12 +52,9 @@ namespace CyvaLor
             return (void*)UtMemory.CUtMemory_allocator_malloc_(size, allocType);
         }
 
-        public static void AllocatorFree(byte[] ptr, LDAllocator.Type allocType)
+        public unsafe static void AllocatorFree(void* ptr, LDAllocator.Type allocType)
         {
-            using (AutoPinner pinner = new AutoPinner(ptr))
-            {
-                UtMemory.CUtMemory_allocator_free_(pinner.Address, allocType);
-            }
+            UtMemory.CUtMemory_allocator_free_((IntPtr)ptr, allocType);
         }
 
         public unsafe static void* MallocExe_danger(MemoryParam memParam, uint size)
@@ -71,28 +68,19 @@ namespace CyvaLor
             return (void*)UtMemory.CUtMemory_malloc_debug_((memParam != null ? memParam.NativePtr : IntPtr.Zero), size, filename, lineno);
         }
 
-        public static void FreeExe(byte[] ptr)
+        public unsafe static void FreeExe(void* ptr)
         {
-            using (AutoPinner pinner = new AutoPinner(ptr))
-            {
-                UtMemory.CUtMemory_free_exe_(pinner.Address);
-            }
+            UtMemory.CUtMemory_free_exe_((IntPtr)ptr);
         }
 
-        public static void FreeDebug(byte[] ptr, string filename, int lineno)
+        public unsafe static void FreeDebug(void* ptr, string filename, int lineno)
         {
-            using (AutoPinner pinner = new AutoPinner(ptr))
-            {
-                UtMemory.CUtMemory_free_debug_(pinner.Address, filename, lineno);
-            }
+            UtMemory.CUtMemory_free_debug_((IntPtr)ptr, filename, lineno);
         }
 
-        public unsafe static void* PlacementNewDebug_danger(byte[] ptr, string filename, int lineno)
+        public unsafe static void* PlacementNewDebug_danger(void* ptr, string filename, int lineno)
         {
-            using (AutoPinner pinner = new AutoPinner(ptr))
-            {
-                return (void*)UtMemory.CUtMemory_placementNew_debug_(pinner.Address, filename, lineno);
-            }
+            return (void*)UtMemory.CUtMemory_placementNew_debug_((IntPtr)ptr, filename, lineno);
         }
 
         public static void SetDebugInfo(string filename, int lineno)
@@ -105,12 +93,9 @@ namespace CyvaLor
             return Marshal.PtrToStringAnsi(UtMemory.CUtMemory_getDebugInfo_(ref retLineno));
         }
 
-        public unsafe static char* AlignPtr_danger(byte[] ptr, int align, int signatureSize)
+        public unsafe static byte* AlignPtr_danger(void* ptr, int align, int signatureSize)
         {
-            using (AutoPinner pinner = new AutoPinner(ptr))
-            {
-                return (char*)((void*)UtMemory.CUtMemory_alignPtr_(pinner.Address, align, signatureSize));
-            }
+            return (byte*)((void*)UtMemory.CUtMemory_alignPtr_((IntPtr)ptr, align, signatureSize));
         }
 
         public static void StaticInitNotForClientCall(LDAllocator allocator)
