@@ -54,10 +54,10 @@ namespace CyvaLor {
             NativePtr = nativePtr;
         }
 
-        public /*normal*/ unsafe char* CurPtr_danger {
+        public /*normal*/ unsafe byte* CurPtr_danger {
             get {
                 IntPtr __ret = CByteBuffer_getCurPtr_(NativePtr);
-                unsafe {return (char*) __ret;}
+                unsafe {return (byte*) __ret;}
             }
         }
 

@@ -377,7 +377,7 @@ namespace CyvaLor
         {
             ;
         }
-        public unsafe char* Ptr_danger { get { return (char*) (CLDVector_char_getPtr_(NativePtr)); } }
+        public unsafe byte* Ptr_danger { get { return (byte*) (CLDVector_char_getPtr_(NativePtr)); } }
         private static IntPtr __CreateNativePtr0()
         {
             return CLDVector_char_new0_();

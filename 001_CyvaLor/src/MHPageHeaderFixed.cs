@@ -2,7 +2,7 @@
  * Lets managed code drive a native page header for fixed memory, holding a next-page link, current
  * and end pointers, a size, a remainder and a page number. It also exposes a page amount that is
  * read and written without any self pointer. Properties forward NativePtr to Cdecl exports, and
- * the raw pointer fields surface as unsafe char* and void* so callers can step through a page
+ * the raw pointer fields surface as unsafe byte* and void* so callers can step through a page
  * directly. FreeExe hands an allocation back to the native free routine. Headers come from a
  * native constructor, a copy constructor or an existing pointer, and NextPage chains them.
  */
@@ -67,13 +67,12 @@ CMHPageHeaderFixed__setNextPage_(NativePtr, arg);
 }
 }
 /// <summary>
-/// C# char is two bytes, so adding n to this pointer moves 2n bytes. Assigning stores the address
-/// exactly as given.
+/// Assigning stores the address exactly as given.
 /// </summary>
-public unsafe char* EndPtr_danger {
+public unsafe byte* EndPtr_danger {
 get {
 IntPtr __ret = CMHPageHeaderFixed__getEndPtr_(NativePtr);
-return (char*) __ret;
+return (byte*) __ret;
 }
 set {
 IntPtr arg = (IntPtr) value;
@@ -94,13 +93,12 @@ CMHPageHeaderFixed__setSize_(NativePtr, value);
 }
 }
 /// <summary>
-/// Typed char* like EndPtr_danger, so subtracting gives chars, not bytes. For example, a 100-byte
-/// gap between CurPtr_danger and EndPtr_danger reads as 50.
+/// Typed byte* like EndPtr_danger, so subtracting gives bytes.
 /// </summary>
-public unsafe char* CurPtr_danger {
+public unsafe byte* CurPtr_danger {
 get {
 IntPtr __ret = CMHPageHeaderFixed__getCurPtr_(NativePtr);
-return (char*) __ret;
+return (byte*) __ret;
 }
 set {
 IntPtr arg = (IntPtr) value;

@@ -15,21 +15,21 @@ namespace CyvaLor
 
 		/** Danger! This object might be destructed by the framework.
 		 * It's better to make a copy. (Danger!) */
-		public static unsafe System.Char* LoadFile_danger(LDString filepath, System.Int32[] ret_bufsize) {
+		public static unsafe System.Byte* LoadFile_danger(LDString filepath, System.Int32[] ret_bufsize) {
 			using (var pinner_ret_bufsize = new AutoPinner(ret_bufsize)) {
 				System.IntPtr filepath_ptr = filepath != null ? filepath.NativePtr : System.IntPtr.Zero;
 				System.IntPtr ret_bufsize_ptr = pinner_ret_bufsize.Address;
 
-				return (System.Char*)CUtFile_loadFile0_(filepath_ptr, ret_bufsize_ptr);
+				return (System.Byte*)CUtFile_loadFile0_(filepath_ptr, ret_bufsize_ptr);
 			}
 		}
 		/** Danger! This object might be destructed by the framework.
 		 * It's better to make a copy. (Danger!) */
-		public static unsafe System.Char* LoadFile_danger(System.String filepath, System.Int32[] ret_bufsize) {
+		public static unsafe System.Byte* LoadFile_danger(System.String filepath, System.Int32[] ret_bufsize) {
 			using (var pinner_ret_bufsize = new AutoPinner(ret_bufsize)) {
 				System.IntPtr ret_bufsize_ptr = pinner_ret_bufsize.Address;
 
-				return (System.Char*)CUtFile_loadFile1_(filepath, ret_bufsize_ptr);
+				return (System.Byte*)CUtFile_loadFile1_(filepath, ret_bufsize_ptr);
 			}
 		}
 		public static unsafe void ReleaseLoadBuffer(System.Byte* buf) {
