@@ -34,7 +34,7 @@ void CUtSystem_setUserTimeMSec(long long t) { user_time = t; }
 long long CUtSystem_updateUserTimeMSec(void) { return user_time = CUtSystem_getTimeMSec(); }
 void CUtSystem_resetUserTimeMSec(void) { user_time = 0; }
 
-/* strings and IDs (string results are heap copies: the marshaller frees them) */
+/* strings and IDs (string results point into strings the stand-in owns: callers copy them) */
 typedef struct { Obj h; char *s; } Str;
 static void str_dtor(Obj *o) { free(((Str *)o)->s); }
 static Str *str_new(const char *s) { Str *r = obj_new(sizeof(Str), str_dtor); r->s = strdup(s ? s : ""); return r; }
